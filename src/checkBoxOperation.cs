@@ -1,0 +1,39 @@
+using DevExpress.XtraTreeList.Nodes;
+using System;
+using DevExpress.XtraTreeList;
+using DevExpress.Utils.Drawing;
+
+namespace BriteRa
+{
+    /// <summary>
+    /// Extension helpers whose tree argument is ignored; each tests only the node in the event
+    /// arguments.
+    /// </summary>
+    public static class checkBoxOperation
+    {
+        public static void HideCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHanlder, CustomDrawNodeCheckBoxEventArgs e)
+        {
+            if (conditionHanlder(e.Node))
+            {
+                // A handled event skips the default drawing, so matching nodes show no box.
+                e.Handled = true;
+            }
+        }
+
+        public static void DisabledCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHanlder, CustomDrawNodeCheckBoxEventArgs e)
+        {
+            if (conditionHanlder(e.Node))
+            {
+                e.ObjectArgs.State = ObjectState.Disabled;
+            }
+        }
+
+        public static void DisabledSetCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHanlder, CheckNodeEventArgs e)
+        {
+            if (conditionHanlder(e.Node))
+            {
+                e.CanCheck = false;
+            }
+        }
+    }
+}
