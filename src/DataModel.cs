@@ -1,6 +1,5 @@
 namespace BriteRa
 {
-    using DevExpress.Data;
     using DevExpress.XtraEditors.Repository;
     using System;
     using System.Collections;

@@ -2,15 +2,8 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using BriteRa.DCIP;
-using BriteRa.MLP;
-using BriteRa.Origin;
-using BriteRa.SerialPortUtil;
 using System.Windows.Forms;
-using BriteRa.SystemInfo;
 using DevExpress.Utils;
-using DevExpress.XtraBarsDemo.Forms;
-using BriteRa.ModbusDataMap;
 using DevExpress.LookAndFeel;
 
 namespace BriteRa

@@ -5,9 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System.Threading;
 using System.Text;
-using DevExpress.XtraBars.Alerter;
 using System.Data;
-using DevExpress.XtraTabbedMdi;
 
 namespace BriteRa
 {

@@ -5,11 +5,9 @@ using System.Net.Sockets;
 using System.Text;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using BriteRa.SupportCode;
 
 namespace BriteRa
 {

@@ -8,11 +8,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
-using DevExpress.XtraCharts.Wizard;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 

@@ -7,8 +7,6 @@ using DevExpress.XtraCharts;
 using System.Drawing.Imaging;
 using System.Collections;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;

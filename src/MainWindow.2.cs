@@ -1,7 +1,6 @@
 using DevExpress.Utils.Layout;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
@@ -157,6 +156,24 @@ namespace BriteRa
             }
             InitializeComponent();
             AllowFormGlass = DevExpress.Utils.DefaultBoolean.False;
+            // InitializeComponent must run first, because loadPageInit reads and sets the
+            // designer-created controls and would meet null fields otherwise.
+            loadPageInit();
+
+            // Every custom group file and the parameter file is passed to WriteSetToLocal before
+            // ReadCustomeGroup runs below. Keep that order so the read follows the writes.
+            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom1.xml");
+            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom2.xml");
+            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom3.xml");
+            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom4.xml");
+
+            XMLMethodSerialize.WriteSetToLocal(@"System\3613Parameter.xml");
+            // Called after loadPageInit, so the controls and tables set up there already exist
+            // when the custom groups are read.
+            ReadCustomeGroup();
+
+            InitContolValued();
+
 
             /**【连接串口】*/
             qh.OnInput += new EventHandler<EventArgs>(this.RefreshGridControl);
@@ -469,6 +486,9 @@ namespace BriteRa
                 // failed to open is never remembered.
                 sp.Open();
                 isOpen = true;
+                // Mono never raises DataReceived: one loop hands waiting bytes to it until this port closes.
+                SerialPort port = sp;
+                new Thread(() => { while (port.IsOpen) { try { if (port.BytesToRead > 0) Sp_DataReceived(port, null); } catch { } Thread.Sleep(1); } }) { IsBackground = true }.Start();
                 //修改配置文件
                 iniPort.IniWriteValue("Serial", "PortName", comboBoxEdit_COMNumber.Text);
                 iniPort.IniWriteValue("Serial", "Baud", comboBoxEdit_BaudRate.Text);
@@ -556,10 +576,9 @@ namespace BriteRa
         {
             if (gridView1.RowCount == 0) return;
             int selectedId = gridView1.GetSelectedRows()[0];
-            // The Address cell holds a decimal number and is turned into upper-case hex, e.g. 10
-            // becomes "A" and then "0A" below. An address of 256 or more gives three digits and
-            // fails the two-character check, so that row connects nothing.
-            string headStr = Convert.ToString(Convert.ToInt32(gridView1.GetRowCellValue(selectedId, "Address").ToString()), 16).ToUpper();
+            // The Address cell holds the station as hex (QueryHead.HeadStr) and is read back as hex,
+            // e.g. "10" is station 16; the two-character check below makes it the address byte.
+            string headStr = Convert.ToString(Convert.ToInt32(gridView1.GetRowCellValue(selectedId, "Address").ToString(), 16), 16).ToUpper();
             //让头部字符为两个字节
             if (headStr.Length == 1)
             {

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Nodes.Operations;
 using BriteRa;
 using System;
 using System.Data;
@@ -86,7 +85,7 @@ namespace BriteRa
 								if (short.Parse(obj.ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
 									short.Parse(obj.ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 								{
-									e.Node.SetValue("Values", obj);                             //刷新bit位的值
+									e.Node.SetValue("PaValue", obj);                             //刷新bit位的值
 									// Only the first character of the parent is replaced. For
 									// example, parent "1234" with bit3 set to "9" becomes "9234".
 									e.Node.ParentNode.SetValue("PaValue", obj + e.Node.ParentNode.GetValue("PaValue").ToString().Substring(1, 3));  //刷新父级进程值
@@ -676,7 +675,7 @@ namespace BriteRa
 										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
 											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
-											e.Node.SetValue("PaValues", obj.ToString().Substring(0, 1));                             //刷新bit位的值
+											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											e.Node.ParentNode.SetValue("PaValue", obj.ToString().Substring(0, 1) + e.Node.ParentNode.GetValue("PaValue").ToString().Substring(1, 3));  //刷新父级进程值
 											e.Node.ParentNode.Checked = true;
 										}

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Dynamic;
 using System.Timers;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Repository;
 

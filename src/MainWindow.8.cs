@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars;
 
 namespace BriteRa
@@ -245,7 +244,7 @@ namespace BriteRa
             int a2 = comboBoxEdit_DIChoose_2.SelectedIndex; int b2 = comboBoxEdit_DOChoose_2.SelectedIndex;
             DisposeIO(a2, b2);
 
-            int a3 = comboBoxEdit_DIChoose_3.SelectedIndex; int b3 = comboBoxEdit_DOChoose_2.SelectedIndex;
+            int a3 = comboBoxEdit_DIChoose_3.SelectedIndex; int b3 = comboBoxEdit_DOChoose_3.SelectedIndex;
             DisposeIO(a3, b3);
             
 

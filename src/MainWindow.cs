@@ -553,28 +553,6 @@ namespace BriteRa
 
 
 
-        public MainWindow()
-        {
-            // InitializeComponent must run first, because loadPageInit reads and sets the
-            // designer-created controls and would meet null fields otherwise.
-            InitializeComponent();
-            loadPageInit();
-
-            // Every custom group file and the parameter file is passed to WriteSetToLocal before
-            // ReadCustomeGroup runs below. Keep that order so the read follows the writes.
-            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom1.xml");
-            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom2.xml");
-            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom3.xml");
-            XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom4.xml");
-
-            XMLMethodSerialize.WriteSetToLocal(@"System\3613Parameter.xml");
-            // Called after loadPageInit, so the controls and tables set up there already exist
-            // when the custom groups are read.
-            ReadCustomeGroup();
-
-            InitContolValued();
-
-        }
         /// <summary>
         /// Wires the dock panel close events and prepares the parameter read thread. It runs last
         /// in the constructor, after the pages and tables are set up.
@@ -694,14 +672,8 @@ namespace BriteRa
             #endregion
 
             #region 参数比较
-            // Adds the choices "1" and "2", one for each of the two value columns the comparison
-            // fills.
-            for(int i=1;i<3;i++)
-            {
-                comboBoxEdit_compare.Properties.Items.Add(i.ToString());
-            }
-            // Index 0 selects "1". The list is never empty here because the loop above always adds
-            // two items.
+            // The comparison modes are added by CompareInit when the window loads; until then the
+            // list is empty and this selection has no effect.
             comboBoxEdit_compare.SelectedIndex = 0;
             //初始化datatable
             compareDt = new DataTable();

@@ -8,7 +8,6 @@ namespace BriteRa
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
-    using DevExpress.Charts.Model;
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
@@ -18,13 +17,8 @@ namespace BriteRa
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.Card;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraNavBar;
-    using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.UserDesigner;
     using DevExpress.XtraTreeList.Nodes;
-    using BriteRa.Charts;
 
     public partial class MainWindow : DevExpress.XtraBars.Ribbon.RibbonForm
     {
@@ -68,6 +62,11 @@ namespace BriteRa
             if (interfaceSum == 0)
             {
                 MessageBox.Show("未选择参数");
+                ribbonControl_MainMenu.Enabled = true;
+                barButtonItem_UploadAll.Enabled = true;
+                barButtonItem_UploadChecked.Enabled = true;
+                barButtonItem_DownloadAll.Enabled = true;
+                barButtonItem_DownloadChecked.Enabled = true;
                 return;
             }
             #region//改变下载参数标志

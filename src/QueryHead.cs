@@ -69,7 +69,7 @@ namespace BriteRa
             {
                 endQuery = false;
                 //1、把地址转成16进制，代替01
-                HeadStr = i.ToString("x8").TrimStart(new char[] { '0' });
+                HeadStr = i.ToString("X8").TrimStart(new char[] { '0' });
                 // The frame builders take the last two characters of HeadStr as the address byte,
                 // so a single digit needs the leading zero.
                 if (HeadStr.Length == 1)
