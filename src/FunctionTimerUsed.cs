@@ -206,7 +206,7 @@ namespace BriteRa
         private void QueryStatusTick()
         {
             List<EventHandler<EventArgs>> raise = new List<EventHandler<EventArgs>>();
-            if (!Monitor.TryEnter(sync)) return;
+            if (!Monitor.TryEnter(sync, 200)) return;
             try
             {
                 if (!QueryDriverStausTimer.Enabled || !MainWindow.isOpen) return;
@@ -313,7 +313,7 @@ namespace BriteRa
         private void MonitoringTick()
         {
             ArrayList values = new ArrayList();
-            if (!Monitor.TryEnter(sync)) return;
+            if (!Monitor.TryEnter(sync, 200)) return;
             try
             {
                 for (int i = 0; i < MainWindow.monitorAddrResult.Count; i++)

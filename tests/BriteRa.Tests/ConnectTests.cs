@@ -1,0 +1,50 @@
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Xunit;
+
+namespace BriteRa.Tests
+{
+    public class ConnectTests
+    {
+        /// <summary>Types the stand-in's port, presses connect, waits for the scan result and double-clicks it.</summary>
+        public static void Connect(Ui ui, Drive drive, bool choose = true)
+        {
+            ui.Control<ComboBoxEdit>("comboBoxEdit_COMNumber").Text = drive.Port;
+            ui.Click("Btn_StartConnect");
+            GridView grid = ui.Control<GridView>("gridView1");
+            Ui.Until(() => grid.RowCount > 0, 20000, "the bus scan");
+            if (!choose) return;
+            Ui.Raise(ui.Control<GridControl>("gridControl1"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+            Ui.Pump(300);
+        }
+
+        public static string Value(TreeList tree, string number)
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in tree.Nodes)
+                if (node.GetValue("PaNumber").ToString() == number) return node.GetValue("PaValue").ToString();
+            return null;
+        }
+
+        [Fact]
+        public void ScanFindsTheDriveAndUploadAllShowsItsValues()
+        {
+            using (Drive drive = new Drive())
+                Ui.Run(ui =>
+                {
+                    drive.Command("set 0604 01F4");
+                    Connect(ui, drive);
+                    GridView grid = ui.Control<GridView>("gridView1");
+                    Assert.Equal("SED0020T2", grid.GetRowCellValue(0, "Model").ToString());
+                    Assert.Equal("01", grid.GetRowCellValue(0, "Address").ToString());
+                    ui.Click("barButtonItem_UploadAll");
+                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
+                    Assert.Equal("500", Value(ui.Control<TreeList>("treeList1"), "P06-04"));
+                });
+        }
+    }
+}
