@@ -353,7 +353,7 @@ namespace BriteRa
         #endregion
 
         #region 收发
-        private bool Write(string addr, string value)
+        private void Write(string addr, string value)
         {
             endTimerUsed = false;
             MainWindow.receiveResult.Clear();
@@ -362,11 +362,10 @@ namespace BriteRa
             {
                 if (endTimerUsed)
                 {
-                    return true;
+                    break;
                 }
                 Thread.Sleep(1);
             }
-            return false;
         }
 
         /// <summary>

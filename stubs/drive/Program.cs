@@ -2,7 +2,8 @@
 // on standard output in one write; socat joins the two to a pseudo-terminal that the program opens as
 // its serial port (stubs/drive/start-drive.sh).
 // Usage: mono Drive.exe [TABLE_FILE_OR_FOLDER ...] [--station N] [--model HHHH] [--control FIFO] [--log FILE]
-// Control lines on the FIFO: "alarm HHHH" (0000 clears), "di N 0|1" (DI terminal N), "set HHHH VVVV" (a register write).
+// Control lines on the FIFO: "alarm HHHH" (0000 clears), "di N 0|1" (DI terminal N), "set HHHH VVVV" (a register
+// write), "station N" (answer station N from now on; another number makes the drive silent for the program).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -199,6 +200,7 @@ namespace DriveStandIn
                             drive.Update();
                             if (w[0] == "alarm" && w.Length > 1) drive.SetAlarm(ushort.Parse(w[1], NumberStyles.HexNumber));
                             else if (w[0] == "di" && w.Length > 2) drive.SetTerminal(int.Parse(w[1]), w[2] == "1");
+                            else if (w[0] == "station" && w.Length > 1) drive.Station = int.Parse(w[1]);
                             else if (w[0] == "set" && w.Length > 2) drive.Write(int.Parse(w[1], NumberStyles.HexNumber), ushort.Parse(w[2], NumberStyles.HexNumber));
                             else { Console.Error.WriteLine("drive stand-in: unknown control line: " + line); continue; }
                         }

@@ -19,6 +19,9 @@ namespace DriveStandIn
             StatusWord = 0x0B1E, CurrentAlarm = 0x0B1F, DITerminals = 0x0B20, DOTerminals = 0x0B21,
             IOStatusLow = 0x3A00, IOStatusHigh = 0x3A01, DIFunction = 0x0302, DOFunction = 0x0400,
             TriggerChannel = 0x0C2A, TriggerEdge = 0x0C2B, TriggerLevel = 0x0C2E, RestoreKey = 0x2000, RestoreDo = 0x2001;
+        // Alarm records the error page reads (MainWindow.15.cs): five records of 16 registers from 3B00, newest
+        // first: +0 alarm, +1 bus voltage, +2 temperature, +3 speed, +4 torque, +5 DI terminals, +6/7 position, +8/9 deviation.
+        public const int AlarmRecords = 0x3B00;
         // Sampling settings addressed by the AC frames: 0-3 channel codes CH1-CH4, 4 mode, 5 interval
         // index, 6 running. AC31 with data 0001 starts the stream, with 0000 stops it.
         public const int SamplingCommand = 0x31;
@@ -117,7 +120,6 @@ namespace DriveStandIn
                         Reset();
                         regs[ServoOn] = 0; regs[JogCommand] = 0;
                         speed = target = accel = torque = posCmd = encoder = 0;
-                        Streaming = false;
                     }
                     value = 0;
                     break;
@@ -142,6 +144,9 @@ namespace DriveStandIn
             if (code != 0 && code != alarm)
             {
                 alarmCount++;
+                for (int r = AlarmRecords + 5 * 16 - 1; r >= AlarmRecords + 16; r--) regs[r] = Read(r - 16);
+                ushort[] record = { code, Monitor(26), Monitor(27), Monitor(0), Monitor(2), Monitor(32), Monitor(7), Monitor(8), Monitor(15), Monitor(16) };
+                for (int i = 0; i < 16; i++) regs[AlarmRecords + i] = i < record.Length ? record[i] : (ushort)0;
                 regs[ServoOn] = 0;
                 regs[JogCommand] = 0;
             }
@@ -285,6 +290,15 @@ namespace DriveStandIn
         public void Update()
         {
             long now = clock.ElapsedMilliseconds;
+            if (now - simMs > 2000)
+            {
+                // After a long quiet spell the motor has settled: move on at the present speed.
+                long skip = now - 2000 - simMs;
+                posCmd += speed * PulsesPerRev / 60000 * skip;
+                encoder += speed * EncoderPerRev / 60000 * skip;
+                simMs += skip;
+                nextSampleMs = Math.Max(nextSampleMs, simMs);
+            }
             while (simMs < now)
             {
                 int jog = Read(JogCommand);

@@ -41,6 +41,7 @@ namespace BriteRa.Tests
                     GridView grid = ui.Control<GridView>("gridView1");
                     Assert.Equal("SED0020T2", grid.GetRowCellValue(0, "Model").ToString());
                     Assert.Equal("01", grid.GetRowCellValue(0, "Address").ToString());
+                    Assert.Equal("驱动器通讯已连接。", grid.GetRowCellValue(0, "ConnectFlags").ToString());
                     ui.Click("barButtonItem_UploadAll");
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
                     Assert.Equal("500", Value(ui.Control<TreeList>("treeList1"), "P06-04"));
