@@ -27,8 +27,11 @@ namespace BriteRa.Tests
         public MainWindow Window;
         System.Windows.Forms.Timer answer;
 
-        /// <summary>Runs body on a new thread with a shown MainWindow; rethrows what it throws.</summary>
-        public static void Run(Action<Ui> body, string language = null)
+        /// <summary>
+        /// Runs body on a new thread with a shown MainWindow; rethrows what it throws. MyConfig.INI
+        /// holds the given language ("0" Chinese, "1" English) first; null leaves the file as it is.
+        /// </summary>
+        public static void Run(Action<Ui> body, string language = "0")
         {
             Exception error = null;
             Thread thread = new Thread(() =>
