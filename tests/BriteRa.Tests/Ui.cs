@@ -56,6 +56,10 @@ namespace BriteRa.Tests
 
         void Open()
         {
+            // Gives this thread its message queue first: Mono parks a timer started on a thread without one
+            // and hands it to the next thread that runs a modal loop (a worker's message box), so it never
+            // ticks here again.
+            Application.DoEvents();
             answer = new System.Windows.Forms.Timer { Interval = 50 };
             answer.Tick += (s, e) => AnswerDialogs();
             answer.Start();

@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BriteRa.Tests
+{
+    /// <summary>The oscilloscope page (issue 9): sampling to the chart, saving and loading a waveform, the trigger settings.</summary>
+    public class SamplingTests
+    {
+        static double[] Values(Series s) => Enumerable.Range(0, s.Points.Count).Select(i => s.Points[i].Values[0]).ToArray();
+
+        [Fact]
+        public void SamplingDrawsTheDrivesChannelsStopsAndTheWaveformSavesAndLoads()
+        {
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".GraphData");
+            using (Drive drive = new Drive("--log", log))
+                Ui.Run(ui =>
+                {
+                    ConnectTests.Connect(ui, drive);
+                    ui.Click("Title4_1");
+                    // Channel list indexes: 27 bus voltage (311 V), 22 AI1 (3), 23 AI2 (-2), 28 module temperature; CH2 is ticked from the start.
+                    int[] codes = { 27, 22, 23, 28 };
+                    for (int i = 0; i < 4; i++) ui.Control<ComboBoxEdit>("comboBoxEdit_CH" + (i + 1)).SelectedIndex = codes[i];
+                    ui.Click("checkEdit_CH1");
+                    ui.Click("checkEdit_CH3");
+                    ChartControl chart = ui.Control<ChartControl>("chartControl_graph");
+                    ui.Click("barButtonItem_StartSamping");
+                    Ui.Until(() => new[] { "series1", "series2", "series3" }.All(n => chart.Series[n] != null && chart.Series[n].Points.Count >= 16), 10000, "the samples");
+                    Assert.Contains("stream started: channels 27 22 23 28, mode 0, interval 2", TimerJobTests.Log(log));
+                    Assert.Null(chart.Series["series4"]);
+
+                    ui.Click("barButtonItem_StopSampling");
+                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSamping").Enabled, 5000, "the stop");
+                    Assert.Contains("<- AC3100000000", TimerJobTests.Log(log));
+                    Assert.True(ui.Control<BarButtonItem>("Btn_SavePicData").Enabled && ui.Control<CheckEdit>("checkEdit_CH1").Enabled);
+                    Assert.Equal(new[] { 311.0 }, Values(chart.Series["series1"]).Distinct());
+                    Assert.Equal(new[] { 3.0 }, Values(chart.Series["series2"]).Distinct());
+                    Assert.Equal(new[] { -2.0 }, Values(chart.Series["series3"]).Distinct());
+
+                    int count = chart.Series["series1"].Points.Count;
+                    ui.FileNames.Enqueue(file);
+                    ui.Click("Btn_SavePicData");
+                    Assert.StartsWith("311,311,", File.ReadAllLines(file)[7]);
+                    ui.Click("checkEdit_CH1");
+                    ui.Click("checkEdit_CH1");
+                    Assert.Equal(0, chart.Series["series1"].Points.Count);
+                    ui.FileNames.Enqueue(file);
+                    ui.Click("Btn_LoadPicData");
+                    Assert.Equal(Enumerable.Repeat(311.0, count), Values(chart.Series["series1"]));
+                    Assert.Empty(ui.Messages.Where(m => !m.StartsWith("轴0")));
+                });
+            File.Delete(log);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void TriggerSettingsReachTheDriveAndComeBackIntoTheBoxes()
+        {
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
+            using (Drive drive = new Drive("--log", log))
+                Ui.Run(ui =>
+                {
+                    ConnectTests.Connect(ui, drive);
+                    ui.Click("Title4_1");
+                    ComboBoxEdit mode = ui.Control<ComboBoxEdit>("comboBoaxEdit_triggerModeType"), channel = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerChannel"),
+                        type = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerType");
+                    SpinEdit level = ui.Control<SpinEdit>("spinEdit_triggerLevel"), time = ui.Control<SpinEdit>("spinEdit_triggerTime");
+                    mode.SelectedIndex = 1; channel.SelectedIndex = 2; type.SelectedIndex = 3; level.Text = "1234"; time.Text = "50";
+                    // The read-back is shown through Invoke, so it cannot land before the boxes are reset here without pumping.
+                    Ui.Raise(ui.Control<Control>("Btn_tirggerSet"), "OnClick", EventArgs.Empty);
+                    mode.SelectedIndex = 0; channel.SelectedIndex = 0; type.SelectedIndex = 0; level.Text = "0"; time.Text = "0";
+                    Ui.Until(() => mode.SelectedIndex == 1 && channel.SelectedIndex == 2 && type.SelectedIndex == 3 && level.Text == "1234" && time.Text == "50", 5000, "the read-back");
+                    Assert.Equal(new[] { "0001" }, TimerJobTests.Writes(log, "0C2B"));
+                    Assert.Equal(new[] { "0003" }, TimerJobTests.Writes(log, "0C2A"));
+                    Assert.Equal(new[] { "0003" }, TimerJobTests.Writes(log, "0C2C"));
+                    Assert.Equal(new[] { "0032" }, TimerJobTests.Writes(log, "0C2D"));
+                    Assert.Contains("<- 01100C2E00020404D20000", TimerJobTests.Log(log));
+                });
+            File.Delete(log);
+        }
+    }
+}
