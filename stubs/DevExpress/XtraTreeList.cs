@@ -560,8 +560,11 @@ namespace DevExpress.XtraTreeList
 
             var rows = ShownRows();
             var cols = ShownColumns();
-            int r = rows.IndexOf(node) - vScroll.Value, c = cols.IndexOf(column);
-            if (r < 0 || c < 0) return;
+            int i = rows.IndexOf(node), c = cols.IndexOf(column);
+            if (i < 0 || c < 0) return;
+            // A focused row scrolled off screen is brought into view for its editor.
+            if (i < vScroll.Value || i >= vScroll.Value + PageRows) { UpdateScroll(rows.Count); vScroll.Value = Math.Min(i, Math.Max(0, rows.Count - PageRows)); }
+            int r = i - vScroll.Value;
             Rectangle b = ColumnBounds(cols)[c];
             int left = b.X + (c == 0 ? node.Level * Indent + Indent + (OptionsView.ShowCheckBoxes ? Indent : 0) : 0);
             var rect = new Rectangle(left, RowsTop + r * RowHeight, b.Right - left, RowHeight);
