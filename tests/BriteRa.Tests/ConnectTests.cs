@@ -11,12 +11,13 @@ namespace BriteRa.Tests
 {
     public class ConnectTests
     {
-        /// <summary>Types the stand-in's port and start address 1, presses connect, waits for the scan result and double-clicks it.</summary>
+        /// <summary>Types the stand-in's port (scanning from station 1 at the least), presses connect, waits for the scan result and double-clicks it.</summary>
         public static void Connect(Ui ui, Drive drive, bool choose = true)
         {
             ui.Control<ComboBoxEdit>("comboBoxEdit_COMNumber").Text = drive.Port;
-            // From station 1: station 0 is never asked and its message would come from the scan thread.
-            ui.Control<SpinEdit>("spinEdit_StatAddr").Value = 1;
+            // Not from station 0: it is never asked and its message would come from the scan thread.
+            SpinEdit from = ui.Control<SpinEdit>("spinEdit_StatAddr");
+            if (from.Value == 0) from.Value = 1;
             ui.Click("Btn_StartConnect");
             GridView grid = ui.Control<GridView>("gridView1");
             Ui.Until(() => grid.RowCount > 0, 20000, "the bus scan");
