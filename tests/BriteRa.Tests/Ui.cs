@@ -49,6 +49,7 @@ namespace BriteRa.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
             if (!thread.Join(180000)) throw new TimeoutException("UI test hung");
             if (error != null) throw new Exception(error.Message, error);
