@@ -37,7 +37,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected }
+    public enum ObjectState { Normal, Disabled }
 
     public class ObjectInfoArgs
     {

@@ -12,15 +12,11 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public class BarItem : Component
     {
@@ -39,8 +35,8 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemDoubleClick;
 
         /// <summary>What a user click does.</summary>
-        public virtual void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
-        internal void PerformDoubleClick() { ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this)); }
+        public virtual void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs()); }
+        internal void PerformDoubleClick() { ItemDoubleClick?.Invoke(this, new ItemClickEventArgs()); }
     }
 
     public class BarButtonItem : BarItem { }
@@ -62,7 +58,7 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 OnChanged();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs());
             }
         }
 
@@ -116,8 +112,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPage
     {
-        public RibbonPage() { }
-        public RibbonPage(string text) { Text = text; }
         public string Text { get; set; }
         public string Name { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
@@ -125,8 +119,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPageGroup
     {
-        public RibbonPageGroup() { }
-        public RibbonPageGroup(string text) { Text = text; }
         public string Text { get; set; }
         public string Name { get; set; }
         public RibbonPageGroupItemLinkCollection ItemLinks { get; } = new RibbonPageGroupItemLinkCollection();
@@ -138,8 +130,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal event Action Changed;
         public new void Add(T item) { base.Add(item); Changed?.Invoke(); }
         public new void AddRange(IEnumerable<T> items) { base.AddRange(items); Changed?.Invoke(); }
-        public new bool Remove(T item) { bool r = base.Remove(item); Changed?.Invoke(); return r; }
-        public new void Clear() { base.Clear(); Changed?.Invoke(); }
     }
 
     public class RibbonPageCollection : NotifyingList<RibbonPage> { }
@@ -315,21 +305,13 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum DockVisibility { Visible, Hidden, AutoHide }
+    public enum DockVisibility { Visible, Hidden }
 
     public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
 
-    public class DockPanelEventArgs : EventArgs
-    {
-        public DockPanelEventArgs(DockPanel panel) { Panel = panel; }
-        public DockPanel Panel { get; }
-    }
+    public class DockPanelEventArgs : EventArgs { }
 
-    public class DockManager : Component
-    {
-        public DockManager() { }
-        public DockManager(IContainer container) { container.Add(this); }
-    }
+    public class DockManager : Component { }
 
     public class ControlContainer : Panel { }
 
@@ -348,7 +330,7 @@ namespace DevExpress.XtraBars.Docking
             close.Click += (s, e) =>
             {
                 Visibility = DockVisibility.Hidden;
-                ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
+                ClosedPanel?.Invoke(this, new DockPanelEventArgs());
             };
             caption.ForeColor = SystemColors.ActiveCaptionText;
             bar.Controls.Add(caption);

@@ -13,8 +13,8 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Line, Point, Spline, Bar, Area }
-    public enum ScaleType { Qualitative, Numerical, DateTime, Auto }
+    public enum ViewType { Line }
+    public enum ScaleType { Qualitative, Numerical }
 
     /// <summary>Counts changes to any chart object, so that controls know when to repaint.</summary>
     public static class ChartModel
@@ -96,7 +96,6 @@ namespace DevExpress.XtraCharts
     public class SecondaryAxisYCollection
     {
         readonly List<SecondaryAxisY> axes = new List<SecondaryAxisY>();
-        public int Count { get { return axes.Count; } }
         public SecondaryAxisY this[int index] { get { return axes[index]; } }
         public int Add(SecondaryAxisY axis) { axes.Add(axis); ChartModel.Touch(); return axes.Count - 1; }
         public void Remove(SecondaryAxisY axis) { axes.Remove(axis); ChartModel.Touch(); }
@@ -156,13 +155,12 @@ namespace DevExpress.XtraCharts
 
     public class Series
     {
-        SeriesViewBase view;
-        public Series(string name, ViewType viewType) { Name = name; view = new LineSeriesView(); }
-        public string Name { get; set; }
+        public Series(string name, ViewType viewType) { Name = name; }
+        public string Name { get; }
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public ScaleType ArgumentScaleType { get; set; }
         public ScaleType ValueScaleType { get; set; }
-        public SeriesViewBase View { get { return view; } set { view = value; ChartModel.Touch(); } }
+        public SeriesViewBase View { get; } = new LineSeriesView();
     }
 
     public class SeriesCollection

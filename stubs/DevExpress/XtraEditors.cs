@@ -13,18 +13,14 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Undo, Redo, Search, Clear, Combo, Ellipsis, Delete }
+    public enum ButtonPredefines { Combo }
 
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
-    public class EditorButtonCollection : List<EditorButton>
-    {
-        public new void AddRange(IEnumerable<EditorButton> buttons) { base.AddRange(buttons); }
-    }
+    public class EditorButtonCollection : List<EditorButton> { }
 
     /// <summary>Items of a combo box; each change is made to the list of the ComboBox that shows them, if any.</summary>
     public class ComboBoxItemCollection : IEnumerable
@@ -32,11 +28,7 @@ namespace DevExpress.XtraEditors.Controls
         readonly List<object> items = new List<object>();
         internal ComboBox Host;
         public int Count { get { lock (items) return items.Count; } }
-        public object this[int index]
-        {
-            get { lock (items) return items[index]; }
-            set { lock (items) items[index] = value; if (Host != null) Host.Items[index] = value; }
-        }
+        public object this[int index] { get { lock (items) return items[index]; } }
         public int Add(object item) { lock (items) items.Add(item); return Host != null ? Host.Items.Add(item) : Count - 1; }
         public void AddRange(object[] newItems) { lock (items) items.AddRange(newItems); Host?.Items.AddRange(newItems); }
         public void Clear() { lock (items) items.Clear(); Host?.Items.Clear(); }
@@ -69,15 +61,6 @@ namespace DevExpress.XtraEditors.Repository
         string caption;
         internal event Action CaptionChanged;
         public string Caption { get { return caption; } set { caption = value; CaptionChanged?.Invoke(); } }
-    }
-
-    public class RepositoryItemSpinEdit : RepositoryItem
-    {
-        decimal min, max;
-        internal event Action Changed;
-        /// <summary>MinValue and MaxValue both 0 mean no limits.</summary>
-        public decimal MinValue { get { return min; } set { min = value; Changed?.Invoke(); } }
-        public decimal MaxValue { get { return max; } set { max = value; Changed?.Invoke(); } }
     }
 
     public class RepositoryItemProgressBar : RepositoryItem
@@ -149,22 +132,12 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A horizontal rule.</summary>
-    public class SeparatorControl : Control
-    {
-        public SeparatorControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            int y = ClientSize.Height / 2;
-            e.Graphics.DrawLine(SystemPens.ControlDark, 0, y, ClientSize.Width, y);
-        }
-    }
+    public class SeparatorControl : Control { }
 
     public class TextEdit : TextBox
     {
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
         public TextEdit() { Properties.Appearance.Changed += () => Properties.Appearance.ApplyTo(this); }
-        public object EditValue { get { return Text; } set { Text = value == null ? "" : value.ToString(); } }
     }
 
     /// <summary>A combo box whose list is Properties.Items; free text may be typed as well.</summary>
@@ -191,38 +164,15 @@ namespace DevExpress.XtraEditors
             get { return base.SelectedItem; }
             set { SelectedIndex = Properties.Items.IndexOf(value); }
         }
-
-        /// <summary>The selected item, or the typed text when no item is selected.</summary>
-        public object EditValue
-        {
-            get { return base.SelectedIndex >= 0 ? base.SelectedItem : Text; }
-            set
-            {
-                int i = value == null ? -1 : Properties.Items.IndexOf(value);
-                if (i < 0 && value != null)
-                    for (int k = 0; k < base.Items.Count; k++)
-                        if (Equals(base.Items[k]?.ToString(), value.ToString())) { i = k; break; }
-                if (i >= 0) base.SelectedIndex = i;
-                else { base.SelectedIndex = -1; Text = value == null ? "" : value.ToString(); }
-            }
-        }
     }
 
+    /// <summary>A NumericUpDown without practical limits.</summary>
     public class SpinEdit : NumericUpDown
     {
-        public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
-
         public SpinEdit()
         {
-            ApplyLimits();
-            Properties.Changed += ApplyLimits;
-        }
-
-        void ApplyLimits()
-        {
-            bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
-            Minimum = limited ? Properties.MinValue : -1000000000m;
-            Maximum = limited ? Math.Max(Properties.MinValue, Properties.MaxValue) : 1000000000m;
+            Minimum = -1000000000m;
+            Maximum = 1000000000m;
         }
 
         /// <summary>A value outside the limits is brought to the nearest limit.</summary>

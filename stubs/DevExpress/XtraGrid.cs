@@ -18,7 +18,6 @@ namespace DevExpress.XtraGrid.Columns
         int visibleIndex = -1;
         public string Caption { get; set; }
         public string FieldName { get; set; }
-        public string Name { get; set; }
         public bool Visible { get; set; } = true;
         /// <summary>Display position; a value of 0 or more also makes the column visible, -1 hides it.</summary>
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value; Visible = value >= 0; } }
@@ -29,25 +28,19 @@ namespace DevExpress.XtraGrid.Columns
         internal event Action Changed;
         public new void Add(GridColumn column) { base.Add(column); Changed?.Invoke(); }
         public new void Clear() { base.Clear(); Changed?.Invoke(); }
-        /// <summary>The column with this field name (or name), or null.</summary>
-        public GridColumn this[string fieldName]
-        {
-            get { return this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); }
-        }
+        /// <summary>The column with this field name, or null.</summary>
+        public GridColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName); } }
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public class BaseView : System.ComponentModel.Component
-    {
-        public string Name { get; set; }
-    }
+    public class BaseView : System.ComponentModel.Component { }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { CellFocus }
 
     public class GridOptionsBehavior
     {
@@ -68,21 +61,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
-        {
-            RowHandle = rowHandle; Column = column; Appearance = appearance;
-        }
+        public RowCellStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
-        public GridColumn Column { get; }
         public AppearanceObject Appearance { get; }
     }
 
     public class GridView : BaseView
     {
         GridControl grid;
-
-        public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
 
         public GridControl GridControl
         {
@@ -204,7 +190,7 @@ namespace DevExpress.XtraGrid
                 DataView v = View;
                 if (ShownView != null && v != null && ShownView.Columns.Count == 0)
                     foreach (DataColumn dc in v.Table.Columns)
-                        ShownView.Columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, Name = "col" + dc.ColumnName, VisibleIndex = ShownView.Columns.Count });
+                        ShownView.Columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, VisibleIndex = ShownView.Columns.Count });
                 Table.DataSource = value;
                 ApplyColumns();
             }
@@ -235,10 +221,8 @@ namespace DevExpress.XtraGrid
         void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (ShownView == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            string field = Table.Columns[e.ColumnIndex].DataPropertyName;
-            GridColumn column = ShownView.Columns[field] ?? new GridColumn { FieldName = field, Caption = field };
             var appearance = new AppearanceObject();
-            ShownView.OnRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, column, appearance));
+            ShownView.OnRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, appearance));
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
             if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = appearance.ForeColor;
             if (appearance.Font != null) e.CellStyle.Font = appearance.Font;

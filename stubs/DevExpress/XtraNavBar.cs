@@ -10,40 +10,30 @@ namespace DevExpress.XtraNavBar
 {
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
-    public class NavBarLinkEventArgs : EventArgs
-    {
-        public NavBarLinkEventArgs(NavBarItem item) { Item = item; }
-        public NavBarItem Item { get; }
-    }
+    public class NavBarLinkEventArgs : EventArgs { }
 
     public class NavBarItem : Component
     {
         string caption = "";
-        bool visible = true;
         internal event Action Changed;
-        public NavBarItem() { }
-        public NavBarItem(string caption) { this.caption = caption; }
         public string Name { get; set; }
         public string Caption { get { return caption; } set { caption = value ?? ""; Changed?.Invoke(); } }
-        public bool Visible { get { return visible; } set { visible = value; Changed?.Invoke(); } }
         public event NavBarLinkEventHandler LinkClicked;
         /// <summary>What a user click on the link does.</summary>
-        public void PerformClick() { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(this)); }
+        public void PerformClick() { LinkClicked?.Invoke(this, new NavBarLinkEventArgs()); }
     }
 
     public class NavBarGroup
     {
         bool expanded = true;
         internal event Action Changed;
-        public NavBarGroup() { }
-        public NavBarGroup(string caption) { Caption = caption; }
         public string Caption { get; set; }
         public string Name { get; set; }
         public bool Expanded { get { return expanded; } set { expanded = value; Changed?.Invoke(); } }
         public NotifyingList<NavBarItem> ItemLinks { get; } = new NotifyingList<NavBarItem>();
     }
 
-    /// <summary>Each group is a header button (click folds it) followed by one link per visible item.</summary>
+    /// <summary>Each group is a header button (click folds it) followed by one link per item.</summary>
     public class NavBarControl : Panel
     {
         bool dirty = true;
@@ -88,7 +78,6 @@ namespace DevExpress.XtraNavBar
                 foreach (NavBarItem item in g.ItemLinks)
                 {
                     item.Changed -= Rebuild; item.Changed += Rebuild;
-                    if (!item.Visible) continue;
                     NavBarItem it = item;
                     var link = new LinkLabel { Text = it.Caption, AutoSize = true, Margin = new Padding(16, 3, 3, 3) };
                     link.LinkClicked += (s, e) => it.PerformClick();

@@ -9,12 +9,7 @@ namespace DevExpress.XtraTab
 {
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
+    public class TabPageChangedEventArgs : EventArgs { }
 
     public class PageAppearance
     {
@@ -36,9 +31,6 @@ namespace DevExpress.XtraTab
     {
         readonly TabControl owner;
         internal XtraTabPageCollection(TabControl owner) { this.owner = owner; }
-        public int Count { get { return owner.TabPages.Count; } }
-        public XtraTabPage this[int index] { get { return (XtraTabPage)owner.TabPages[index]; } }
-        public void Add(XtraTabPage page) { owner.TabPages.Add(page); }
         public void AddRange(XtraTabPage[] pages) { owner.TabPages.AddRange(pages); }
     }
 
@@ -96,7 +88,7 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             XtraTabPage prev = shown;
             shown = SelectedTabPage;
-            if (prev != shown) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, shown));
+            if (prev != shown) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
         }
 
         public void BeginInit() { }

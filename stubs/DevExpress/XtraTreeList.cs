@@ -72,9 +72,9 @@ namespace DevExpress.XtraTreeList.Nodes
         bool visible = true, expanded;
         CheckState checkState;
 
-        internal TreeListNode(TreeList tree, int id, object row, TreeListNode parent)
+        internal TreeListNode(TreeList tree, int id, object row)
         {
-            TreeList = tree; Id = id; Row = row; ParentNode = parent;
+            TreeList = tree; Id = id; Row = row;
             Nodes = new TreeListNodes(tree);
         }
 
@@ -119,9 +119,8 @@ namespace DevExpress.XtraTreeList
 
     public class CustomDrawNodeCellEventArgs : EventArgs
     {
-        public CustomDrawNodeCellEventArgs(TreeListNode node, TreeListColumn column) { Node = node; Column = column; }
+        public CustomDrawNodeCellEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
-        public TreeListColumn Column { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -237,7 +236,7 @@ namespace DevExpress.XtraTreeList
             var byKey = new Dictionary<string, TreeListNode>();
             for (int i = 0; i < rows.Count; i++)
             {
-                var node = new TreeListNode(this, i, rows[i], null);
+                var node = new TreeListNode(this, i, rows[i]);
                 nodes.Add(node);
                 string key = Convert.ToString(ReadField(rows[i], KeyFieldName), CultureInfo.InvariantCulture);
                 if (key != null && !byKey.ContainsKey(key)) byKey[key] = node;
@@ -274,8 +273,6 @@ namespace DevExpress.XtraTreeList
 
         public void CheckAll() { foreach (var n in byId.ToList()) n.Checked = true; }
         public void UncheckAll() { foreach (var n in byId.ToList()) n.Checked = false; }
-        public void ExpandAll() { foreach (var n in byId.ToList()) n.Expanded = true; }
-        public void CollapseAll() { foreach (var n in byId.ToList()) n.Expanded = false; }
 
         // ---- row access ----
 
@@ -421,7 +418,7 @@ namespace DevExpress.XtraTreeList
                     for (int c = 0; c < cols.Count; c++)
                     {
                         var cell = new Rectangle(bounds[c].X, y, bounds[c].Width, rh);
-                        var args = new CustomDrawNodeCellEventArgs(node, cols[c]);
+                        var args = new CustomDrawNodeCellEventArgs(node);
                         CustomDrawNodeCell?.Invoke(this, args);
                         Color back = !args.Appearance.BackColor.IsEmpty ? args.Appearance.BackColor
                             : node == focusedNode ? (cols[c] == FocusedColumn ? Color.LightSteelBlue : Color.AliceBlue) : BackColor;
@@ -620,8 +617,6 @@ namespace DevExpress.XtraTreeList
 
         /// <summary>Closes the editor, storing a modified value in the row, then raising CellValueChanged.</summary>
         public void CloseEditor() { CloseEditor(true); }
-        /// <summary>Closes the editor and drops its value.</summary>
-        public void HideEditor() { CloseEditor(false); }
 
         void CloseEditor(bool commit)
         {
