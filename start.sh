@@ -10,4 +10,4 @@ sh "$ROOT/stubs/drive/start-drive.sh" COM1 &
 DRIVE=$!
 trap 'kill $DRIVE 2>/dev/null' EXIT INT TERM
 while [ ! -e COM1 ]; do sleep 0.2; done
-LD_PRELOAD="$ROOT/stubs/drive/libptyioctl.so" MONO_IOMAP=all mono BriteRa.exe
+LD_PRELOAD="$ROOT/stubs/drive/libptyioctl.so" mono BriteRa.exe

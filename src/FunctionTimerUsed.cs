@@ -12,7 +12,7 @@ namespace BriteRa
     /// Runs the job whose static flag is set, as FN_Function.ExecutiveAssistant does: the status
     /// timer is stopped, each frame goes through SerialPortInit and waits on endTimerUsed, and the
     /// job's event is raised. The status timer polls the chosen drive; the monitoring timer reads
-    /// the monitor list. The drive stand-in (stubs/drive) follows the registers below.</remarks>
+    /// the monitor list.</remarks>
     class FunctionTimerUsed
     {
         #region 寄存器
@@ -22,7 +22,7 @@ namespace BriteRa
         private const string ServoOnAddr = "0D02";       //P0D-02 伺服使能(JOG)，1使能/0关闭
         private const string JOGCommandAddr = "0D03";    //P0D-03 JOG指令，1正转/2反转/0停止
         private const string StatusAddr = "0B1E";        //P0B-30 伺服状态字，P0B-31 当前报警，P0B-32 DI端子，P0B-33 DO端子：一次读4个
-        private const string IOStatusAddr = "3A00";      //DI功能状态，32位，低字在前
+        private const string IOStatusAddr = "3A00";      //DI功能状态，32位，低字在前，功能无效的位为1
         #endregion
 
         #region 静态变量

@@ -268,10 +268,10 @@ namespace BriteRa
             }
 
             //根据各曲线数据设置Y轴坐标的范围
-            for (int i = 1; i < chartControl_graph.Series.Count; i++)
+            for (int i = 0; i < chartControl_graph.Series.Count; i++)
             {
-                // The loop starts at 1, so the series at index 0 sets no range; index 1 drives the
-                // primary Y axis and 2 to 4 the secondary axes.
+                // Each series sets the range of its own axis: series1 the primary Y axis, series2 to
+                // series4 the secondary axes, whichever channels are checked.
                 if (chartControl_graph.Series[i].Points.Count > 0)
                 {
                     // Determine the minimum and maximum value 
@@ -290,7 +290,7 @@ namespace BriteRa
                     XYDiagram diagram = chartControl_graph.Diagram as XYDiagram;
                     if (diagram != null)
                     {
-                        switch (i)
+                        switch (Array.IndexOf(new[] { series1, series2, series3, series4 }, chartControl_graph.Series[i]) + 1)
                         {
                             case 1:
                                 // A margin of 10 each side keeps the line off the axis edges: data

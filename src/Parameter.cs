@@ -593,10 +593,10 @@ namespace BriteRa
                     }
                     else
                     {
-                        // Other values go as one hex word. 300 gives "0000012C", trimmed to "12C"
-                        // and padded to "012C"; zero trims to "" and pads to "0000". Only 0 to
-                        // 65535 give exactly four digits; 70000 gives "11170".
-                        int intbig = int.Parse(MainWindow.NumValue[i].ToString());
+                        // Other values go as one hex word, the value's low word. 300 gives "0000012C",
+                        // trimmed to "12C" and padded to "012C"; -1000 gives "FC18"; zero trims to ""
+                        // and pads to "0000".
+                        int intbig = int.Parse(MainWindow.NumValue[i].ToString()) & 0xFFFF;
                         string strhex = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
                         dataStr = strhex;
                         MainWindow.receiveResult.Clear();
@@ -893,7 +893,7 @@ namespace BriteRa
                     }
                     else
                     {
-                        int intbig = int.Parse(MainWindow.NumValue[i].ToString());
+                        int intbig = int.Parse(MainWindow.NumValue[i].ToString()) & 0xFFFF;
                         string strhex = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
                         dataStr = strhex;
                         ef = new SerialPortInit();

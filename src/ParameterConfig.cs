@@ -21,6 +21,7 @@ namespace BriteRa
         public ParameterConfig()
         {
             InitializeComponent();
+            checkEdit_IsWriteRom.Checked = WriteRom;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;//设置窗体为FixedDialog单框显示、无最大、最小化按钮
         }
 

@@ -8,9 +8,8 @@ namespace BriteRa
     /// 波形采样：发送通道设置、开始和停止采样，把收到的数据分到四个通道
     /// </summary>
     /// <remarks>
-    /// The settings and the start and stop go in AC frames; the drive stand-in (stubs/drive)
-    /// follows the same choice. Once started the drive streams 68-byte frames, each with eight
-    /// records of CH1-CH4, until its next request.</remarks>
+    /// The settings and the start and stop go in AC frames. Once started the drive streams 68-byte
+    /// frames, each with eight records of CH1-CH4, until its next request.</remarks>
     class StaticPicture
     {
         #region 采样命令

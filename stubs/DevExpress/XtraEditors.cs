@@ -181,6 +181,18 @@ namespace DevExpress.XtraEditors
             get { return base.Value; }
             set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         }
+
+        /// <summary>Text set to a number sets the value too, so the box never falls back to a number it does not show.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                decimal number;
+                if (decimal.TryParse(value, out number)) Value = number;
+                base.Text = value;
+            }
+        }
     }
 
     public class CheckEdit : CheckBox

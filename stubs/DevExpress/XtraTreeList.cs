@@ -206,7 +206,6 @@ namespace DevExpress.XtraTreeList
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public TreeListColumn FocusedColumn { get; set; }
-        public TreeListNode FocusedNode { get { return focusedNode; } set { focusedNode = value; Repaint(); } }
 
         public event CellValueChangedEventHandler CellValueChanging;
         public event CellValueChangedEventHandler CellValueChanged;
@@ -544,7 +543,7 @@ namespace DevExpress.XtraTreeList
         // ---- in-place editor ----
 
         /// <summary>Opens the editor of the focused cell unless the column is read-only or ShowingEditor cancels.</summary>
-        public void ShowEditor()
+        void ShowEditor()
         {
             TreeListNode node = focusedNode;
             TreeListColumn column = FocusedColumn;
@@ -615,9 +614,7 @@ namespace DevExpress.XtraTreeList
             return editor.Text;
         }
 
-        /// <summary>Closes the editor, storing a modified value in the row, then raising CellValueChanged.</summary>
-        public void CloseEditor() { CloseEditor(true); }
-
+        /// <summary>Closes the editor, storing a modified value in the row when commit, then raising CellValueChanged.</summary>
         void CloseEditor(bool commit)
         {
             Control ed = editor;

@@ -1,7 +1,7 @@
 // Stand-in for the servo drive: reads BriteRa's request frames on standard input and writes each reply
 // on standard output in one write; socat joins the two to a pseudo-terminal that the program opens as
 // its serial port (stubs/drive/start-drive.sh).
-// Usage: mono Drive.exe [TABLE_FILE_OR_FOLDER ...] [--station N] [--model HHHH] [--control FIFO] [--log FILE]
+// Usage: mono Drive.exe [TABLE_FILE_OR_FOLDER ...] [--station N] [--control FIFO] [--log FILE]
 // Control lines on the FIFO: "alarm HHHH" (0000 clears), "di N 0|1" (DI terminal N), "set HHHH VVVV" (a register
 // write), "station N" (answer station N from now on; another number makes the drive silent for the program).
 using System;
@@ -23,22 +23,19 @@ namespace DriveStandIn
 
         static int Main(string[] args)
         {
-            ushort model = 0x0201;
             int station = 1;
             string control = null;
             List<string> tables = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--station") station = int.Parse(args[++i]);
-                else if (args[i] == "--model") model = ushort.Parse(args[++i], NumberStyles.HexNumber);
                 else if (args[i] == "--control") control = args[++i];
                 else if (args[i] == "--log") log = TextWriter.Synchronized(new StreamWriter(args[++i], true) { AutoFlush = true });
                 else tables.Add(args[i]);
             }
-            drive = new Servo(model) { Station = station };
+            drive = new Servo(0x0201) { Station = station };
             foreach (string t in tables)
                 Console.Error.WriteLine("drive stand-in: {0} parameter rows from {1}", drive.Load(t), t);
-            drive.Model = model;
             output = Console.OpenStandardOutput();
             if (control != null) new Thread(() => Control(control)) { IsBackground = true }.Start();
             new Thread(StreamFrames) { IsBackground = true }.Start();
@@ -70,7 +67,6 @@ namespace DriveStandIn
             {
                 int len;
                 if (p[0] == 0xAC) len = p[1] == 0x50 ? (p.Count < 5 ? -1 : 7 + 2 * p[4]) : 8;
-                else if (p[0] == 0xA5 && p[1] == 0xCD) len = 9;
                 else if (p[1] == 0x03 || p[1] == 0x06) len = 8;
                 else if (p[1] == 0x10) len = p.Count < 7 ? -1 : 9 + p[6];
                 else { p.RemoveAt(0); continue; }
@@ -129,24 +125,13 @@ namespace DriveStandIn
             }
         }
 
-        /// <summary>AC34 probe (echoed), AC3x commands (AC31 0001 starts sampling, 0000 stops), AC46 / AC50 write sampling settings, AC41 reads one in the 8-byte reply, AC43 reads words.</summary>
+        /// <summary>AC34 probe (echoed), AC3x commands (AC31 0001 starts sampling, 0000 stops), AC46 / AC50 write sampling settings.</summary>
         static byte[] AnswerAC(byte[] f)
         {
             int addr = f[2] << 8 | f[3], data = f[4] << 8 | f[5];
             ushort[] s = drive.Sampling;
             switch (f[1])
             {
-                case 0x41:
-                    ushort v = addr < s.Length ? s[addr] : (ushort)0;
-                    return WithCrc(new List<byte> { 0xAC, 0x41, f[2], f[3], (byte)(v >> 8), (byte)v });
-                case 0x43:
-                    List<byte> r = new List<byte> { 0xAC, 0x43, (byte)(data * 2) };
-                    for (int i = 0; i < data; i++)
-                    {
-                        ushort w = addr + i < s.Length ? s[addr + i] : (ushort)0;
-                        r.Add((byte)(w >> 8)); r.Add((byte)w);
-                    }
-                    return WithCrc(r);
                 case 0x46:
                     if (addr < 6) s[addr] = (ushort)data;
                     return f;

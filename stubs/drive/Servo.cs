@@ -18,7 +18,7 @@ namespace DriveStandIn
             ServoOn = 0x0D02, JogCommand = 0x0D03, MonitorFirst = 0x0B00, MonitorLast = 0x0B38,
             StatusWord = 0x0B1E, CurrentAlarm = 0x0B1F, DITerminals = 0x0B20, DOTerminals = 0x0B21,
             IOStatusLow = 0x3A00, IOStatusHigh = 0x3A01, DIFunction = 0x0302, DOFunction = 0x0400,
-            TriggerChannel = 0x0C2A, TriggerEdge = 0x0C2B, TriggerLevel = 0x0C2E, RestoreKey = 0x2000, RestoreDo = 0x2001;
+            TriggerChannel = 0x0C2A, TriggerEdge = 0x0C2B, TriggerLevel = 0x0C2E;
         // Alarm records the error page reads (MainWindow.15.cs): five records of 16 registers from 3B00, newest
         // first: +0 alarm, +1 bus voltage, +2 temperature, +3 speed, +4 torque, +5 DI terminals, +6/7 position, +8/9 deviation.
         public const int AlarmRecords = 0x3B00;
@@ -28,7 +28,6 @@ namespace DriveStandIn
         const double PulsesPerRev = 10000, EncoderPerRev = 131072;
 
         readonly Dictionary<int, ushort> regs = new Dictionary<int, ushort>();
-        readonly Dictionary<int, ushort> defaults = new Dictionary<int, ushort>();
         public readonly ushort[] Sampling = new ushort[8];
         readonly Stopwatch clock = Stopwatch.StartNew();
         long simMs;
@@ -45,8 +44,6 @@ namespace DriveStandIn
         readonly List<ushort[]> records = new List<ushort[]>();
 
         public Servo(ushort model) { regs[ModelWord] = model; }
-
-        public ushort Model { set { regs[ModelWord] = value; } }
 
         #region parameter table
         /// <summary>Loads a table file, or every Parameter_easy*.txt in a folder; a register already set keeps its value.</summary>
@@ -71,7 +68,6 @@ namespace DriveStandIn
                 if (reg < 0 || regs.ContainsKey(reg)) continue;
                 string flag = f[8].Trim();
                 Put(regs, reg, flag, f[2]);
-                Put(defaults, reg, flag, f[5]);
                 rows++;
             }
             return rows;
@@ -104,8 +100,9 @@ namespace DriveStandIn
         public ushort Read(int reg)
         {
             if (reg >= MonitorFirst && reg <= MonitorLast) return Monitor(reg - MonitorFirst);
-            if (reg == IOStatusLow) return (ushort)(DIFunctionBits() & 0xFFFF);
-            if (reg == IOStatusHigh) return (ushort)((DIFunctionBits() >> 16) & 0xFFFF);
+            // The IO status words set the bit of each DI function that is off.
+            if (reg == IOStatusLow) return (ushort)(~DIFunctionBits() & 0xFFFF);
+            if (reg == IOStatusHigh) return (ushort)((~DIFunctionBits() >> 16) & 0xFFFF);
             ushort v;
             return regs.TryGetValue(reg, out v) ? v : (ushort)0;
         }
@@ -126,14 +123,6 @@ namespace DriveStandIn
                 case AlarmReset:
                     if (value == 1) Reset();
                     value = 0;
-                    break;
-                case CurrentAlarm:
-                    // A test hook: writing the current-alarm register raises that alarm (0 clears it).
-                    SetAlarm(value);
-                    return;
-                case RestoreDo:
-                    if (value == 1 && Read(RestoreKey) == 0x1005)
-                        foreach (var d in defaults) regs[d.Key] = d.Value;
                     break;
             }
             regs[reg] = value;
@@ -243,12 +232,9 @@ namespace DriveStandIn
                 case 18: return High((long)encoder);
                 case 19: return Low(seconds);
                 case 20: return High(seconds);
-                case 21: return Word(3);
-                case 22: return Word(-2);
                 case 23: return Word(torque * 0.98);
                 case 24: return Word(amps);
                 case 25: return Word(Math.Abs(torque) * Math.Abs(speed) / 3000);
-                case 26: return 311;
                 case 27: return Word(32 + loadAvg / 40);
                 case 30: return (ushort)((alarm == 0 ? 1 : 0) | (ServoEnabled ? 2 : 0) | (Math.Abs(speed) >= 1 ? 4 : 0) | (alarm != 0 ? 8 : 0) | (Read(JogCommand) != 0 ? 16 : 0));
                 case 31: return alarm;
@@ -256,9 +242,6 @@ namespace DriveStandIn
                 case 33: return (ushort)DOTerminalBits();
                 case 34: return Read(0x0000);
                 case 35: return (ushort)(speed >= 1 ? 1 : speed <= -1 ? 2 : 0);
-                case 36: return 3000;
-                case 37: return 6000;
-                case 39: return 100;
                 case 40: return Word(Math.Abs(speed) >= 0.5 ? 30 * Math.Sign(speed) : 0);
                 case 41: return Low((long)(mech * EncoderPerRev / 3600));
                 case 42: return High((long)(mech * EncoderPerRev / 3600));
@@ -267,16 +250,15 @@ namespace DriveStandIn
                 case 46: return Word(amps * Math.Sin(elec * Math.PI / 1800));
                 case 47: return Word(amps * Math.Sin((elec - 1200) * Math.PI / 1800));
                 case 48: return (ushort)(seconds / 3600);
-                case 49: return 0x0100;
-                case 50: return 0x0102;
                 case 51: return lastAlarm;
                 case 52: return alarmCount;
                 case 53: return Low(follow);
                 case 54: return High(follow);
                 case 55: return (ushort)Station;
-                case 56: return 220;
             }
-            return 0;
+            // The others are held in the store (from the table where it has a row, else 0).
+            ushort v;
+            return regs.TryGetValue(MonitorFirst + n, out v) ? v : (ushort)0;
         }
 
         static ushort Word(double v) { return (ushort)((short)Math.Max(short.MinValue, Math.Min(short.MaxValue, v))); }

@@ -1,6 +1,4 @@
-using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -34,20 +32,16 @@ namespace BriteRa.Tests
         }
 
         [Fact]
-        public void ScanFindsTheDriveAndUploadAllShowsItsValues()
+        public void ScanFindsTheDriveAndTheDoubleClickConnectsIt()
         {
             using (Drive drive = new Drive())
                 Ui.Run(ui =>
                 {
-                    drive.Command("set 0604 01F4");
                     Connect(ui, drive);
                     GridView grid = ui.Control<GridView>("gridView1");
                     Assert.Equal("SED0020T2", grid.GetRowCellValue(0, "Model").ToString());
                     Assert.Equal("01", grid.GetRowCellValue(0, "Address").ToString());
                     Assert.Equal("驱动器通讯已连接。", grid.GetRowCellValue(0, "ConnectFlags").ToString());
-                    ui.Click("barButtonItem_UploadAll");
-                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
-                    Assert.Equal("500", Value(ui.Control<TreeList>("treeList1"), "P06-04"));
                 });
         }
     }

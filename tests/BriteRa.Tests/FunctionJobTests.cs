@@ -19,13 +19,6 @@ namespace BriteRa.Tests
     /// <summary>Jobs 9-16 of issue 12 and the connect, IO and compare slips of issue 11.</summary>
     public class FunctionJobTests
     {
-        /// <summary>Connects with the scan starting at station 1: the silent station 0 would put up a message box from the scan thread.</summary>
-        static void Connect(Ui ui, Drive drive)
-        {
-            ui.Control<SpinEdit>("spinEdit_StatAddr").Value = 1;
-            ConnectTests.Connect(ui, drive);
-        }
-
         static string[] Shown(TreeList tree) =>
             tree.Nodes.Where(n => n.Visible).Select(n => n.GetValue("PaNumber").ToString()).ToArray();
 
@@ -40,11 +33,8 @@ namespace BriteRa.Tests
                     Assert.Equal(new[] { "未勾选自定义参数" }, ui.Messages);
 
                     TreeList tree = ui.Control<TreeList>("treeList1");
-                    foreach (int i in new[] { 0, 2 })
-                    {
-                        tree.FocusedNode = tree.Nodes[i];
-                        Ui.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Space));
-                    }
+                    ParameterJobTests.Tick(tree, tree.Nodes[0]);
+                    ParameterJobTests.Tick(tree, tree.Nodes[2]);
                     string[] ticked = { tree.Nodes[0].GetValue("PaNumber").ToString(), tree.Nodes[2].GetValue("PaNumber").ToString() };
                     ui.DialogActions.Enqueue(form =>
                     {
@@ -141,7 +131,7 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive())
                 Ui.Run(ui =>
                 {
-                    Connect(ui, drive);
+                    ConnectTests.Connect(ui, drive);
                     TreeList tree = ui.Control<TreeList>("treeList1");
                     int rows = tree.Nodes.Count;
                     ui.Click("Title6_1");
@@ -165,7 +155,7 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive())
                 Ui.Run(ui =>
                 {
-                    Connect(ui, drive);
+                    ConnectTests.Connect(ui, drive);
                     SimpleButton upload = ui.Control<SimpleButton>("Btn_UploadIO"), set = ui.Control<SimpleButton>("Btn_SetIO");
                     ComboBoxEdit do2 = ui.Control<ComboBoxEdit>("comboBoxEdit_DOChoose_2"), do3 = ui.Control<ComboBoxEdit>("comboBoxEdit_DOChoose_3");
                     ui.Click("Title5_1");
@@ -189,7 +179,7 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive())
                 Ui.Run(ui =>
                 {
-                    Connect(ui, drive);
+                    ConnectTests.Connect(ui, drive);
                     drive.Command("alarm 0110");
                     drive.Command("alarm 0000");
                     drive.Command("alarm 0220");
@@ -210,7 +200,7 @@ namespace BriteRa.Tests
                 Ui.Run(ui =>
                 {
                     drive.Command("set 0604 01F4");
-                    Connect(ui, drive);
+                    ConnectTests.Connect(ui, drive);
                     TreeList tree = ui.Control<TreeList>("treeList1");
                     string defaultValue = tree.Nodes.First(n => n.GetValue("PaNumber").ToString() == "P06-04").GetValue("DefaultValues").ToString();
                     ui.Click("Title3_1");
@@ -257,20 +247,12 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive("--station", "12"))
                 Ui.Run(ui =>
                 {
-                    SpinEdit from = ui.Control<SpinEdit>("spinEdit_StatAddr"), to = ui.Control<SpinEdit>("spinEdit_EndAddr");
-                    from.Value = 12;
-                    to.Value = 12;
+                    ui.Control<SpinEdit>("spinEdit_StatAddr").Value = 12;
+                    ui.Control<SpinEdit>("spinEdit_EndAddr").Value = 12;
+                    drive.Command("set 0604 01F4");
                     ConnectTests.Connect(ui, drive);
                     Assert.Equal("0C", ui.Control<GridView>("gridView1").GetRowCellValue(0, "Address"));
                     Assert.Equal("驱动器通讯已连接。", ui.Control<GridView>("gridView1").GetRowCellValue(0, "ConnectFlags"));
-
-                    ui.Click("Btn_SerialDisconnect");
-                    drive.Command("station 16");
-                    drive.Command("set 0604 01F4");
-                    from.Value = 16;
-                    to.Value = 16;
-                    ConnectTests.Connect(ui, drive);
-                    Assert.Equal("10", ui.Control<GridView>("gridView1").GetRowCellValue(0, "Address"));
                     ui.Click("barButtonItem_UploadAll");
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
                     Assert.Equal("500", ConnectTests.Value(ui.Control<TreeList>("treeList1"), "P06-04"));

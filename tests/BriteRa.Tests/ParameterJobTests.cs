@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
@@ -22,23 +25,28 @@ namespace BriteRa.Tests
             return tree.Nodes.First(n => n.GetValue("PaNumber").ToString() == number);
         }
 
-        /// <summary>Opens the cell's editor as a click on it does, lets type change it, and closes it.</summary>
+        /// <summary>Scrolls the row to the top and presses the mouse x pixels into its cell of column (null: the first).</summary>
+        static void Press(TreeList tree, TreeListNode node, string column, int x)
+        {
+            Func<string, object[], object> call = (name, args) => typeof(TreeList).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, args);
+            ((ScrollBar)Ui.Get(tree, "vScroll")).Value = ((System.Collections.IList)call("ShownRows", null)).IndexOf(node);
+            var columns = (List<TreeListColumn>)call("ShownColumns", null);
+            int left = ((List<Rectangle>)call("ColumnBounds", new object[] { columns }))[column == null ? 0 : columns.IndexOf(tree.Columns[column])].X;
+            Ui.Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, left + x, (int)Ui.Get(tree, "RowsTop") + 2, 0));
+        }
+
+        /// <summary>Clicks the cell, lets type change its editor and presses Enter, as a user does.</summary>
         static void Edit(TreeList tree, TreeListNode node, string column, Action<Control> type)
         {
-            tree.FocusedNode = node;
-            tree.FocusedColumn = tree.Columns[column];
-            tree.ShowEditor();
-            type((Control)Ui.Get(tree, "editor"));
-            tree.CloseEditor();
+            Press(tree, node, column, 5);
+            Control editor = (Control)Ui.Get(tree, "editor");
+            type(editor);
+            Ui.Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Ui.Pump(50);
         }
 
-        /// <summary>Ticks a row with the space key, as a user does.</summary>
-        static void Tick(TreeList tree, TreeListNode node)
-        {
-            tree.FocusedNode = node;
-            Ui.Raise(tree, "OnKeyDown", new KeyEventArgs(Keys.Space));
-        }
+        /// <summary>Ticks a (top-level) row with a click on its check box, as a user does.</summary>
+        internal static void Tick(TreeList tree, TreeListNode node) => Press(tree, node, null, 21);
 
         /// <summary>Clicks a transfer item and waits until the menus are back and its worker thread has ended.</summary>
         static void Transfer(Ui ui, string item)
@@ -48,15 +56,19 @@ namespace BriteRa.Tests
             Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled && !running("threadUpLoadParameter") && !running("threadDownLoadParameter"), 30000, item);
         }
 
-        /// <summary>Answers the ParameterConfig dialog with "keep changes in ROM" set as given.</summary>
+        /// <summary>Answers the ParameterConfig dialog, whose box shows the choice in force, with "keep changes in ROM" set as given.</summary>
         static void KeepInRom(Ui ui, bool on)
         {
+            bool before = ParameterConfig.WriteRom, shown = !before;
             ui.DialogActions.Enqueue(form =>
             {
-                ((CheckEdit)Ui.Get(form, "checkEdit_IsWriteRom")).Checked = on;
+                CheckEdit box = (CheckEdit)Ui.Get(form, "checkEdit_IsWriteRom");
+                shown = box.Checked;
+                box.Checked = on;
                 Ui.Raise((Control)Ui.Get(form, "simpleButton_PaConfigApply"), "OnClick", EventArgs.Empty);
             });
             ui.Click("barButtonItem_parameterConfig");
+            Assert.Equal(before, shown);
             Assert.Equal(on, ParameterConfig.WriteRom);
         }
 
@@ -107,7 +119,6 @@ namespace BriteRa.Tests
 
                     ConnectTests.Connect(ui, drive);
                     Assert.True(MainWindow.sp.IsOpen);
-                    Assert.Equal("驱动器通讯已连接。", grid.GetRowCellValue(0, "ConnectFlags").ToString());
                     Assert.True(ui.Control<Control>("stackPanel_Online").Visible);
                 }, "0");
         }
@@ -186,10 +197,12 @@ namespace BriteRa.Tests
 
                         KeepInRom(ui, false);
                         Edit(tree, Node(tree, "P06-04"), "PaValue", c => c.Text = "300");
+                        Edit(tree, Node(tree, "P07-01"), "PaValue", c => c.Text = "-1000");
                         int from = File.ReadAllText(log).Length;
                         Transfer(ui, "barButtonItem_DownloadChecked");
                         string frames = DriveLog(log, from);
                         Assert.Contains("<- 01060604012C", frames);
+                        Assert.Contains("<- 01060701FC18", frames);
                         Assert.Contains("<- 010306040001", frames);
                         Assert.DoesNotContain("0C0D", frames);
                         Assert.Equal("300", ConnectTests.Value(tree, "P06-04"));
@@ -203,7 +216,7 @@ namespace BriteRa.Tests
                         int romOn = frames.IndexOf("<- 01060C0D0001"), write = frames.IndexOf("<- 010606040190"), romOff = frames.IndexOf("<- 01060C0D0000");
                         Assert.True(romOn >= 0 && write > romOn && romOff > write, frames);
                         Assert.Equal("400", ConnectTests.Value(tree, "P06-04"));
-                        Assert.All(ui.Messages, m => Assert.Equal("轴0串口任务占用，请重新连接", m));
+                        Assert.Empty(ui.Messages);
                     }, "0");
             }
             finally { File.Delete(log); }
@@ -219,7 +232,7 @@ namespace BriteRa.Tests
                     ConnectTests.Connect(ui, drive);
                     // One row of each kind the download encodes: 16-bit unsigned, 16-bit signed, 32-bit, hex digits.
                     Edit(tree, Node(tree, "P06-04"), "PaValue", c => c.Text = "1234");
-                    Edit(tree, Node(tree, "P07-01"), "PaValue", c => c.Text = "100");
+                    Edit(tree, Node(tree, "P07-01"), "PaValue", c => c.Text = "-1000");
                     Edit(tree, Node(tree, "P0F-00"), "PaValue", c => c.Text = "70000");
                     Edit(tree, Node(tree, "P00-01"), "PaValue", c => c.Text = "0101");
                     // The rows download-all writes (DisposeFlag 1-5); P0D-08 is the save-to-ROM command it sends last when keep in ROM is on.

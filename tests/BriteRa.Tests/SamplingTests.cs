@@ -22,9 +22,10 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive("--log", log))
                 Ui.Run(ui =>
                 {
+                    foreach (string line in new[] { "set 0B1A 0140", "set 0B15 0004", "set 0B16 FFFD" }) drive.Command(line);
                     ConnectTests.Connect(ui, drive);
                     ui.Click("Title4_1");
-                    // Channel list indexes: 27 bus voltage (311 V), 22 AI1 (3), 23 AI2 (-2), 28 module temperature; CH2 is ticked from the start.
+                    // Channel list indexes: 27 bus voltage, 22 AI1, 23 AI2, 28 module temperature; CH2 is ticked from the start.
                     int[] codes = { 27, 22, 23, 28 };
                     for (int i = 0; i < 4; i++) ui.Control<ComboBoxEdit>("comboBoxEdit_CH" + (i + 1)).SelectedIndex = codes[i];
                     ui.Click("checkEdit_CH1");
@@ -39,21 +40,25 @@ namespace BriteRa.Tests
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSamping").Enabled, 5000, "the stop");
                     Assert.Contains("<- AC3100000000", TimerJobTests.Log(log));
                     Assert.True(ui.Control<BarButtonItem>("Btn_SavePicData").Enabled && ui.Control<CheckEdit>("checkEdit_CH1").Enabled);
-                    Assert.Equal(new[] { 311.0 }, Values(chart.Series["series1"]).Distinct());
-                    Assert.Equal(new[] { 3.0 }, Values(chart.Series["series2"]).Distinct());
-                    Assert.Equal(new[] { -2.0 }, Values(chart.Series["series3"]).Distinct());
+                    // Each series ranges its own axis, 10 beyond its values.
+                    foreach (var (series, axis, value) in new[] { ("series1", ((XYDiagram)chart.Diagram).AxisY, 320.0), ("series2", Ui.Get(ui.Window, "myAxisY2"), 4.0), ("series3", Ui.Get(ui.Window, "myAxisY3"), -3.0) })
+                    {
+                        Assert.Equal(new[] { value }, Values(chart.Series[series]).Distinct());
+                        Range range = (Range)Ui.Get(axis, "WholeRange");
+                        Assert.Equal((value - 10, value + 10), ((double)range.MinValue, (double)range.MaxValue));
+                    }
 
                     int count = chart.Series["series1"].Points.Count;
                     ui.FileNames.Enqueue(file);
                     ui.Click("Btn_SavePicData");
-                    Assert.StartsWith("311,311,", File.ReadAllLines(file)[7]);
+                    Assert.StartsWith("320,320,", File.ReadAllLines(file)[7]);
                     ui.Click("checkEdit_CH1");
                     ui.Click("checkEdit_CH1");
                     Assert.Equal(0, chart.Series["series1"].Points.Count);
                     ui.FileNames.Enqueue(file);
                     ui.Click("Btn_LoadPicData");
-                    Assert.Equal(Enumerable.Repeat(311.0, count), Values(chart.Series["series1"]));
-                    Assert.Empty(ui.Messages.Where(m => !m.StartsWith("轴0")));
+                    Assert.Equal(Enumerable.Repeat(320.0, count), Values(chart.Series["series1"]));
+                    Assert.Empty(ui.Messages);
                 });
             File.Delete(log);
             File.Delete(file);

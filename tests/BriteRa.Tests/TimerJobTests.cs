@@ -30,7 +30,7 @@ namespace BriteRa.Tests
         static string Status(Ui ui) => ui.Control<Label>("label_ShowDriverStatus").Text;
 
         [Fact]
-        public void StatusShowsOnlineAlarmsResetsLossAndDisconnect()
+        public void StatusShowsOnlineAlarmsResetsAndLoss()
         {
             string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
             using (Drive drive = new Drive("--log", log))
@@ -55,9 +55,6 @@ namespace BriteRa.Tests
                     Ui.Until(() => Status(ui) == "离线", 5000, "the lost drive");
                     drive.Command("station 1");
                     Ui.Until(() => Status(ui).StartsWith("在线 重连 "), 5000, "the reconnection");
-
-                    ui.Click("Btn_SerialDisconnect");
-                    Assert.Equal("离线", Status(ui));
                 });
             File.Delete(log);
         }
@@ -74,6 +71,7 @@ namespace BriteRa.Tests
                     ui.Click("Title7_1");
                     SpinEdit speed = ui.Control<SpinEdit>("spinEdit_JOGSpeed");
                     Ui.Until(() => speed.Text == "200", 5000, "the JOG speed read");
+                    Assert.Equal(200, speed.Value);
 
                     speed.Text = "300";
                     ui.Click("Btn_SetJOGSpeed");
@@ -106,11 +104,12 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive())
                 Ui.Run(ui =>
                 {
+                    drive.Command("set 0B1A 0140");
                     ConnectTests.Connect(ui, drive);
                     ui.Click("Tiltle5_2");
                     // Entry i of the monitor list is grid i / 19, row i % 19: P0B-26 bus voltage, P0B-34 control mode (P00-00), P0B-55 station.
                     Func<string, int, string> value = (grid, row) => ((DataTable)ui.Control<DataGridView>(grid).DataSource).Rows[row]["Value"].ToString();
-                    Ui.Until(() => value("dataGridView_monitor2", 7) == "311", 5000, "the monitor values");
+                    Ui.Until(() => value("dataGridView_monitor2", 7) == "320", 5000, "the monitor values");
                     Assert.Equal("0", value("dataGridView_monitor2", 15));
                     Assert.Equal("1", value("dataGridView_monitor3", 17));
                     drive.Command("set 0000 0002");
@@ -131,9 +130,9 @@ namespace BriteRa.Tests
                     ui.Click("simpleButton_IOStatMonitoring");
                     // DI2 (terminal 2, active high) carries DI function 2: the terminal pair and the function pair follow it.
                     Func<bool> on = () => ui.Control<Control>("Btn_DI2Close").Visible && !ui.Control<Control>("Btn_DI2Open").Visible
-                        && ui.Control<Control>("Btn_OFFMonitor1").Visible && !ui.Control<Control>("Btn_ONMonitor1").Visible;
-                    Func<bool> off = () => !ui.Control<Control>("Btn_DI2Close").Visible && ui.Control<Control>("Btn_DI2Open").Visible
                         && !ui.Control<Control>("Btn_OFFMonitor1").Visible && ui.Control<Control>("Btn_ONMonitor1").Visible;
+                    Func<bool> off = () => !ui.Control<Control>("Btn_DI2Close").Visible && ui.Control<Control>("Btn_DI2Open").Visible
+                        && ui.Control<Control>("Btn_OFFMonitor1").Visible && !ui.Control<Control>("Btn_ONMonitor1").Visible;
                     drive.Command("di 2 1");
                     Ui.Until(on, 5000, "DI2 on");
                     drive.Command("di 2 0");

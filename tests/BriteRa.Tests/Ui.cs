@@ -123,14 +123,6 @@ namespace BriteRa.Tests
             throw new MissingMemberException(owner.ToString(), name);
         }
 
-        public static void Set(object owner, string name, object value)
-        {
-            Type t = owner as Type ?? owner.GetType();
-            FieldInfo f = t.GetField(name, Any);
-            if (f != null) f.SetValue(owner is Type ? null : owner, value);
-            else t.GetProperty(name, Any).SetValue(owner is Type ? null : owner, value);
-        }
-
         /// <summary>A control or item of the window by its field name.</summary>
         public T Control<T>(string name) => (T)Get(Window, name);
 
