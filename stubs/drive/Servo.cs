@@ -16,19 +16,18 @@ namespace DriveStandIn
         // Register map (FunctionTimerUsed.cs and StaticPicture.cs use the same).
         public const int ModelWord = 0x0101, JogSpeed = 0x0604, JogRamp = 0x0605, SoftReset = 0x0D00, AlarmReset = 0x0D01,
             ServoOn = 0x0D02, JogCommand = 0x0D03, MonitorFirst = 0x0B00, MonitorLast = 0x0B38,
-            StatusWord = 0x0B1E, CurrentAlarm = 0x0B1F, DITerminals = 0x0B20, DOTerminals = 0x0B21,
             IOStatusLow = 0x3A00, IOStatusHigh = 0x3A01, DIFunction = 0x0302, DOFunction = 0x0400,
             TriggerChannel = 0x0C2A, TriggerEdge = 0x0C2B, TriggerLevel = 0x0C2E;
         // Alarm records the error page reads (MainWindow.15.cs): five records of 16 registers from 3B00, newest
         // first: +0 alarm, +1 bus voltage, +2 temperature, +3 speed, +4 torque, +5 DI terminals, +6/7 position, +8/9 deviation.
         public const int AlarmRecords = 0x3B00;
         // Sampling settings addressed by the AC frames: 0-3 channel codes CH1-CH4, 4 mode, 5 interval
-        // index, 6 running. AC31 with data 0001 starts the stream, with 0000 stops it.
+        // index. AC31 with data 0001 starts the stream, with 0000 stops it.
         public const int SamplingCommand = 0x31;
         const double PulsesPerRev = 10000, EncoderPerRev = 131072;
 
         readonly Dictionary<int, ushort> regs = new Dictionary<int, ushort>();
-        public readonly ushort[] Sampling = new ushort[8];
+        public readonly ushort[] Sampling = new ushort[6];
         readonly Stopwatch clock = Stopwatch.StartNew();
         long simMs;
         double speed, target, accel, torque, loadAvg, posCmd, encoder;
@@ -67,7 +66,7 @@ namespace DriveStandIn
                 int reg = Register(f[0].Trim());
                 if (reg < 0 || regs.ContainsKey(reg)) continue;
                 string flag = f[8].Trim();
-                Put(regs, reg, flag, f[2]);
+                Put(reg, flag, f[2]);
                 rows++;
             }
             return rows;
@@ -84,15 +83,15 @@ namespace DriveStandIn
         }
 
         /// <summary>Value text as the tree shows it: raw hex for flags 1/2/10/20, decimal otherwise; 5/50 take two registers, low word first.</summary>
-        static void Put(Dictionary<int, ushort> to, int reg, string flag, string text)
+        void Put(int reg, string flag, string text)
         {
             text = text.Trim();
             long v;
             bool hex = flag == "1" || flag == "2" || flag == "10" || flag == "20";
             if (!(hex ? long.TryParse(text, NumberStyles.HexNumber, null, out v) : long.TryParse(text, out v))
                 && !long.TryParse(text, NumberStyles.HexNumber, null, out v)) v = 0;
-            to[reg] = (ushort)(v & 0xFFFF);
-            if (flag == "5" || flag == "50") to[reg + 1] = (ushort)((v >> 16) & 0xFFFF);
+            regs[reg] = (ushort)(v & 0xFFFF);
+            if (flag == "5" || flag == "50") regs[reg + 1] = (ushort)((v >> 16) & 0xFFFF);
         }
         #endregion
 
@@ -340,13 +339,11 @@ namespace DriveStandIn
             triggered = Sampling[4] == 0;
             lastTrigger = (short)Channel(Sampling[Math.Max(1, Math.Min(4, (int)Read(TriggerChannel))) - 1]);
             Streaming = true;
-            Sampling[6] = 1;
         }
 
         public void StopStream()
         {
             Streaming = false;
-            Sampling[6] = 0;
         }
 
         /// <summary>Frames A5 CD 20, 32 words little-endian (eight records of CH1-CH4), a sum byte: 68 bytes each.</summary>
