@@ -152,16 +152,16 @@ namespace DevExpress.XtraEditors
             Properties.Appearance.Changed += () => Properties.Appearance.ApplyTo(this);
         }
 
-        /// <summary>An index outside the list selects nothing.</summary>
+        /// <summary>The index of the shown text among the items, -1 when it is no item; an index outside the list selects nothing.</summary>
         public override int SelectedIndex
         {
-            get { return base.SelectedIndex; }
+            get { int i = base.SelectedIndex; return i >= 0 && Equals(base.Items[i], Text) ? i : Properties.Items.IndexOf(Text); }
             set { base.SelectedIndex = value >= 0 && value < base.Items.Count ? value : -1; }
         }
 
         public new object SelectedItem
         {
-            get { return base.SelectedItem; }
+            get { int i = SelectedIndex; return i < 0 ? null : base.Items[i]; }
             set { SelectedIndex = Properties.Items.IndexOf(value); }
         }
     }
