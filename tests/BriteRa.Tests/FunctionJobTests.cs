@@ -159,13 +159,12 @@ namespace BriteRa.Tests
                     SimpleButton upload = ui.Control<SimpleButton>("Btn_UploadIO"), set = ui.Control<SimpleButton>("Btn_SetIO");
                     ComboBoxEdit do2 = ui.Control<ComboBoxEdit>("comboBoxEdit_DOChoose_2"), do3 = ui.Control<ComboBoxEdit>("comboBoxEdit_DOChoose_3");
                     // A user's pace: the next job is clicked once the last one's worker has ended, not within its last 50 ms sleep.
-                    Func<bool> idle = () => !ui.Control<System.Threading.Thread>("threadStartAF").IsAlive;
                     ui.Click("Title5_1");
-                    Ui.Until(() => upload.Enabled && idle(), 10000, "the IO read");
+                    Ui.Until(() => upload.Enabled && !ui.Running("threadStartAF"), 10000, "the IO read");
                     int two = do2.SelectedIndex, three = Enumerable.Range(1, 5).First(i => i != two && i != do3.SelectedIndex);
                     do3.SelectedIndex = three;
                     ui.Click("Btn_SetIO");
-                    Ui.Until(() => set.Enabled && idle(), 10000, "the IO write");
+                    Ui.Until(() => set.Enabled && !ui.Running("threadStartAF"), 10000, "the IO write");
                     do3.SelectedIndex = 0;
                     ui.Click("Btn_UploadIO");
                     Ui.Until(() => upload.Enabled, 10000, "the read-back");

@@ -52,8 +52,7 @@ namespace BriteRa.Tests
         static void Transfer(Ui ui, string item)
         {
             ui.Click(item);
-            Func<string, bool> running = name => Ui.Get(ui.Window, name) is System.Threading.Thread t && t.IsAlive;
-            Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled && !running("threadUpLoadParameter") && !running("threadDownLoadParameter"), 30000, item);
+            Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled && !ui.Running("threadUpLoadParameter") && !ui.Running("threadDownLoadParameter"), 30000, item);
         }
 
         /// <summary>Answers the ParameterConfig dialog, whose box shows the choice in force, with "keep changes in ROM" set as given.</summary>

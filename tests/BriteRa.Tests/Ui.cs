@@ -126,6 +126,9 @@ namespace BriteRa.Tests
         /// <summary>A control or item of the window by its field name.</summary>
         public T Control<T>(string name) => (T)Get(Window, name);
 
+        /// <summary>Whether the window's worker thread held in the named field is running.</summary>
+        public bool Running(string thread) => Get(Window, thread) is Thread t && t.IsAlive;
+
         /// <summary>Clicks a button, ribbon item or project-window link of the window, as a user does.</summary>
         public void Click(string name)
         {
