@@ -40,8 +40,8 @@ namespace BriteRa
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             // If no embedded resource has this name, GetManifestResourceStream returns null and
             // the StreamReader constructor throws.
-            Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(fileName);
-            StreamReader reader = new StreamReader(manifestResourceStream);
+            using Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(fileName);
+            using StreamReader reader = new StreamReader(manifestResourceStream);
             // IDs are 1-based line numbers in the file. Parent rows get OrderID from count (1, 2,
             // 3, ...), which counts only parent lines.
             int lineCount = 1;
@@ -100,24 +100,25 @@ namespace BriteRa
                             this.Child0.Add(strArray[m]);
                         }
                         this.list.Add(this.InitModelChild(this.Child0, lineCount, 4, childNum));
-                        // ChildList grows only when a bit3 row is read, by four entries.
-                        this.ChildList.Add(this.Child3);
-                        this.ChildList.Add(this.Child2);
-                        this.ChildList.Add(this.Child1);
-                        this.ChildList.Add(this.Child0);
+                        // ChildList grows only when a bit3 row is read, by copies of the four rows,
+                        // since the lists themselves are cleared for the next group.
+                        this.ChildList.Add(new ArrayList(this.Child3));
+                        this.ChildList.Add(new ArrayList(this.Child2));
+                        this.ChildList.Add(new ArrayList(this.Child1));
+                        this.ChildList.Add(new ArrayList(this.Child0));
                     }
                 }
                 else
                 {
                     // Parent is reused for each line. Rows already in list keep their own copied
-                    // strings, so clearing it here does not change them.
+                    // strings and ParentList its own copy, so clearing it here does not change them.
                     this.Parent.Clear();
                     string[] strArray4 = str2.Split(new char[] { ',' });
                     for (int n = 0; n < strArray4.Length; n++)
                     {
                         this.Parent.Add(strArray4[n]);
                     }
-                    this.ParentList.Add(this.Parent);
+                    this.ParentList.Add(new ArrayList(this.Parent));
                     this.list.Add(this.InitModelParent(this.Parent, lineCount, count));
                     count++;
                 }
@@ -199,8 +200,8 @@ namespace BriteRa
                 fileName = "BriteRa.Resources.Expain_easy.txt";
             }
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(fileName);
-            StreamReader reader = new StreamReader(manifestResourceStream);
+            using Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(fileName);
+            using StreamReader reader = new StreamReader(manifestResourceStream);
             // explainStrArray is static and shared. Clearing it makes a reload replace the entries
             // instead of adding to them.
             explainStrArray.Clear();

@@ -1412,9 +1412,9 @@ namespace BriteRa
             }
             //将建好的文件添加到流
             Assembly assm = Assembly.GetExecutingAssembly();
-            Stream stream = assm.GetManifestResourceStream(WarningString);
+            using Stream stream = assm.GetManifestResourceStream(WarningString);
             //获得文件流
-            StreamReader mysrList = new StreamReader(stream, Encoding.Default);
+            using StreamReader mysrList = new StreamReader(stream, Encoding.Default);
             int searchFlags = 0;
             // Reads to the end even after a match; searchFlags only records whether any line's
             // first field equals warning.
@@ -1683,6 +1683,8 @@ namespace BriteRa
                             // (134–135) are never read.
                             int NumDataValue = Int32.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
                             MainWindow.receiveResult.Add(NumDataValue);
+                            // Queued for display as a whole frame is: the count, then the words.
+                            MainWindow.ReceivedDataQueue.Enqueue((NumDataValue).ToString());
                             StaticPicture.testList.Add(NumDataValue);
                             for (int i = 0; i < 32; i++)
                             {
@@ -1698,6 +1700,7 @@ namespace BriteRa
                                 stringByteLast = stringByte.Substring(2, 2);
                                 stringByte = stringByteLast + stringByteTo;
                                 MainWindow.receiveResult.Add(stringByte);
+                                MainWindow.ReceivedDataQueue.Enqueue((stringByte));
                             }
                             MainWindow.receiveResult.Clear();
                             pasteDataStr = null;

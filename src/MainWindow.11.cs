@@ -160,8 +160,8 @@ namespace BriteRa
                         else
                         {
                             // A data row needs at least a number field and a value field. The
-                            // first shorter row ends loading, and the rows read before it stay in
-                            // the lists.
+                            // first shorter row ends loading and empties the lists, so file one
+                            // counts as not loaded.
                             if (value.Length < 2)
                             {
                                 if (languageFlags == "0")
@@ -172,6 +172,8 @@ namespace BriteRa
                                 {
                                     MessageBox.Show("File error");
                                 }
+                                TargetFileNum.Clear();
+                                TargetFileValue.Clear();
                                 file.Close();
                                 return;
                             }
@@ -235,6 +237,8 @@ namespace BriteRa
                                 {
                                     MessageBox.Show("File error");
                                 }
+                                SourceFileNum.Clear();
+                                SourceFileValue.Clear();
                                 file.Close();
                                 return;
                             }

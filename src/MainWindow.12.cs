@@ -197,9 +197,10 @@ namespace BriteRa
                 try
                 {
                     //存储为文件
-                    FileStream fu = new FileStream(filePath, FileMode.Create);
+                    // Both are closed when the block is left, an exception included.
+                    using FileStream fu = new FileStream(filePath, FileMode.Create);
 
-                    StreamWriter sw = new StreamWriter(fu, Encoding.Default);
+                    using StreamWriter sw = new StreamWriter(fu, Encoding.Default);
 
 
                     //传感器型号信息行
@@ -356,7 +357,9 @@ namespace BriteRa
                     // Save and load both use Encoding.Default, the machine's ANSI code page. A
                     // file read under a different code page can garble the Chinese titles and any
                     // non-ASCII selector text.
-                    StreamReader sr2 = new StreamReader(path, Encoding.Default);
+                    // Closed when the block is left: at the end, at a format error's return or at
+                    // an exception.
+                    using StreamReader sr2 = new StreamReader(path, Encoding.Default);
 
                     int rowCount = 0;//行索引
 
@@ -601,9 +604,10 @@ namespace BriteRa
         {
 
             // A new ParameterConfig is created on every click and replaces paConfig. ShowDialog
-            // blocks until the dialog is closed.
+            // blocks until the dialog is closed, and the closed form is then disposed.
             paConfig = new ParameterConfig();
             paConfig.ShowDialog();
+            paConfig.Dispose();
 
         }
 

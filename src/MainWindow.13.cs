@@ -114,6 +114,7 @@ namespace BriteRa
                 // showPage2 runs before the modal dialog opens and again after it closes.
                 paConfig.ShowDialog();
                 paConfig.showPage2();
+                paConfig.Dispose();
             }
         }
 

@@ -518,9 +518,9 @@ namespace BriteRa
             getAddr();
             SearchProgressBar.Visible = true;
             /**20200303添加进度条相关*/
-            SearchProgressBar.Properties.Minimum = addrStart;
-            // Seven progress steps per address over the inclusive range, e.g. addresses 1 to 5
-            // give (5 − 1) × 7 + 7 = 35.
+            SearchProgressBar.Properties.Minimum = 0;
+            // The scan counts its steps from 0, seven per address over the inclusive range, e.g.
+            // addresses 1 to 5 give (5 − 1) × 7 + 7 = 35.
             SearchProgressBar.Properties.Maximum = (addrEnd - addrStart) * 7 + 7;
             SearchProgressBar.Position = SearchProgressBar.Properties.Minimum;
             //搜索驱动器
@@ -605,15 +605,15 @@ namespace BriteRa
                     gridView1.SetRowCellValue(i, gridView1.Columns[2], "");
                 }
                 string connectStr = null;
-                if (languageFlags == "Chinese")
+                if (languageFlags == "0")
                 {
                     connectStr = "驱动器通讯已连接。";
                 }
-                else if (languageFlags == "English")
+                else if (languageFlags == "1")
                 {
                     connectStr = "The drive is connected.";
                 }
-                connectStr = "驱动器通讯已连接。";
+                if (connectStr == null) connectStr = "驱动器通讯已连接。";
                 //修改连接标志
                 gridView1.SetRowCellValue(selectedId, gridView1.Columns["ConnectFlags"], connectStr);
                 this.stackPanel_Online.Visible = true;

@@ -29,10 +29,11 @@ namespace BriteRa
             /* Static Pic protocol. */
             if (SerialPortInit.startACPic & StaticPicture.StartRealTimeSampling)
             {
-                // Under 168 waiting bytes nothing is read here, so the bytes stay in the port
-                // buffer for a later event. Since the hex conversion below is skipped in this
-                // mode, buffDataStr becomes null and the method returns at the empty check.
-                if (buff.Length >= 168)
+                // Under 68 waiting bytes, less than one packet, nothing is read here, so the bytes
+                // stay in the port buffer for a later event. Since the hex conversion below is
+                // skipped in this mode, buffDataStr becomes null and the method returns at the
+                // empty check.
+                if (buff.Length >= 68)
                 {
                     // Only 68 bytes are taken per event even when more are waiting; the rest stay
                     // queued for the next DataReceived call.
@@ -707,9 +708,9 @@ namespace BriteRa
             }
             else
             {
-                // The text is checked against the fixed list before parsing, so int.Parse below
-                // only ever sees one of these four-digit numbers.
-                if (!(textEdit_passWord.Text == "2201" | textEdit_passWord.Text == "2202" | textEdit_passWord.Text == "2203" | textEdit_passWord.Text == "3301"))
+                // The text is checked against the list before parsing, the advanced and normal
+                // access codes taken from the settings (AdvancedCode, NormalCode).
+                if (!(textEdit_passWord.Text == "2201" | textEdit_passWord.Text == AdvancedCode | textEdit_passWord.Text == NormalCode | textEdit_passWord.Text == "3301"))
                 {
                     System.Windows.Forms.MessageBox.Show("密码/用户错误"); // Invalid User/Password
                     return;

@@ -75,11 +75,9 @@ namespace BriteRa
             //第一通道
             if (comboBoxEdit_CH1.SelectedIndex != 0)
             {
-                // The list index, not the number before the colon, becomes a two-digit upper-case
-                // hex code: index 12 gives "0000000c", then "C", then "0C"; the last item
-                // "54:随动偏差计数器L" sits at index 31 and is sent as "1F". Reordering channelItems
-                // changes the codes sent.
-                Channel_CH1Str = comboBoxEdit_CH1.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
+                // The number before the colon becomes a two-digit upper-case hex code: "12:..."
+                // gives "0000000c", then "C", then "0C", and "54:随动偏差计数器L" is sent as "36".
+                Channel_CH1Str = int.Parse(comboBoxEdit_CH1.Text.Split(':')[0]).ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
             }
             else
             {
@@ -88,7 +86,7 @@ namespace BriteRa
             //第二通道
             if (comboBoxEdit_CH2.SelectedIndex != 0)
             {
-                Channel_CH2Str = comboBoxEdit_CH2.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
+                Channel_CH2Str = int.Parse(comboBoxEdit_CH2.Text.Split(':')[0]).ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
             }
             else
             {
@@ -97,7 +95,7 @@ namespace BriteRa
             //第三通道
             if (comboBoxEdit_CH3.SelectedIndex != 0)
             {
-                Channel_CH3Str = comboBoxEdit_CH3.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
+                Channel_CH3Str = int.Parse(comboBoxEdit_CH3.Text.Split(':')[0]).ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
             }
             else
             {
@@ -106,7 +104,7 @@ namespace BriteRa
             //第四通道
             if (comboBoxEdit_CH4.SelectedIndex != 0)
             {
-                Channel_CH4Str = comboBoxEdit_CH4.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
+                Channel_CH4Str = int.Parse(comboBoxEdit_CH4.Text.Split(':')[0]).ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
             }
             else
             {
@@ -194,21 +192,21 @@ namespace BriteRa
             {
                 if (chartControl_graph.Series["series1"].Points.Count >= 3000)
                 {
-                    // When one checked channel reaches 3000 points, every series with points is
-                    // trimmed, so the channels stay aligned on X.
+                    // When one checked channel reaches 3000 points, every series with eight points
+                    // or more is trimmed, so the channels stay aligned on X.
                     for (int i = 0; i < chartControl_graph.Series.Count; i++)
-                        if (chartControl_graph.Series[i].Points.Count > 0)
+                        if (chartControl_graph.Series[i].Points.Count >= 8)
                         {
-                            // Each RemoveAt shifts the later points down, so these eight calls
-                            // drop the points first at positions 0, 2, 4 up to 14.
+                            // Each RemoveAt(0) shifts the later points down, so these eight calls
+                            // drop the eight oldest points.
                             chartControl_graph.Series[i].Points.RemoveAt(0);
-                            chartControl_graph.Series[i].Points.RemoveAt(1);
-                            chartControl_graph.Series[i].Points.RemoveAt(2);
-                            chartControl_graph.Series[i].Points.RemoveAt(3);
-                            chartControl_graph.Series[i].Points.RemoveAt(4);
-                            chartControl_graph.Series[i].Points.RemoveAt(5);
-                            chartControl_graph.Series[i].Points.RemoveAt(6);
-                            chartControl_graph.Series[i].Points.RemoveAt(7);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
                         }
                 }
             }
@@ -217,16 +215,16 @@ namespace BriteRa
                 if (series2.Points.Count >= 3000)
                 {
                     for (int i = 0; i < chartControl_graph.Series.Count; i++)
-                        if (chartControl_graph.Series[i].Points.Count > 0)
+                        if (chartControl_graph.Series[i].Points.Count >= 8)
                         {
                             chartControl_graph.Series[i].Points.RemoveAt(0);
-                            chartControl_graph.Series[i].Points.RemoveAt(1);
-                            chartControl_graph.Series[i].Points.RemoveAt(2);
-                            chartControl_graph.Series[i].Points.RemoveAt(3);
-                            chartControl_graph.Series[i].Points.RemoveAt(4);
-                            chartControl_graph.Series[i].Points.RemoveAt(5);
-                            chartControl_graph.Series[i].Points.RemoveAt(6);
-                            chartControl_graph.Series[i].Points.RemoveAt(7);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
                         }
                 }
             }
@@ -235,16 +233,16 @@ namespace BriteRa
                 if (chartControl_graph.Series["series3"].Points.Count >= 3000)
                 {
                     for (int i = 0; i < chartControl_graph.Series.Count; i++)
-                        if (chartControl_graph.Series[i].Points.Count > 0)
+                        if (chartControl_graph.Series[i].Points.Count >= 8)
                         {
                             chartControl_graph.Series[i].Points.RemoveAt(0);
-                            chartControl_graph.Series[i].Points.RemoveAt(1);
-                            chartControl_graph.Series[i].Points.RemoveAt(2);
-                            chartControl_graph.Series[i].Points.RemoveAt(3);
-                            chartControl_graph.Series[i].Points.RemoveAt(4);
-                            chartControl_graph.Series[i].Points.RemoveAt(5);
-                            chartControl_graph.Series[i].Points.RemoveAt(6);
-                            chartControl_graph.Series[i].Points.RemoveAt(7);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
                         }
                 }
             }
@@ -253,16 +251,16 @@ namespace BriteRa
                 if (chartControl_graph.Series["series4"].Points.Count >= 3000)
                 {
                     for (int i = 0; i < chartControl_graph.Series.Count; i++)
-                        if (chartControl_graph.Series[i].Points.Count > 0)
+                        if (chartControl_graph.Series[i].Points.Count >= 8)
                         {
                             chartControl_graph.Series[i].Points.RemoveAt(0);
-                            chartControl_graph.Series[i].Points.RemoveAt(1);
-                            chartControl_graph.Series[i].Points.RemoveAt(2);
-                            chartControl_graph.Series[i].Points.RemoveAt(3);
-                            chartControl_graph.Series[i].Points.RemoveAt(4);
-                            chartControl_graph.Series[i].Points.RemoveAt(5);
-                            chartControl_graph.Series[i].Points.RemoveAt(6);
-                            chartControl_graph.Series[i].Points.RemoveAt(7);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
+                            chartControl_graph.Series[i].Points.RemoveAt(0);
                         }
                 }
             }
@@ -395,10 +393,6 @@ namespace BriteRa
                 series2.ArgumentScaleType = ScaleType.Qualitative;
                 series2.ValueScaleType = ScaleType.Numerical;
                 series2.View.Color = ColorEdit_CH2.Color;
-                if (series2.Points.Count == 0)
-                {
-                    return;
-                }
                 chartControl_graph.Series.Add(series2);
             }
             else

@@ -31,11 +31,11 @@ namespace BriteRa
             this.Invoke(new EventHandler((a, n) =>
             {
                 // Nothing happens until the password flag is set, and any password other than the
-                // two below is ignored.
+                // two access codes below is ignored.
                 if (FN_Function.IsSetPassWord)
                 {
                     //展开参数页
-                    if (textEdit_passWord.Text == "2202")//高级权限密码
+                    if (textEdit_passWord.Text == AdvancedCode)//高级权限密码
                     {
                         xtraTabControl_ALL.SelectedTabPage = ParameterPage;
                         if (MessageBox.Show("密码/高级用户正确，上传全部参数？", "参数上传", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign)
@@ -55,7 +55,7 @@ namespace BriteRa
                             barButtonItem_UploadAll_ItemClick(this, null);
                         }
                     }
-                    else if (textEdit_passWord.Text == "2203")//普通权限密码
+                    else if (textEdit_passWord.Text == NormalCode)//普通权限密码
                     {
                         xtraTabControl_ALL.SelectedTabPage = ParameterPage;
                         if (MessageBox.Show("密码/普通用户正确，上传全部参数？", "参数上传", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign)
@@ -75,6 +75,22 @@ namespace BriteRa
                     }
                 }
             }));
+        }
+
+        /// <summary>
+        /// The advanced and normal access codes are settings, [Password] in MyConfig.INI, so that a
+        /// site can set its own; a missing one is written there first with its built-in value.
+        /// </summary>
+        private string AdvancedCode => AccessCode("Advanced", "2202");
+        private string NormalCode => AccessCode("Normal", "2203");
+
+        private string AccessCode(string key, string builtIn)
+        {
+            if (ini.IniReadValue("Password", key) == "")
+            {
+                ini.IniWriteValue("Password", key, builtIn);
+            }
+            return ini.IniReadValue("Password", key);
         }
 
         private void DrawPic()

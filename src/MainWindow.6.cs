@@ -105,13 +105,13 @@ namespace BriteRa
 							{
 								return;
 							}
-							// This lookup matches the entered value obj, whether or not the range
-							// check above accepted it.
+							// This lookup matches the bit's PaValue: the entered value when the range
+							// check above accepted it, the restored one when not.
 							RepositoryItemComboBox explains = (RepositoryItemComboBox)(DataModel.explainStrArray[explainNumber - 1]);                 //记录下拉框的值
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
 								string[] values = explains.Items[i].ToString().Split(new char[] { ':' });
-								if (values[0] == obj.ToString()) e.Node.SetValue("Explains", explains.Items[i]);
+								if (values[0] == e.Node.GetValue("PaValue").ToString()) e.Node.SetValue("Explains", explains.Items[i]);
 							}
 							#endregion
 						}
@@ -161,7 +161,7 @@ namespace BriteRa
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
 								string[] values = explains.Items[i].ToString().Split(new char[] { ':' });
-								if (values[0] == obj.ToString()) e.Node.SetValue("Explains", explains.Items[i]);
+								if (values[0] == e.Node.GetValue("PaValue").ToString()) e.Node.SetValue("Explains", explains.Items[i]);
 							}
 							#endregion
 						}
@@ -211,7 +211,7 @@ namespace BriteRa
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
 								string[] values = explains.Items[i].ToString().Split(new char[] { ':' });
-								if (values[0] == obj.ToString()) e.Node.SetValue("Explains", explains.Items[i]);
+								if (values[0] == e.Node.GetValue("PaValue").ToString()) e.Node.SetValue("Explains", explains.Items[i]);
 							}
 							#endregion
 						}
@@ -261,7 +261,7 @@ namespace BriteRa
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
 								string[] values = explains.Items[i].ToString().Split(new char[] { ':' });
-								if (values[0] == obj.ToString()) e.Node.SetValue("Explains", explains.Items[i]);
+								if (values[0] == e.Node.GetValue("PaValue").ToString()) e.Node.SetValue("Explains", explains.Items[i]);
 							}
 							#endregion
 						}
@@ -325,11 +325,11 @@ namespace BriteRa
 								}
                              }
 							#region 更新下拉框的值及对应颜色
-							// The child descriptions are matched against the entered obj digits,
-							// going from the lowest child to the highest. The first child with
-							// ExplainNumber 0 returns, so the children after it keep their old
-							// descriptions. This step reads Nodes[0] to Nodes[3] even when the
-							// count check above did not hold.
+							// The child descriptions are matched against the digits of PaValue as
+							// kept or restored above, going from the lowest child to the highest.
+							// The first child with ExplainNumber 0 returns, so the children after
+							// it keep their old descriptions. This step reads Nodes[0] to Nodes[3]
+							// even when the count check above did not hold.
 							string explanNumber = e.Node.Nodes[0].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号 最低位数
 							int explainNumber = int.Parse(explanNumber);
 							if (explainNumber == 0)
@@ -341,7 +341,7 @@ namespace BriteRa
 							{
 								// Only the first character of each item is compared, so items must
 								// start with their one-digit value.
-								if (explains.Items[i].ToString().Substring(0, 1) == obj.ToString().Substring(3, 1)) e.Node.Nodes[0].SetValue("Explains", explains.Items[i]);
+								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(3, 1)) e.Node.Nodes[0].SetValue("Explains", explains.Items[i]);
 							}
 							explanNumber = e.Node.Nodes[1].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
 							explainNumber = int.Parse(explanNumber);
@@ -352,7 +352,7 @@ namespace BriteRa
 							explains = (RepositoryItemComboBox)(DataModel.explainStrArray[explainNumber - 1]);                 //记录下拉框的值
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
-								if (explains.Items[i].ToString().Substring(0, 1) == obj.ToString().Substring(2, 1)) e.Node.Nodes[1].SetValue("Explains", explains.Items[i]);
+								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(2, 1)) e.Node.Nodes[1].SetValue("Explains", explains.Items[i]);
 							}
 							explanNumber = e.Node.Nodes[2].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
 							explainNumber = int.Parse(explanNumber);
@@ -363,7 +363,7 @@ namespace BriteRa
 							explains = (RepositoryItemComboBox)(DataModel.explainStrArray[explainNumber - 1]);                 //记录下拉框的值
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
-								if (explains.Items[i].ToString().Substring(0, 1) == obj.ToString().Substring(1, 1)) e.Node.Nodes[2].SetValue("Explains", explains.Items[i]);
+								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(1, 1)) e.Node.Nodes[2].SetValue("Explains", explains.Items[i]);
 							}
 							// Nodes[3] is the child that carries the highest digit.
 							explanNumber = e.Node.Nodes[3].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号 最高位数
@@ -375,7 +375,7 @@ namespace BriteRa
 							explains = (RepositoryItemComboBox)(DataModel.explainStrArray[explainNumber - 1]);                 //记录下拉框的值
 							for (int i = 0; i < explains.Items.Count; i++)                                          //逐个比较下拉框的值与当前进程值
 							{
-								if (explains.Items[i].ToString().Substring(0, 1) == obj.ToString().Substring(0, 1)) e.Node.Nodes[3].SetValue("Explains", explains.Items[i]);
+								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(0, 1)) e.Node.Nodes[3].SetValue("Explains", explains.Items[i]);
 							}
 							#endregion
 						}
@@ -540,10 +540,8 @@ namespace BriteRa
 									}
 									RepositoryItemComboBox explains = (RepositoryItemComboBox)(DataModel.explainStrArray[explainNumber - 1]);                 //记录下拉框的值
 
-									// The node takes the first character of the selection before
-									// the range check. The parent is rewritten only when that
-									// digit is within the limits.
-									e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));
+									// The node and its parent take the first character of the
+									// selection only when that digit is within the limits.
 
 									if (e.Node.GetValue("PaNumber").ToString() == "bit3")
 									{
@@ -662,9 +660,8 @@ namespace BriteRa
 									}
 									RepositoryItemComboBox explains = (RepositoryItemComboBox)(DataModel.explainStrArray[explainNumber - 1]);                 //记录下拉框的值
 
-									// The node takes the first character of the selection before
-									// the range check.
-									e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));
+									// The node and its parent take the first character of the
+									// selection only when that digit is within the limits.
 
 									if (e.Node.GetValue("PaNumber").ToString() == "bit3")
 									{

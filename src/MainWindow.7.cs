@@ -111,6 +111,11 @@ namespace BriteRa
             }
             catch
             {
+                // No servo-on is sent, so the jog buttons and the main menu go back as they were.
+                Btn_JOGForward.Enabled = false;
+                Btn_JOGRevesal.Enabled = false;
+                Btn_JOGStop.Enabled = false;
+                this.ribbonControl_MainMenu.Enabled = true;
                 MessageBox.Show("输出错误");
                 return;
             }

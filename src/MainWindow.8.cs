@@ -479,10 +479,11 @@ namespace BriteRa
             getIODataStr();
             // Expects one DI and one DO string for each of the seven rows, plus seven input levels
             // and five output levels. The check runs right after getIODataStr, so it sees the
-            // freshly built lists.
+            // freshly built lists; without them nothing is written and the button stays enabled.
             if (IODataStrArray.Count != (7 * 2) || IOLevelArray.Count != (7 + 5))
             {
                 MessageBox.Show("IO获取失败，请重新获取");
+                return;
             }
 
             // Disabled before the worker starts, so the button cannot be clicked again while this

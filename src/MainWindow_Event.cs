@@ -230,11 +230,13 @@ namespace BriteRa
                 path = saveFile.FileName.ToString();
                 try
                 {
-                    FileStream files = new FileStream(path, System.IO.FileMode.Create);
+                    // The stream and the writer are closed when the block is left, an exception
+                    // included.
+                    using FileStream files = new FileStream(path, System.IO.FileMode.Create);
                     // Encoding.Default is the system code page, and the loader reads with the same
                     // encoding, so the Chinese column titles read back correctly on the same
                     // system.
-                    StreamWriter writer = new StreamWriter(files, Encoding.Default);
+                    using StreamWriter writer = new StreamWriter(files, Encoding.Default);
                     // The loader skips exactly three lines before the data, so the output must
                     // keep three lines ahead of the first parameter row.
                     string charr = "BriteRa_V1.00," + DateTimes;
@@ -283,7 +285,8 @@ namespace BriteRa
                 if (saveFile.ShowDialog() == DialogResult.OK)
                 {
                     path = saveFile.FileName;
-                    StreamReader sr = new StreamReader(path, Encoding.Default);
+                    // Closed when the block is left, an exception included.
+                    using StreamReader sr = new StreamReader(path, Encoding.Default);
                     // CurRow starts at -3 so the three header lines written by the save handler
                     // (tool and time, DriverModel, column titles) are read but not applied. The
                     // fourth line of the file becomes row 0.

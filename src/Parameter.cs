@@ -590,6 +590,8 @@ namespace BriteRa
                               || MainWindow.addrStaus[i].ToString() == "30" || MainWindow.addrStaus[i].ToString() == "40"
                               || MainWindow.addrStaus[i].ToString() == "50")
                     {
+                        // Set true so these skipped statuses are not counted as failures.
+                        endParameterData = true;
                     }
                     else
                     {
@@ -824,9 +826,10 @@ namespace BriteRa
                             }
                             System.Threading.Thread.Sleep(1);
                         }
+                        // The resends are the same two-word write.
                         if (!endParameterData)
                         {
-                            ef.WriteFromSerial(addrStr, dataStr);
+                            ef.WriteFromSerial2(addrStr, dataStr);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endParameterData)
@@ -839,7 +842,7 @@ namespace BriteRa
                         }
                         if (!endParameterData)
                         {
-                            ef.WriteFromSerial(addrStr, dataStr);
+                            ef.WriteFromSerial2(addrStr, dataStr);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endParameterData)

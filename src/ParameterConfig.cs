@@ -173,6 +173,10 @@ namespace BriteRa
                             }
                         }
                         break;
+                    default:
+                        // Text typed into the box picks no group: nothing is stored and the
+                        // dialog stays open, so the user can choose one.
+                        return;
                 }
                 // Index 0 to 3 of the group that CustomName belongs to.
                 MainWindow.CustomNameNum = comboBoxEdit_PaConfigCustom.SelectedIndex;

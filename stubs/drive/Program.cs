@@ -3,7 +3,8 @@
 // its serial port (stubs/drive/start-drive.sh).
 // Usage: mono Drive.exe [TABLE_FILE_OR_FOLDER ...] [--station N] [--control FIFO] [--log FILE]
 // Control lines on the FIFO: "alarm HHHH" (0000 clears), "di N 0|1" (DI terminal N), "set HHHH VVVV" (a register
-// write), "station N" (answer station N from now on; another number makes the drive silent for the program).
+// write), "station N" (answer station N from now on; another number makes the drive silent for the program),
+// "drop HHHH" (the next write to register HHHH is lost on the line: neither applied nor answered).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -20,6 +21,7 @@ namespace DriveStandIn
         static Servo drive;
         static Stream output;
         static TextWriter log;
+        static int frames, drop = -1;
 
         static int Main(string[] args)
         {
@@ -90,10 +92,11 @@ namespace DriveStandIn
             if (drive.Streaming)
             {
                 drive.StopStream();
-                Log("stream stopped");
+                Log("stream stopped after " + frames + " frames");
             }
             byte[] reply = null;
             if (f[0] == 0xAC) reply = AnswerAC(f);
+            else if (f[0] == drive.Station && f[1] != 0x03 && (f[2] << 8 | f[3]) == drop) drop = -1;
             else if (f[0] == drive.Station) reply = AnswerModbus(f);
             Log("<- " + Hex(f) + (reply != null ? "  -> " + Hex(reply) : "  (silent)"));
             if (reply == null) return;
@@ -143,6 +146,7 @@ namespace DriveStandIn
                     if (data == 1)
                     {
                         drive.StartStream();
+                        frames = 0;
                         Log(string.Format("stream started: channels {0} {1} {2} {3}, mode {4}, interval {5}", s[0], s[1], s[2], s[3], s[4], s[5]));
                     }
                     return f;
@@ -161,7 +165,11 @@ namespace DriveStandIn
                 {
                     if (!drive.Streaming) continue;
                     drive.Update();
-                    foreach (byte[] frame in drive.TakeFrames()) output.Write(frame, 0, frame.Length);
+                    foreach (byte[] frame in drive.TakeFrames())
+                    {
+                        output.Write(frame, 0, frame.Length);
+                        frames++;
+                    }
                     output.Flush();
                 }
             }
@@ -186,6 +194,7 @@ namespace DriveStandIn
                             if (w[0] == "alarm" && w.Length > 1) drive.SetAlarm(ushort.Parse(w[1], NumberStyles.HexNumber));
                             else if (w[0] == "di" && w.Length > 2) drive.SetTerminal(int.Parse(w[1]), w[2] == "1");
                             else if (w[0] == "station" && w.Length > 1) drive.Station = int.Parse(w[1]);
+                            else if (w[0] == "drop" && w.Length > 1) drop = int.Parse(w[1], NumberStyles.HexNumber);
                             else if (w[0] == "set" && w.Length > 2) drive.Write(int.Parse(w[1], NumberStyles.HexNumber), ushort.Parse(w[2], NumberStyles.HexNumber));
                             else { Console.Error.WriteLine("drive stand-in: unknown control line: " + line); continue; }
                         }

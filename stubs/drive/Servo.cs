@@ -303,11 +303,10 @@ namespace DriveStandIn
             }
         }
 
-        /// <summary>Channel code c is the index of the program's channel list: 1-30 name P0B-00..P0B-29, 31 and 32 P0B-53 and P0B-54.</summary>
+        /// <summary>Channel code c is the number of the program's channel item: 1-30 name P0B-00..P0B-29, 54 and 55 P0B-53 and P0B-54.</summary>
         ushort Channel(int c)
         {
-            if (c >= 1 && c <= 30) return Monitor(c - 1);
-            if (c == 31 || c == 32) return Monitor(c + 22);
+            if (c >= 1 && c <= 30 || c == 54 || c == 55) return Monitor(c - 1);
             return 0;
         }
 

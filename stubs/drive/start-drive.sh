@@ -3,7 +3,7 @@
 # links a pseudo-terminal as $1 (default COM1) in the current folder to the drive with socat.
 # The drive answers station 1 from a register store that starts from src/Resources/Parameter_easy*.txt.
 # Further arguments go to the drive (default: --control <link>.ctl, a FIFO taking "alarm HHHH",
-# "di N 0|1", "set HHHH VVVV" and "station N" lines). Run the program with LD_PRELOAD=<this folder>/libptyioctl.so.
+# "di N 0|1", "set HHHH VVVV", "station N" and "drop HHHH" lines). Run the program with LD_PRELOAD=<this folder>/libptyioctl.so.
 set -e
 HERE=$(cd "$(dirname "$0")" && pwd)
 LINK=${1:-COM1}

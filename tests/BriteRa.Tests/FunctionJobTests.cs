@@ -146,6 +146,18 @@ namespace BriteRa.Tests
                     Assert.Same(ui.Control<XtraTabPage>("ParameterPage"), ui.Control<XtraTabControl>("xtraTabControl_ALL").SelectedTabPage);
                     Assert.True(tree.Nodes.Count > rows, "the advanced table has more rows");
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
+
+                    // The access codes are settings ([Password] in MyConfig.INI, written with the built-in ones): a site's own replaces 2202.
+                    GetInit ini = new GetInit(Path.Combine(Application.StartupPath, "MyConfig.INI"));
+                    Assert.Equal(("2202", "2203"), (ini.IniReadValue("Password", "Advanced"), ini.IniReadValue("Password", "Normal")));
+                    ini.IniWriteValue("Password", "Advanced", "5678");
+                    ui.Click("Btn_PasswordInputOK");
+                    Assert.Equal("密码/用户错误", ui.Messages.Last());
+                    password.Text = "5678";
+                    ui.Click("Btn_PasswordInputOK");
+                    Ui.Until(() => ui.Messages.Count == 4, 10000, "the second upload offer");
+                    Assert.Equal("密码/高级用户正确，上传全部参数？", ui.Messages[3]);
+                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled && !ui.Running("threadUpLoadParameter"), 30000, "the second upload");
                 });
         }
 
@@ -158,6 +170,18 @@ namespace BriteRa.Tests
                     ConnectTests.Connect(ui, drive);
                     SimpleButton upload = ui.Control<SimpleButton>("Btn_UploadIO"), set = ui.Control<SimpleButton>("Btn_SetIO");
                     ComboBoxEdit do2 = ui.Control<ComboBoxEdit>("comboBoxEdit_DOChoose_2"), do3 = ui.Control<ComboBoxEdit>("comboBoxEdit_DOChoose_3");
+                    // A fresh program whose IO page opened while the drive was silent holds no levels: the set button says so and writes nothing.
+                    MainWindow.IOLevelStrArray.Clear();
+                    MainWindow.IOLevelArray.Clear();
+                    drive.Command("station 2");
+                    ui.Click("Title5_1");
+                    Ui.Until(() => upload.Enabled && !ui.Running("threadStartAF"), 10000, "the silent IO read");
+                    drive.Command("station 1");
+                    ui.Click("Btn_SetIO");
+                    Assert.Equal(new[] { "IO获取失败，请重新获取" }, ui.Messages);
+                    Assert.True(set.Enabled);
+                    Assert.False(ui.Running("threadStartAF"));
+                    ui.Messages.Clear();
                     // A user's pace: the next job is clicked once the last one's worker has ended, not within its last 50 ms sleep.
                     ui.Click("Title5_1");
                     Ui.Until(() => upload.Enabled && !ui.Running("threadStartAF"), 10000, "the IO read");

@@ -173,6 +173,10 @@ namespace BriteRa.Tests
                 Edit(tree, bit1, "PaValue", c => c.Text = "3");
                 Assert.Equal("1", bit1.GetValue("PaValue"));
                 Assert.Equal("0010", switches.GetValue("PaValue"));
+                // A whole value refused for one digit (bit2 at 2) leaves the bits' descriptions with the value kept.
+                Edit(tree, switches, "PaValue", c => c.Text = "0220");
+                Assert.Equal("0010", switches.GetValue("PaValue"));
+                Assert.Equal("1:零速停机", bit1.GetValue("Explains"));
 
                 TreeListNode mode = Node(tree, "P00-00");
                 Edit(tree, mode, "Explains", c => ((ComboBox)c).SelectedItem = "2:转矩模式");
@@ -238,6 +242,8 @@ namespace BriteRa.Tests
                     Func<Dictionary<string, string>> written = () => tree.Nodes.Where(n => int.Parse(n.GetValue("DisposeFlag").ToString()) <= 5 && n.GetValue("PaNumber").ToString() != "P0D-08")
                         .ToDictionary(n => n.GetValue("PaNumber").ToString(), n => n.GetValue("PaValue").ToString());
                     Dictionary<string, string> sent = written();
+                    // The first two-word write of P0F-00 is lost on the line; its resend must be the same write.
+                    drive.Command("drop 0F00");
                     Transfer(ui, "barButtonItem_DownloadAll");
                     Edit(tree, Node(tree, "P06-04"), "PaValue", c => c.Text = "999");
 

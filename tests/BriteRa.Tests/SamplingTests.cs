@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
@@ -25,15 +28,20 @@ namespace BriteRa.Tests
                     foreach (string line in new[] { "set 0B1A 0140", "set 0B15 0004", "set 0B16 FFFD" }) drive.Command(line);
                     ConnectTests.Connect(ui, drive);
                     ui.Click("Title4_1");
-                    // Channel list indexes: 27 bus voltage, 22 AI1, 23 AI2, 28 module temperature; CH2 is ticked from the start.
-                    int[] codes = { 27, 22, 23, 28 };
+                    // Channel list indexes: 27 bus voltage, 22 AI1, 23 AI2, 31 the item "54:随动偏差计数器L"; CH2 is ticked from the start.
+                    int[] codes = { 27, 22, 23, 31 };
                     for (int i = 0; i < 4; i++) ui.Control<ComboBoxEdit>("comboBoxEdit_CH" + (i + 1)).SelectedIndex = codes[i];
                     ui.Click("checkEdit_CH1");
                     ui.Click("checkEdit_CH3");
                     ChartControl chart = ui.Control<ChartControl>("chartControl_graph");
+                    // A channel ticked while its series is still empty is on the chart at once.
+                    ui.Click("checkEdit_CH2");
+                    ui.Click("checkEdit_CH2");
+                    Assert.NotNull(chart.Series["series2"]);
                     ui.Click("barButtonItem_StartSamping");
                     Ui.Until(() => new[] { "series1", "series2", "series3" }.All(n => chart.Series[n] != null && chart.Series[n].Points.Count >= 16), 10000, "the samples");
-                    Assert.Contains("stream started: channels 27 22 23 28, mode 0, interval 2", TimerJobTests.Log(log));
+                    // Each channel goes as the number of its item, not its place in the list.
+                    Assert.Contains("stream started: channels 27 22 23 54, mode 0, interval 2", TimerJobTests.Log(log));
                     Assert.Null(chart.Series["series4"]);
 
                     ui.Click("barButtonItem_StopSampling");
@@ -58,6 +66,48 @@ namespace BriteRa.Tests
                     ui.FileNames.Enqueue(file);
                     ui.Click("Btn_LoadPicData");
                     Assert.Equal(Enumerable.Repeat(320.0, count), Values(chart.Series["series1"]));
+                    Assert.Empty(ui.Messages);
+                });
+            File.Delete(log);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void EachFrameIsTakenWholeAndAFullChartDropsItsOldestPoints()
+        {
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".log");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".GraphData");
+            using (Drive drive = new Drive("--log", log))
+                Ui.Run(ui =>
+                {
+                    ConnectTests.Connect(ui, drive);
+                    ui.Click("Title4_1");
+                    ChartControl chart = ui.Control<ChartControl>("chartControl_graph");
+                    // A saved waveform with CH1 at 2990 points 0, 1, 2 ... and the interval 18 (a frame of eight samples each 144 ms).
+                    ui.FileNames.Enqueue(file);
+                    ui.Click("Btn_SavePicData");
+                    string[] rows = File.ReadAllLines(file, Encoding.Default);
+                    rows[3] = "18" + rows[3].Substring(rows[3].IndexOf(','));
+                    rows[7] = string.Concat(Enumerable.Range(0, 2990).Select(i => i + ","));
+                    File.WriteAllLines(file, rows, Encoding.Default);
+                    ui.FileNames.Enqueue(file);
+                    ui.Click("Btn_LoadPicData");
+                    ui.Click("checkEdit_CH1");
+                    Series series1 = chart.Series["series1"];
+                    Assert.Equal(2990, series1.Points.Count);
+
+                    ui.Click("barButtonItem_StartSamping");
+                    Ui.Until(() => series1.Points.Count > 2990, 15000, "the first samples");
+                    ui.Click("barButtonItem_StopSampling");
+                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSamping").Enabled, 5000, "the stop");
+                    // Past 3000 points the eight oldest go, from every series: the loaded ramp goes on unbroken.
+                    double[] values = Values(series1);
+                    Assert.True(values[0] >= 8 && values[0] % 8 == 0, "first point " + values[0]);
+                    Assert.Equal(Enumerable.Range((int)values[0], 16).Select(i => (double)i), values.Take(16));
+                    // Each frame is taken as soon as it is whole: at most the one arriving as the stop is sent is missed.
+                    int sent = int.Parse(Regex.Match(TimerJobTests.Log(log), @"stream stopped after (\d+) frames").Groups[1].Value);
+                    Ui.Pump(200);
+                    Assert.InRange(((List<int>)Ui.Get(typeof(MainWindow).Assembly.GetType("BriteRa.StaticPicture"), "testList")).Count, sent - 1, sent);
                     Assert.Empty(ui.Messages);
                 });
             File.Delete(log);

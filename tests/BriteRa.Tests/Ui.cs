@@ -190,7 +190,7 @@ namespace BriteRa.Tests
             }
         }
 
-        /// <summary>Sends a console line to the stand-in ("alarm HHHH", "di N 0|1", "set HHHH VVVV").</summary>
+        /// <summary>Sends a console line to the stand-in ("alarm HHHH", "di N 0|1", "set HHHH VVVV", "drop HHHH").</summary>
         public void Command(string line)
         {
             using (StreamWriter w = new StreamWriter(new FileStream(Port + ".ctl", FileMode.Open, FileAccess.Write))) w.Write(line + "\n");
