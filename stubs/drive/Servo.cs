@@ -18,7 +18,7 @@ namespace DriveStandIn
             ServoOn = 0x0D02, JogCommand = 0x0D03, MonitorFirst = 0x0B00, MonitorLast = 0x0B38,
             IOStatusLow = 0x3A00, IOStatusHigh = 0x3A01, DIFunction = 0x0302, DOFunction = 0x0400,
             TriggerChannel = 0x0C2A, TriggerEdge = 0x0C2B, TriggerLevel = 0x0C2E;
-        // Alarm records the error page reads (MainWindow.15.cs): five records of 16 registers from 3B00, newest
+        // Alarm records the error page reads (MainWindow.Monitoring.cs): five records of 16 registers from 3B00, newest
         // first: +0 alarm, +1 bus voltage, +2 temperature, +3 speed, +4 torque, +5 DI terminals, +6/7 position, +8/9 deviation.
         public const int AlarmRecords = 0x3B00;
         // Sampling settings addressed by the AC frames: 0-3 channel codes CH1-CH4, 4 mode, 5 interval
