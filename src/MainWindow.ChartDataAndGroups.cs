@@ -230,19 +230,19 @@ namespace BriteRa
 
 
                     string PicInterval = comboBoxEdit_PicInterval.Text;//级数间隔
-                    string ModeType = comboBoaxEdit_triggerModeType.Text;//触发方式
+                    string ModeType = comboBoxEdit_triggerModeType.Text;//触发方式
                     string Type = comboBoxEdit_triggerType.Text;//触发方式
                     string Time = spinEdit_triggerTime.Text;//触发时间
                     string Level = spinEdit_triggerLevel.Text;//触发电平
                     string Channel = comboBoxEdit_triggerChannel.Text;//触发源
                     // Throws when EditValue is null; the catch then shows the message.
-                    string Samlpling = Combox_SamplingMode.EditValue.ToString();//采样优化方式 
+                    string SamplingMode = barEditItem_SamplingMode.EditValue.ToString();//采样优化方式 
 
                     // The seven fields go in the fixed order the loader reads back by position
                     // from row 3: interval, mode type, trigger type, time, level, source channel,
                     // sampling mode.
                     string GraphDataSetting = PicInterval + "," + ModeType + "," + Type + "," + Time + "," +
-                                              Level + "," + Channel + "," + Samlpling;
+                                              Level + "," + Channel + "," + SamplingMode;
 
 
 
@@ -402,14 +402,14 @@ namespace BriteRa
                             // shifts every later field by one, because row 3 is split on commas
                             // only.
                             comboBoxEdit_PicInterval.Text = strArray2[0];
-                            comboBoaxEdit_triggerModeType.Text = strArray2[1];
+                            comboBoxEdit_triggerModeType.Text = strArray2[1];
                             comboBoxEdit_triggerType.Text = strArray2[2];
                             spinEdit_triggerTime.Text = strArray2[3];
                             spinEdit_triggerLevel.Text = strArray2[4];
                             comboBoxEdit_triggerChannel.Text = strArray2[5];
                             // The sampling mode comes back as the string EditValue.ToString()
                             // produced on save, not as the editor's original value type.
-                            Combox_SamplingMode.EditValue = strArray2[6];
+                            barEditItem_SamplingMode.EditValue = strArray2[6];
 
                         }
 

@@ -27,9 +27,9 @@ namespace BriteRa
         GetInit ini = new GetInit(Application.StartupPath + "\\MyConfig.INI");
         GetInit iniPort = new GetInit(Application.StartupPath + "\\MyConfigPort.INI");
         //判断是否第一次读取
-        bool fristUpload = false;
+        bool firstUpload = false;
         //成功连接次数
-        int hasConnnectCount = 0;
+        int hasConnectCount = 0;
 
 
         //参数修改界面变量及方法
@@ -51,7 +51,7 @@ namespace BriteRa
         private FN_Function AFFunction = new FN_Function();
 
         //波形采样缓存
-        private StaticPicture SampingStart = new StaticPicture();
+        private StaticPicture SamplingStart = new StaticPicture();
         Series series1 = new Series("series1", ViewType.Line);
         SecondaryAxisY myAxisY1 = new SecondaryAxisY();
         Series series2 = new Series("series2", ViewType.Line);
@@ -106,17 +106,17 @@ namespace BriteRa
         //输入输出监视
         ArrayList inputNameResult = new ArrayList();
         ArrayList inputValueResult = new ArrayList();
-        ArrayList inputStausResult = new ArrayList();
+        ArrayList inputStatusResult = new ArrayList();
         ArrayList outputNameResult = new ArrayList();
-        ArrayList outnputValueResult = new ArrayList();
-        ArrayList outputStausResult = new ArrayList();
+        ArrayList outputValueResult = new ArrayList();
+        ArrayList outputStatusResult = new ArrayList();
         //状态监视
-        ArrayList IOStuasNameResult = new ArrayList();
-        ArrayList IOStausValueResult = new ArrayList();
-        ArrayList IOExpainStausResult = new ArrayList();
-        ArrayList IOStuasNameResult2 = new ArrayList();
-        ArrayList IOStausValueResult2 = new ArrayList();
-        ArrayList IOExpainStausResult2 = new ArrayList();
+        ArrayList IOStatusNameResult = new ArrayList();
+        ArrayList IOStatusValueResult = new ArrayList();
+        ArrayList IOExplainStatusResult = new ArrayList();
+        ArrayList IOStatusNameResult2 = new ArrayList();
+        ArrayList IOStatusValueResult2 = new ArrayList();
+        ArrayList IOExplainStatusResult2 = new ArrayList();
 
 
         //故障监视
@@ -161,7 +161,7 @@ namespace BriteRa
             loadPageInit();
 
             // Every custom group file and the parameter file is passed to WriteSetToLocal before
-            // ReadCustomeGroup runs below. Keep that order so the read follows the writes.
+            // ReadCustomGroup runs below. Keep that order so the read follows the writes.
             XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom1.xml");
             XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom2.xml");
             XMLMethodSerialize.WriteSetToLocal("System\\Custom\\Custom3.xml");
@@ -170,15 +170,15 @@ namespace BriteRa
             XMLMethodSerialize.WriteSetToLocal(@"System\3613Parameter.xml");
             // Called after loadPageInit, so the controls and tables set up there already exist
             // when the custom groups are read.
-            ReadCustomeGroup();
+            ReadCustomGroup();
 
-            InitContolValued();
+            InitControlValues();
 
 
             /**【连接串口】*/
             qh.OnInput += new EventHandler<EventArgs>(this.RefreshGridControl);
             ///20200303
-            qh.searchProgress += new EventHandler<EventArgs>(this.RefreshSeachProgress);
+            qh.searchProgress += new EventHandler<EventArgs>(this.RefreshSearchProgress);
             qh.SendBaudRate += new EventHandler<EventArgs>(this.RefreshBaudRate);
             qh.ExistSamping += new EventHandler<EventArgs>(this.RefreshSearchBtn);
 
@@ -189,8 +189,8 @@ namespace BriteRa
             parameterInterface.StopThreadDownload += new EventHandler<EventArgs>(this.stopDownLoadThread);
 
             /**【监控界面】*/
-            SampingStart.SendDataToShow += new EventHandler<EventArgs>(this.RefreshPicData);
-            SampingStart.SendISStopSampling += new EventHandler<EventArgs>(this.RefreshPicStop);
+            SamplingStart.SendDataToShow += new EventHandler<EventArgs>(this.RefreshPicData);
+            SamplingStart.SendISStopSampling += new EventHandler<EventArgs>(this.RefreshPicStop);
             //功能初始化
             AFFunction.SetIOParameter += new EventHandler<EventArgs>(this.RefreshIOParameter);
             AFFunction.sendIOWriteInterface += new EventHandler<EventArgs>(this.RefreshIOWriteBtn);
@@ -241,18 +241,18 @@ namespace BriteRa
             //参数设置初始化
             InitParameterPage();
             //链接界面初始化
-            InintConnectPage();
+            InitConnectPage();
             //监控初始化控件部分
-            IninPictureInterface();
+            InitPictureInterface();
 
             //IO界面初始化
             InitIOinterface();
             //参数比较初始化
             CompareInit();
 
-            MonitorfaceInit();
-            MonitorIOStausfaceInit();
-            ErrorGroupfaceInit();
+            MonitorInterfaceInit();
+            MonitorIOStatusInterfaceInit();
+            ErrorGroupInterfaceInit();
             comboBoxEdit_UserChoose.Properties.Items.Add("高级用户");
             comboBoxEdit_UserChoose.SelectedIndex = 0;
         }
@@ -290,9 +290,9 @@ namespace BriteRa
             xtraTabControl_ALL.SelectedTabPage = ParameterPage;
             // The flag is reset before the upload starts, so the automatic full upload runs only
             // once per connection.
-            if (fristUpload)
+            if (firstUpload)
             {
-                fristUpload = false;
+                firstUpload = false;
                 // The upload handler does not read the event args, so null is passed.
                 barButtonItem_UploadAll_ItemClick(this, null);
             }
@@ -302,7 +302,7 @@ namespace BriteRa
         private void Title4_1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = ShowGraphPage;
-            barCheckItem_ShowSamping.Checked = true;
+            barCheckItem_ShowSampling.Checked = true;
         }
 
         #endregion
@@ -310,7 +310,7 @@ namespace BriteRa
 
         #region 【连接串口】
 
-        private void InintConnectPage()
+        private void InitConnectPage()
         {
             //初始化波特率
             comboBoxEdit_BaudRate.Properties.Items.Add("9600");
@@ -410,7 +410,7 @@ namespace BriteRa
             sp = new SerialPort();
             sp.PortName = comboBoxEdit_COMNumber.Text.Trim();                   //端口号
             sp.BaudRate = Convert.ToInt32(comboBoxEdit_BaudRate.Text.Trim());   //波特率
-            // These indexes follow the item order added in InintConnectPage: N-8-1, N-8-2, O-8-1,
+            // These indexes follow the item order added in InitConnectPage: N-8-1, N-8-2, O-8-1,
             // E-8-1. For any other index only the message is shown, and the port keeps
             // SerialPort's defaults of 8 data bits, no parity and one stop bit.
             if (comboBoxEdit_ConnectType.SelectedIndex == 0)
@@ -457,7 +457,7 @@ namespace BriteRa
             try
             {
                 // Text that does not parse makes the search fall back to addresses 0 to 1.
-                addrStart = Convert.ToInt32(spinEdit_StatAddr.Text);
+                addrStart = Convert.ToInt32(spinEdit_StartAddr.Text);
                 addrEnd = Convert.ToInt32(spinEdit_EndAddr.Text);
             }
             catch
@@ -635,7 +635,7 @@ namespace BriteRa
                 //查询当前驱动器中报警情况
                 QueryDriverAlarm();
                 //标记下次跳转到参数界面时上载数据
-                fristUpload = true;
+                firstUpload = true;
             }
         }
 
@@ -722,9 +722,9 @@ namespace BriteRa
         }
 
 
-        private void barCheckItem_ShowSamping_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_ShowSampling_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (barCheckItem_ShowSamping.Checked)
+            if (barCheckItem_ShowSampling.Checked)
                 dockPanel_sampling.Visibility = DockVisibility.Visible;
             else
                 dockPanel_sampling.Visibility = DockVisibility.Hidden;
@@ -742,7 +742,7 @@ namespace BriteRa
                         // Only top-level checked nodes are collected. The lists are appended to,
                         // not cleared here.
                         addrChecked.Add(this.treeList1.Nodes[i].GetValue("PaNumber").ToString());
-                        addrStaus.Add(this.treeList1.Nodes[i].GetValue("DisposeFlag").ToString());
+                        addrStatus.Add(this.treeList1.Nodes[i].GetValue("DisposeFlag").ToString());
                         NumValue.Add(this.treeList1.Nodes[i].GetValue("PaValue").ToString());
                         checkedCount.Add(i);
                     }
@@ -774,7 +774,7 @@ namespace BriteRa
                     // give "010F".
                     num = addr.Substring(1, 2) + num;
                     addrList.Add(num);
-                    addrStaus.Add(this.treeList1.Nodes[i].GetValue("DisposeFlag").ToString());
+                    addrStatus.Add(this.treeList1.Nodes[i].GetValue("DisposeFlag").ToString());
                     // If a row has no PaValue, only its value is skipped. Its address, status and
                     // index are still recorded.
                     try
@@ -792,7 +792,7 @@ namespace BriteRa
             {
                 MessageBox.Show(ex.Message);
             }
-            // This method only appends to the lists. Callers clear addrList, addrStaus and
+            // This method only appends to the lists. Callers clear addrList, addrStatus and
             // checkedCount first so the returned count covers a single pass.
             return addrList.Count;
         }
@@ -812,7 +812,7 @@ namespace BriteRa
             this.barButtonItem_DownloadAll.Enabled = false;
             this.barButtonItem_DownloadChecked.Enabled = false;
             //清楚
-            addrStaus.Clear();
+            addrStatus.Clear();
             addrList.Clear();
             checkedCount.Clear();
             interfaceNum = getParameterAddr();

@@ -275,7 +275,7 @@ namespace BriteRa
         }
         
         //IO开始监控
-        private void simpleButton_IOStatMonitoring_Click(object sender, EventArgs e)
+        private void simpleButton_IOStartMonitoring_Click(object sender, EventArgs e)
         {
             // This does nothing while isOpen is false.
             if (isOpen == false)
@@ -289,7 +289,7 @@ namespace BriteRa
                 // it back on, so it must stay reachable.
                 ribbonControl_MainMenu.Enabled = false;
                 simpleButton_IOStopMonitoring.Visible = true;
-                simpleButton_IOStatMonitoring.Visible = false;
+                simpleButton_IOStartMonitoring.Visible = false;
             }
         }
 
@@ -306,7 +306,7 @@ namespace BriteRa
                 // buttons is visible at a time.
                 FunctionTimerUsed.isQuerryIO = false;
                 simpleButton_IOStopMonitoring.Visible = false;
-                simpleButton_IOStatMonitoring.Visible = true;
+                simpleButton_IOStartMonitoring.Visible = true;
                 ribbonControl_MainMenu.Enabled = true;
             }
         }

@@ -73,7 +73,7 @@ namespace BriteRa
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.comboBoxEdit_ConnectType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
-            this.spinEdit_StatAddr = new DevExpress.XtraEditors.SpinEdit();
+            this.spinEdit_StartAddr = new DevExpress.XtraEditors.SpinEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.spinEdit_EndAddr = new DevExpress.XtraEditors.SpinEdit();
             this.Btn_connectSearch = new DevExpress.XtraEditors.SimpleButton();
@@ -93,7 +93,7 @@ namespace BriteRa
             this.barButtonItem_DownloadChecked = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_SaveParameter = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_OpenParameter = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_parmeterCompare = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_parameterCompare = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_parameterConfig = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_Custom = new DevExpress.XtraBars.BarButtonItem();
             this.barCheckItem_ShowSearchParameter = new DevExpress.XtraBars.BarCheckItem();
@@ -122,7 +122,7 @@ namespace BriteRa
             this.barCheckItem21 = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem22 = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem23 = new DevExpress.XtraBars.BarCheckItem();
-            this.ribbonControl_Parmeter = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonControl_Parameter = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.ribbonPage7 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup7 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup8 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -138,14 +138,14 @@ namespace BriteRa
             this.PaNumber = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.PaName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.PaValue = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.PaExpain = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.PaExplain = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.PaUnit = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.PaMinValue = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.PaMaxValue = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.DefaultValues = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.EffectiveTime = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.DisposeFlag = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            this.PaExpainNum = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.PaExplainNum = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.comboBoxEdit_compare = new DevExpress.XtraEditors.ComboBoxEdit();
             this.simpleButton_compare = new DevExpress.XtraEditors.SimpleButton();
@@ -157,14 +157,14 @@ namespace BriteRa
             this.Btn_file2 = new DevExpress.XtraEditors.SimpleButton();
             this.gridControl_compare = new DevExpress.XtraGrid.GridControl();
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.barButtonItem_StartSamping = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_StartSampling = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_StopSampling = new DevExpress.XtraBars.BarButtonItem();
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.Combox_SamplingMode = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_SamplingMode = new DevExpress.XtraBars.BarEditItem();
             this.barStaticItem_WaitStop = new DevExpress.XtraBars.BarStaticItem();
             this.Btn_SavePicData = new DevExpress.XtraBars.BarButtonItem();
             this.Btn_LoadPicData = new DevExpress.XtraBars.BarButtonItem();
-            this.barCheckItem_ShowSamping = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_ShowSampling = new DevExpress.XtraBars.BarCheckItem();
             this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.ribbonPage9 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup13 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -189,7 +189,7 @@ namespace BriteRa
             this.comboBoxEdit_PicInterval = new DevExpress.XtraEditors.ComboBoxEdit();
             this.tabNavigationPage_ChannelSetting = new DevExpress.XtraBars.Navigation.TabNavigationPage();
             this.label28 = new System.Windows.Forms.Label();
-            this.comboBoaxEdit_triggerModeType = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.comboBoxEdit_triggerModeType = new DevExpress.XtraEditors.ComboBoxEdit();
             this.label29 = new System.Windows.Forms.Label();
             this.comboBoxEdit_triggerChannel = new DevExpress.XtraEditors.ComboBoxEdit();
             this.label31 = new System.Windows.Forms.Label();
@@ -198,8 +198,8 @@ namespace BriteRa
             this.spinEdit_triggerLevel = new DevExpress.XtraEditors.SpinEdit();
             this.label32 = new System.Windows.Forms.Label();
             this.spinEdit_triggerTime = new DevExpress.XtraEditors.SpinEdit();
-            this.Btn_tirggerSet = new DevExpress.XtraEditors.SimpleButton();
-            this.tabNavigationPage_trrigerSetting = new DevExpress.XtraBars.Navigation.TabNavigationPage();
+            this.Btn_triggerSet = new DevExpress.XtraEditors.SimpleButton();
+            this.tabNavigationPage_triggerSetting = new DevExpress.XtraBars.Navigation.TabNavigationPage();
             this.FixedCheckEdit = new DevExpress.XtraEditors.CheckEdit();
             this.labelControl89 = new DevExpress.XtraEditors.LabelControl();
             this.XAxisMinSpinEdit = new DevExpress.XtraEditors.SpinEdit();
@@ -260,7 +260,7 @@ namespace BriteRa
             this.comboBoxEdit_DOLevel_5 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.Btn_UploadIO = new DevExpress.XtraEditors.SimpleButton();
             this.Btn_SetIO = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_IOStatMonitoring = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_IOStartMonitoring = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_IOStopMonitoring = new DevExpress.XtraEditors.SimpleButton();
             this.Btn_DI1Open = new DevExpress.XtraEditors.SimpleButton();
             this.Btn_DI1Close = new DevExpress.XtraEditors.SimpleButton();
@@ -363,7 +363,7 @@ namespace BriteRa
             this.label11 = new System.Windows.Forms.Label();
             this.spinEdit_JOGSpeed = new DevExpress.XtraEditors.SpinEdit();
             this.Btn_SetJOGSpeed = new DevExpress.XtraEditors.SimpleButton();
-            this.Btn_JOGRevesal = new DevExpress.XtraEditors.SimpleButton();
+            this.Btn_JOGReversal = new DevExpress.XtraEditors.SimpleButton();
             this.Btn_JOGStop = new DevExpress.XtraEditors.SimpleButton();
             this.Btn_JOGForward = new DevExpress.XtraEditors.SimpleButton();
             this.ConnectPage = new DevExpress.XtraTab.XtraTabPage();
@@ -371,7 +371,7 @@ namespace BriteRa
             this.xtraTabPage_ParameterCompare = new DevExpress.XtraTab.XtraTabPage();
             this.ShowGraphPage = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage_IOMonitor = new DevExpress.XtraTab.XtraTabPage();
-            this.xtraTabPage_Moniting = new DevExpress.XtraTab.XtraTabPage();
+            this.xtraTabPage_Monitoring = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage_ErrorPage = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage_UserInput = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage_JOG = new DevExpress.XtraTab.XtraTabPage();
@@ -382,13 +382,13 @@ namespace BriteRa
             this.tabNavigationPage_SerialConnect.SuspendLayout();
             this.stackPanel_Offline.SuspendLayout();
             this.stackPanel_Online.SuspendLayout();
-            this.ribbonControl_Parmeter.SuspendLayout();
+            this.ribbonControl_Parameter.SuspendLayout();
             this.groupControl2.SuspendLayout();
             this.ribbonControl1.SuspendLayout();
             this.dockPanel_sampling.SuspendLayout();
             this.tabPane2.SuspendLayout();
             this.tabNavigationPage_ChannelSetting.SuspendLayout();
-            this.tabNavigationPage_trrigerSetting.SuspendLayout();
+            this.tabNavigationPage_triggerSetting.SuspendLayout();
             this.tabNavigationPage_AdvanceSetting.SuspendLayout();
             this.stackPanel_ShowDriverStatus.SuspendLayout();
             this.ConnectPage.SuspendLayout();
@@ -396,7 +396,7 @@ namespace BriteRa
             this.xtraTabPage_ParameterCompare.SuspendLayout();
             this.ShowGraphPage.SuspendLayout();
             this.xtraTabPage_IOMonitor.SuspendLayout();
-            this.xtraTabPage_Moniting.SuspendLayout();
+            this.xtraTabPage_Monitoring.SuspendLayout();
             this.xtraTabPage_ErrorPage.SuspendLayout();
             this.xtraTabPage_UserInput.SuspendLayout();
             this.xtraTabPage_JOG.SuspendLayout();
@@ -653,7 +653,7 @@ namespace BriteRa
             // xtraTabControl_ALL
             this.xtraTabControl_ALL.Name = "xtraTabControl_ALL";
             this.xtraTabControl_ALL.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xtraTabControl_ALL.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {this.ConnectPage, this.ParameterPage, this.xtraTabPage_ParameterCompare, this.ShowGraphPage, this.xtraTabPage_IOMonitor, this.xtraTabPage_Moniting, this.xtraTabPage_ErrorPage, this.xtraTabPage_UserInput, this.xtraTabPage_JOG});
+            this.xtraTabControl_ALL.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {this.ConnectPage, this.ParameterPage, this.xtraTabPage_ParameterCompare, this.ShowGraphPage, this.xtraTabPage_IOMonitor, this.xtraTabPage_Monitoring, this.xtraTabPage_ErrorPage, this.xtraTabPage_UserInput, this.xtraTabPage_JOG});
             this.xtraTabControl_ALL.SelectedTabPage = this.ConnectPage;
             this.xtraTabControl_ALL.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl_ALL_SelectedPageChanged);
             // tabPane1
@@ -672,7 +672,7 @@ namespace BriteRa
             this.tabNavigationPage_SerialConnect.Controls.Add(this.labelControl3);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.comboBoxEdit_ConnectType);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.labelControl4);
-            this.tabNavigationPage_SerialConnect.Controls.Add(this.spinEdit_StatAddr);
+            this.tabNavigationPage_SerialConnect.Controls.Add(this.spinEdit_StartAddr);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.labelControl5);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.spinEdit_EndAddr);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.Btn_StartConnect);
@@ -723,10 +723,10 @@ namespace BriteRa
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(80, 20);
             this.labelControl4.Text = "起始地址";
-            // spinEdit_StatAddr
-            this.spinEdit_StatAddr.Location = new System.Drawing.Point(110, 140);
-            this.spinEdit_StatAddr.Name = "spinEdit_StatAddr";
-            this.spinEdit_StatAddr.Size = new System.Drawing.Size(150, 24);
+            // spinEdit_StartAddr
+            this.spinEdit_StartAddr.Location = new System.Drawing.Point(110, 140);
+            this.spinEdit_StartAddr.Name = "spinEdit_StartAddr";
+            this.spinEdit_StartAddr.Size = new System.Drawing.Size(150, 24);
             // labelControl5
             this.labelControl5.Location = new System.Drawing.Point(20, 184);
             this.labelControl5.Name = "labelControl5";
@@ -817,10 +817,10 @@ namespace BriteRa
             this.barButtonItem_OpenParameter.Caption = "打开参数";
             this.barButtonItem_OpenParameter.Name = "barButtonItem_OpenParameter";
             this.barButtonItem_OpenParameter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_OpenParameter_ItemClick);
-            // barButtonItem_parmeterCompare
-            this.barButtonItem_parmeterCompare.Caption = "参数比较";
-            this.barButtonItem_parmeterCompare.Name = "barButtonItem_parmeterCompare";
-            this.barButtonItem_parmeterCompare.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_parameterCompare_ItemClick);
+            // barButtonItem_parameterCompare
+            this.barButtonItem_parameterCompare.Caption = "参数比较";
+            this.barButtonItem_parameterCompare.Name = "barButtonItem_parameterCompare";
+            this.barButtonItem_parameterCompare.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_parameterCompare_ItemClick);
             // barButtonItem_parameterConfig
             this.barButtonItem_parameterConfig.Caption = "参数配置";
             this.barButtonItem_parameterConfig.Name = "barButtonItem_parameterConfig";
@@ -934,9 +934,9 @@ namespace BriteRa
             this.barCheckItem23.Caption = "P31 DA输出";
             this.barCheckItem23.Name = "barCheckItem23";
             this.barCheckItem23.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem23_CheckedChanged);
-            // ribbonControl_Parmeter
-            this.ribbonControl_Parmeter.Name = "ribbonControl_Parmeter";
-            this.ribbonControl_Parmeter.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage7, this.ribbonPage8});
+            // ribbonControl_Parameter
+            this.ribbonControl_Parameter.Name = "ribbonControl_Parameter";
+            this.ribbonControl_Parameter.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage7, this.ribbonPage8});
             // ribbonPage7
             this.ribbonPage7.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {this.ribbonPageGroup7, this.ribbonPageGroup8, this.ribbonPageGroup11});
             this.ribbonPage7.Name = "ribbonPage7";
@@ -954,7 +954,7 @@ namespace BriteRa
             this.ribbonPageGroup8.Name = "ribbonPageGroup8";
             this.ribbonPageGroup8.Text = "文件";
             // ribbonPageGroup11
-            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem_parmeterCompare);
+            this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem_parameterCompare);
             this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem_parameterConfig);
             this.ribbonPageGroup11.ItemLinks.Add(this.barButtonItem_Custom);
             this.ribbonPageGroup11.Name = "ribbonPageGroup11";
@@ -1011,7 +1011,7 @@ namespace BriteRa
             this.progressBarControl_parameter.Visible = false;
             // treeList1
             this.treeList1.Name = "treeList1";
-            this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {this.PaNumber, this.PaName, this.PaValue, this.PaExpain, this.PaUnit, this.PaMinValue, this.PaMaxValue, this.DefaultValues, this.EffectiveTime, this.DisposeFlag, this.PaExpainNum});
+            this.treeList1.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {this.PaNumber, this.PaName, this.PaValue, this.PaExplain, this.PaUnit, this.PaMinValue, this.PaMaxValue, this.DefaultValues, this.EffectiveTime, this.DisposeFlag, this.PaExplainNum});
             this.treeList1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeList1.KeyFieldName = "ID";
             this.treeList1.ParentFieldName = "ParentID";
@@ -1044,13 +1044,13 @@ namespace BriteRa
             this.PaValue.OptionsColumn.AllowEdit = true;
             this.PaValue.VisibleIndex = 2;
             this.PaValue.Width = 90;
-            // PaExpain
-            this.PaExpain.Caption = "说明";
-            this.PaExpain.FieldName = "Explains";
-            this.PaExpain.Name = "PaExpain";
-            this.PaExpain.OptionsColumn.AllowEdit = true;
-            this.PaExpain.VisibleIndex = 3;
-            this.PaExpain.Width = 220;
+            // PaExplain
+            this.PaExplain.Caption = "说明";
+            this.PaExplain.FieldName = "Explains";
+            this.PaExplain.Name = "PaExplain";
+            this.PaExplain.OptionsColumn.AllowEdit = true;
+            this.PaExplain.VisibleIndex = 3;
+            this.PaExplain.Width = 220;
             // PaUnit
             this.PaUnit.Caption = "单位";
             this.PaUnit.FieldName = "PaUnit";
@@ -1093,13 +1093,13 @@ namespace BriteRa
             this.DisposeFlag.OptionsColumn.AllowEdit = false;
             this.DisposeFlag.VisibleIndex = -1;
             this.DisposeFlag.Width = 50;
-            // PaExpainNum
-            this.PaExpainNum.Caption = "说明编号";
-            this.PaExpainNum.FieldName = "ExplainNumber";
-            this.PaExpainNum.Name = "PaExpainNum";
-            this.PaExpainNum.OptionsColumn.AllowEdit = false;
-            this.PaExpainNum.VisibleIndex = -1;
-            this.PaExpainNum.Width = 60;
+            // PaExplainNum
+            this.PaExplainNum.Caption = "说明编号";
+            this.PaExplainNum.FieldName = "ExplainNumber";
+            this.PaExplainNum.Name = "PaExplainNum";
+            this.PaExplainNum.OptionsColumn.AllowEdit = false;
+            this.PaExplainNum.VisibleIndex = -1;
+            this.PaExplainNum.Width = 60;
             // groupControl2
             this.groupControl2.Name = "groupControl2";
             this.groupControl2.Size = new System.Drawing.Size(800, 125);
@@ -1160,21 +1160,21 @@ namespace BriteRa
             this.gridControl_compare.Name = "gridControl_compare";
             // gridView3
             this.gridView3.GridControl = this.gridControl_compare;
-            // barButtonItem_StartSamping
-            this.barButtonItem_StartSamping.Caption = "开始采样";
-            this.barButtonItem_StartSamping.Name = "barButtonItem_StartSamping";
-            this.barButtonItem_StartSamping.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_StartSamping_ItemClick);
+            // barButtonItem_StartSampling
+            this.barButtonItem_StartSampling.Caption = "开始采样";
+            this.barButtonItem_StartSampling.Name = "barButtonItem_StartSampling";
+            this.barButtonItem_StartSampling.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_StartSampling_ItemClick);
             // barButtonItem_StopSampling
             this.barButtonItem_StopSampling.Caption = "停止采样";
             this.barButtonItem_StopSampling.Name = "barButtonItem_StopSampling";
             this.barButtonItem_StopSampling.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_StopSampling_ItemClick);
             // repositoryItemComboBox1
             this.repositoryItemComboBox1.Items.AddRange(new object[] {"扫描模式", "单次触发", "多次触发"});
-            // Combox_SamplingMode
-            this.Combox_SamplingMode.Caption = "采样模式";
-            this.Combox_SamplingMode.Name = "Combox_SamplingMode";
-            this.Combox_SamplingMode.Edit = this.repositoryItemComboBox1;
-            this.Combox_SamplingMode.EditValue = "扫描模式";
+            // barEditItem_SamplingMode
+            this.barEditItem_SamplingMode.Caption = "采样模式";
+            this.barEditItem_SamplingMode.Name = "barEditItem_SamplingMode";
+            this.barEditItem_SamplingMode.Edit = this.repositoryItemComboBox1;
+            this.barEditItem_SamplingMode.EditValue = "扫描模式";
             // barStaticItem_WaitStop
             this.barStaticItem_WaitStop.Caption = "正在停止采样…";
             this.barStaticItem_WaitStop.Name = "barStaticItem_WaitStop";
@@ -1187,10 +1187,10 @@ namespace BriteRa
             this.Btn_LoadPicData.Caption = "加载波形";
             this.Btn_LoadPicData.Name = "Btn_LoadPicData";
             this.Btn_LoadPicData.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Btn_LoadPicData_ItemClick);
-            // barCheckItem_ShowSamping
-            this.barCheckItem_ShowSamping.Caption = "采样设置";
-            this.barCheckItem_ShowSamping.Name = "barCheckItem_ShowSamping";
-            this.barCheckItem_ShowSamping.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_ShowSamping_CheckedChanged);
+            // barCheckItem_ShowSampling
+            this.barCheckItem_ShowSampling.Caption = "采样设置";
+            this.barCheckItem_ShowSampling.Name = "barCheckItem_ShowSampling";
+            this.barCheckItem_ShowSampling.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_ShowSampling_CheckedChanged);
             // ribbonControl1
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage9});
@@ -1199,9 +1199,9 @@ namespace BriteRa
             this.ribbonPage9.Name = "ribbonPage9";
             this.ribbonPage9.Text = "采样";
             // ribbonPageGroup13
-            this.ribbonPageGroup13.ItemLinks.Add(this.barButtonItem_StartSamping);
+            this.ribbonPageGroup13.ItemLinks.Add(this.barButtonItem_StartSampling);
             this.ribbonPageGroup13.ItemLinks.Add(this.barButtonItem_StopSampling);
-            this.ribbonPageGroup13.ItemLinks.Add(this.Combox_SamplingMode);
+            this.ribbonPageGroup13.ItemLinks.Add(this.barEditItem_SamplingMode);
             this.ribbonPageGroup13.ItemLinks.Add(this.barStaticItem_WaitStop);
             this.ribbonPageGroup13.Name = "ribbonPageGroup13";
             this.ribbonPageGroup13.Text = "采样";
@@ -1211,7 +1211,7 @@ namespace BriteRa
             this.ribbonPageGroup15.Name = "ribbonPageGroup15";
             this.ribbonPageGroup15.Text = "波形数据";
             // ribbonPageGroup16
-            this.ribbonPageGroup16.ItemLinks.Add(this.barCheckItem_ShowSamping);
+            this.ribbonPageGroup16.ItemLinks.Add(this.barCheckItem_ShowSampling);
             this.ribbonPageGroup16.Name = "ribbonPageGroup16";
             this.ribbonPageGroup16.Text = "设置";
             // chartControl_graph
@@ -1227,7 +1227,7 @@ namespace BriteRa
             // tabPane2
             this.tabPane2.Name = "tabPane2";
             this.tabPane2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPane2.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_ChannelSetting, this.tabNavigationPage_trrigerSetting, this.tabNavigationPage_AdvanceSetting});
+            this.tabPane2.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_ChannelSetting, this.tabNavigationPage_triggerSetting, this.tabNavigationPage_AdvanceSetting});
             this.tabPane2.SelectedPage = this.tabNavigationPage_ChannelSetting;
             this.tabPane2.Click += new System.EventHandler(this.tabPane2_Click);
             // checkEdit_CH1
@@ -1321,10 +1321,10 @@ namespace BriteRa
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(70, 20);
             this.label28.Text = "触发方式";
-            // comboBoaxEdit_triggerModeType
-            this.comboBoaxEdit_triggerModeType.Location = new System.Drawing.Point(85, 15);
-            this.comboBoaxEdit_triggerModeType.Name = "comboBoaxEdit_triggerModeType";
-            this.comboBoaxEdit_triggerModeType.Size = new System.Drawing.Size(150, 24);
+            // comboBoxEdit_triggerModeType
+            this.comboBoxEdit_triggerModeType.Location = new System.Drawing.Point(85, 15);
+            this.comboBoxEdit_triggerModeType.Name = "comboBoxEdit_triggerModeType";
+            this.comboBoxEdit_triggerModeType.Size = new System.Drawing.Size(150, 24);
             // label29
             this.label29.Location = new System.Drawing.Point(10, 59);
             this.label29.Name = "label29";
@@ -1361,26 +1361,26 @@ namespace BriteRa
             this.spinEdit_triggerTime.Location = new System.Drawing.Point(85, 175);
             this.spinEdit_triggerTime.Name = "spinEdit_triggerTime";
             this.spinEdit_triggerTime.Size = new System.Drawing.Size(150, 24);
-            // Btn_tirggerSet
-            this.Btn_tirggerSet.Location = new System.Drawing.Point(85, 215);
-            this.Btn_tirggerSet.Name = "Btn_tirggerSet";
-            this.Btn_tirggerSet.Size = new System.Drawing.Size(150, 30);
-            this.Btn_tirggerSet.Text = "触发设置";
-            this.Btn_tirggerSet.Click += new System.EventHandler(this.Btn_tirggerSet_Click);
-            // tabNavigationPage_trrigerSetting
-            this.tabNavigationPage_trrigerSetting.Name = "tabNavigationPage_trrigerSetting";
-            this.tabNavigationPage_trrigerSetting.Caption = "触发设置";
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.label28);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.comboBoaxEdit_triggerModeType);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.label29);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.comboBoxEdit_triggerChannel);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.label31);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.comboBoxEdit_triggerType);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.label30);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.spinEdit_triggerLevel);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.label32);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.spinEdit_triggerTime);
-            this.tabNavigationPage_trrigerSetting.Controls.Add(this.Btn_tirggerSet);
+            // Btn_triggerSet
+            this.Btn_triggerSet.Location = new System.Drawing.Point(85, 215);
+            this.Btn_triggerSet.Name = "Btn_triggerSet";
+            this.Btn_triggerSet.Size = new System.Drawing.Size(150, 30);
+            this.Btn_triggerSet.Text = "触发设置";
+            this.Btn_triggerSet.Click += new System.EventHandler(this.Btn_triggerSet_Click);
+            // tabNavigationPage_triggerSetting
+            this.tabNavigationPage_triggerSetting.Name = "tabNavigationPage_triggerSetting";
+            this.tabNavigationPage_triggerSetting.Caption = "触发设置";
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.label28);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.comboBoxEdit_triggerModeType);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.label29);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.comboBoxEdit_triggerChannel);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.label31);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.comboBoxEdit_triggerType);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.label30);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.spinEdit_triggerLevel);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.label32);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.spinEdit_triggerTime);
+            this.tabNavigationPage_triggerSetting.Controls.Add(this.Btn_triggerSet);
             // FixedCheckEdit
             this.FixedCheckEdit.Location = new System.Drawing.Point(10, 12);
             this.FixedCheckEdit.Name = "FixedCheckEdit";
@@ -1669,12 +1669,12 @@ namespace BriteRa
             this.Btn_SetIO.Size = new System.Drawing.Size(125, 30);
             this.Btn_SetIO.Text = "写入IO配置";
             this.Btn_SetIO.Click += new System.EventHandler(this.Btn_SetIO_Click);
-            // simpleButton_IOStatMonitoring
-            this.simpleButton_IOStatMonitoring.Location = new System.Drawing.Point(20, 270);
-            this.simpleButton_IOStatMonitoring.Name = "simpleButton_IOStatMonitoring";
-            this.simpleButton_IOStatMonitoring.Size = new System.Drawing.Size(125, 30);
-            this.simpleButton_IOStatMonitoring.Text = "开始IO监控";
-            this.simpleButton_IOStatMonitoring.Click += new System.EventHandler(this.simpleButton_IOStatMonitoring_Click);
+            // simpleButton_IOStartMonitoring
+            this.simpleButton_IOStartMonitoring.Location = new System.Drawing.Point(20, 270);
+            this.simpleButton_IOStartMonitoring.Name = "simpleButton_IOStartMonitoring";
+            this.simpleButton_IOStartMonitoring.Size = new System.Drawing.Size(125, 30);
+            this.simpleButton_IOStartMonitoring.Text = "开始IO监控";
+            this.simpleButton_IOStartMonitoring.Click += new System.EventHandler(this.simpleButton_IOStartMonitoring_Click);
             // simpleButton_IOStopMonitoring
             this.simpleButton_IOStopMonitoring.Location = new System.Drawing.Point(20, 270);
             this.simpleButton_IOStopMonitoring.Name = "simpleButton_IOStopMonitoring";
@@ -2339,15 +2339,15 @@ namespace BriteRa
             this.Btn_SetJOGSpeed.Size = new System.Drawing.Size(100, 28);
             this.Btn_SetJOGSpeed.Text = "设置速度";
             this.Btn_SetJOGSpeed.Click += new System.EventHandler(this.Btn_SetJOGSpeed_Click);
-            // Btn_JOGRevesal
-            this.Btn_JOGRevesal.Location = new System.Drawing.Point(40, 130);
-            this.Btn_JOGRevesal.Name = "Btn_JOGRevesal";
-            this.Btn_JOGRevesal.Size = new System.Drawing.Size(105, 50);
-            this.Btn_JOGRevesal.Text = "反转";
-            this.Btn_JOGRevesal.Enabled = false;
-            this.Btn_JOGRevesal.Click += new System.EventHandler(this.Btn_JOGRevesal_Click);
-            this.Btn_JOGRevesal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Btn_JOGRevesal_MouseDown);
-            this.Btn_JOGRevesal.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Btn_JOGRevesal_MouseUp);
+            // Btn_JOGReversal
+            this.Btn_JOGReversal.Location = new System.Drawing.Point(40, 130);
+            this.Btn_JOGReversal.Name = "Btn_JOGReversal";
+            this.Btn_JOGReversal.Size = new System.Drawing.Size(105, 50);
+            this.Btn_JOGReversal.Text = "反转";
+            this.Btn_JOGReversal.Enabled = false;
+            this.Btn_JOGReversal.Click += new System.EventHandler(this.Btn_JOGReversal_Click);
+            this.Btn_JOGReversal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Btn_JOGReversal_MouseDown);
+            this.Btn_JOGReversal.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Btn_JOGReversal_MouseUp);
             // Btn_JOGStop
             this.Btn_JOGStop.Location = new System.Drawing.Point(160, 130);
             this.Btn_JOGStop.Name = "Btn_JOGStop";
@@ -2373,7 +2373,7 @@ namespace BriteRa
             this.ParameterPage.Text = "参数设置";
             this.ParameterPage.Controls.Add(this.treeList1);
             this.ParameterPage.Controls.Add(this.progressBarControl_parameter);
-            this.ParameterPage.Controls.Add(this.ribbonControl_Parmeter);
+            this.ParameterPage.Controls.Add(this.ribbonControl_Parameter);
             // xtraTabPage_ParameterCompare
             this.xtraTabPage_ParameterCompare.Name = "xtraTabPage_ParameterCompare";
             this.xtraTabPage_ParameterCompare.Text = "参数比较";
@@ -2426,7 +2426,7 @@ namespace BriteRa
             this.xtraTabPage_IOMonitor.Controls.Add(this.comboBoxEdit_DOLevel_5);
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_UploadIO);
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_SetIO);
-            this.xtraTabPage_IOMonitor.Controls.Add(this.simpleButton_IOStatMonitoring);
+            this.xtraTabPage_IOMonitor.Controls.Add(this.simpleButton_IOStartMonitoring);
             this.xtraTabPage_IOMonitor.Controls.Add(this.simpleButton_IOStopMonitoring);
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_DI1Open);
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_DI1Close);
@@ -2512,13 +2512,13 @@ namespace BriteRa
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_OFFMonitor29);
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_ONMonitor30);
             this.xtraTabPage_IOMonitor.Controls.Add(this.Btn_OFFMonitor30);
-            // xtraTabPage_Moniting
-            this.xtraTabPage_Moniting.Name = "xtraTabPage_Moniting";
-            this.xtraTabPage_Moniting.Text = "状态监视";
-            this.xtraTabPage_Moniting.Controls.Add(this.dataGridView_monitor3);
-            this.xtraTabPage_Moniting.Controls.Add(this.dataGridView_monitor2);
-            this.xtraTabPage_Moniting.Controls.Add(this.dataGridView_monitor1);
-            this.xtraTabPage_Moniting.Controls.Add(this.stackPanel_ShowDriverStatus);
+            // xtraTabPage_Monitoring
+            this.xtraTabPage_Monitoring.Name = "xtraTabPage_Monitoring";
+            this.xtraTabPage_Monitoring.Text = "状态监视";
+            this.xtraTabPage_Monitoring.Controls.Add(this.dataGridView_monitor3);
+            this.xtraTabPage_Monitoring.Controls.Add(this.dataGridView_monitor2);
+            this.xtraTabPage_Monitoring.Controls.Add(this.dataGridView_monitor1);
+            this.xtraTabPage_Monitoring.Controls.Add(this.stackPanel_ShowDriverStatus);
             // xtraTabPage_ErrorPage
             this.xtraTabPage_ErrorPage.Name = "xtraTabPage_ErrorPage";
             this.xtraTabPage_ErrorPage.Text = "报警记录";
@@ -2539,7 +2539,7 @@ namespace BriteRa
             this.xtraTabPage_JOG.Controls.Add(this.label11);
             this.xtraTabPage_JOG.Controls.Add(this.spinEdit_JOGSpeed);
             this.xtraTabPage_JOG.Controls.Add(this.Btn_SetJOGSpeed);
-            this.xtraTabPage_JOG.Controls.Add(this.Btn_JOGRevesal);
+            this.xtraTabPage_JOG.Controls.Add(this.Btn_JOGReversal);
             this.xtraTabPage_JOG.Controls.Add(this.Btn_JOGStop);
             this.xtraTabPage_JOG.Controls.Add(this.Btn_JOGForward);
             // MainWindow
@@ -2554,7 +2554,7 @@ namespace BriteRa
             this.xtraTabPage_JOG.ResumeLayout(false);
             this.xtraTabPage_UserInput.ResumeLayout(false);
             this.xtraTabPage_ErrorPage.ResumeLayout(false);
-            this.xtraTabPage_Moniting.ResumeLayout(false);
+            this.xtraTabPage_Monitoring.ResumeLayout(false);
             this.xtraTabPage_IOMonitor.ResumeLayout(false);
             this.ShowGraphPage.ResumeLayout(false);
             this.xtraTabPage_ParameterCompare.ResumeLayout(false);
@@ -2562,13 +2562,13 @@ namespace BriteRa
             this.ConnectPage.ResumeLayout(false);
             this.stackPanel_ShowDriverStatus.ResumeLayout(false);
             this.tabNavigationPage_AdvanceSetting.ResumeLayout(false);
-            this.tabNavigationPage_trrigerSetting.ResumeLayout(false);
+            this.tabNavigationPage_triggerSetting.ResumeLayout(false);
             this.tabNavigationPage_ChannelSetting.ResumeLayout(false);
             this.tabPane2.ResumeLayout(false);
             this.dockPanel_sampling.ResumeLayout(false);
             this.ribbonControl1.ResumeLayout(false);
             this.groupControl2.ResumeLayout(false);
-            this.ribbonControl_Parmeter.ResumeLayout(false);
+            this.ribbonControl_Parameter.ResumeLayout(false);
             this.stackPanel_Online.ResumeLayout(false);
             this.stackPanel_Offline.ResumeLayout(false);
             this.tabNavigationPage_SerialConnect.ResumeLayout(false);

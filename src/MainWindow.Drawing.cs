@@ -209,16 +209,16 @@ namespace BriteRa
                         switch (FN_Function.TriggerReadResult[0].ToString())
                         {
                             case "0000":
-                                comboBoaxEdit_triggerModeType.SelectedIndex = 0;
+                                comboBoxEdit_triggerModeType.SelectedIndex = 0;
                                 break;
                             case "0001":
-                                comboBoaxEdit_triggerModeType.SelectedIndex = 1;
+                                comboBoxEdit_triggerModeType.SelectedIndex = 1;
                                 break;
                             case "0002":
-                                comboBoaxEdit_triggerModeType.SelectedIndex = 2;
+                                comboBoxEdit_triggerModeType.SelectedIndex = 2;
                                 break;
                             case "0003":
-                                comboBoaxEdit_triggerModeType.SelectedIndex = 3;
+                                comboBoxEdit_triggerModeType.SelectedIndex = 3;
                                 break;
                         }
 

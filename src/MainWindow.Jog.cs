@@ -31,7 +31,7 @@ namespace BriteRa
             }
             StaticPicture.StartRealTimeSampling = false;
             // If the start button is disabled, the stop-wait notice is shown.
-            if (barButtonItem_StartSamping.Enabled == false)
+            if (barButtonItem_StartSampling.Enabled == false)
             {
                 barStaticItem_WaitStop.Visibility = BarItemVisibility.Always;
             }
@@ -96,7 +96,7 @@ namespace BriteRa
             }
 
             Btn_JOGForward.Enabled = true;
-            Btn_JOGRevesal.Enabled = true;
+            Btn_JOGReversal.Enabled = true;
             Btn_JOGStop.Enabled = true;
             // The main menu stays disabled while the jog servo is on, and toggleSwitchOFF
             // re-enables it.
@@ -113,7 +113,7 @@ namespace BriteRa
             {
                 // No servo-on is sent, so the jog buttons and the main menu go back as they were.
                 Btn_JOGForward.Enabled = false;
-                Btn_JOGRevesal.Enabled = false;
+                Btn_JOGReversal.Enabled = false;
                 Btn_JOGStop.Enabled = false;
                 this.ribbonControl_MainMenu.Enabled = true;
                 MessageBox.Show("输出错误");
@@ -136,7 +136,7 @@ namespace BriteRa
             }
 
             Btn_JOGForward.Enabled = false;
-            Btn_JOGRevesal.Enabled = false;
+            Btn_JOGReversal.Enabled = false;
             Btn_JOGStop.Enabled = false;
             ribbonControl_MainMenu.Enabled = true;
 
@@ -148,7 +148,7 @@ namespace BriteRa
         {
 
         }
-        private void Btn_JOGRevesal_Click(object sender, EventArgs e)
+        private void Btn_JOGReversal_Click(object sender, EventArgs e)
         {
         }
         #endregion
@@ -161,9 +161,9 @@ namespace BriteRa
             // stops its timer.
             if (xtraTabControl_ALL.SelectedTabPage != ShowGraphPage)
             {
-                barCheckItem_ShowSamping.Checked = false;
+                barCheckItem_ShowSampling.Checked = false;
             }
-            if (xtraTabControl_ALL.SelectedTabPage != xtraTabPage_Moniting)
+            if (xtraTabControl_ALL.SelectedTabPage != xtraTabPage_Monitoring)
             {
                 FunctionTimerUsed.MonitoringTimer.Stop();
             }

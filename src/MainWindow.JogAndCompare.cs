@@ -41,7 +41,7 @@ namespace BriteRa
         /// Reverse jog follows the same press and release pattern as forward, with its own pair of
         /// flags.
         /// </summary>
-        private void Btn_JOGRevesal_MouseDown(object sender, MouseEventArgs e)
+        private void Btn_JOGReversal_MouseDown(object sender, MouseEventArgs e)
         {
             if (!isOpen) return;
             FunctionTimerUsed.JOG_ReversalPress = true;
@@ -49,7 +49,7 @@ namespace BriteRa
             threadTimerStart.Start();
         }
 
-        private void Btn_JOGRevesal_MouseUp(object sender, MouseEventArgs e)
+        private void Btn_JOGReversal_MouseUp(object sender, MouseEventArgs e)
         {
             if (!isOpen) return;
             FunctionTimerUsed.JOG_ReversalClick = true;
@@ -839,7 +839,7 @@ namespace BriteRa
         #region 显示器
         private void Tiltle5_2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            xtraTabControl_ALL.SelectedTabPage = xtraTabPage_Moniting;
+            xtraTabControl_ALL.SelectedTabPage = xtraTabPage_Monitoring;
             // The tab is switched first, and the monitoring request is sent only if the guards in
             // readMonitoringValue pass.
             readMonitoringValue();

@@ -22,7 +22,7 @@ namespace BriteRa
         #endregion
 
         //监控界面初始化
-        private void MonitorfaceInit()
+        private void MonitorInterfaceInit()
         {
             monitorNumResult.Clear();
             monitorAddrResult.Clear();
@@ -41,35 +41,35 @@ namespace BriteRa
         }
 
         //IO状态界面初始化
-        private void MonitorIOStausfaceInit()
+        private void MonitorIOStatusInterfaceInit()
         {
-            // One entry per IOStaus column: the outputs (DO) go to the second lists, the other signals to the first.
+            // One entry per IOStatus column: the outputs (DO) go to the second lists, the other signals to the first.
             IOGridDt.Rows.Clear();
-            IOStaus.Rows.Clear();
-            DataRow staus = IOStaus.NewRow();
-            for (int i = 0; i < IOStaus.Columns.Count; i++)
+            IOStatus.Rows.Clear();
+            DataRow status = IOStatus.NewRow();
+            for (int i = 0; i < IOStatus.Columns.Count; i++)
             {
-                string name = IOStaus.Columns[i].ColumnName;
-                staus[i] = false;
+                string name = IOStatus.Columns[i].ColumnName;
+                status[i] = false;
                 IOGridDt.Rows.Add(name, i, name, "0", "");
                 if (name.StartsWith("DO"))
                 {
-                    IOStuasNameResult2.Add(name);
-                    IOStausValueResult2.Add("0");
-                    IOExpainStausResult2.Add("");
+                    IOStatusNameResult2.Add(name);
+                    IOStatusValueResult2.Add("0");
+                    IOExplainStatusResult2.Add("");
                 }
                 else
                 {
-                    IOStuasNameResult.Add(name);
-                    IOStausValueResult.Add("0");
-                    IOExpainStausResult.Add("");
+                    IOStatusNameResult.Add(name);
+                    IOStatusValueResult.Add("0");
+                    IOExplainStatusResult.Add("");
                 }
             }
-            IOStaus.Rows.Add(staus);
+            IOStatus.Rows.Add(status);
         }
 
         //报警记录界面初始化
-        private void ErrorGroupfaceInit()
+        private void ErrorGroupInterfaceInit()
         {
             ErrorGroupNumResult.Clear();
             ErrorGroupAddrResult.Clear();
@@ -174,7 +174,7 @@ namespace BriteRa
         }
 
         //读取自定义组
-        private void ReadCustomeGroup()
+        private void ReadCustomGroup()
         {
             // Read as XMLMethodSerialize writes them: <CustomGroup Name="..."> with one <Parameter> per member.
             ArrayList[] teams = { CustomTeam1, CustomTeam2, CustomTeam3, CustomTeam4 };

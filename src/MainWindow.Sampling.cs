@@ -12,7 +12,7 @@ namespace BriteRa
         /// <summary>
         /// 图形通道选择下拉列表
         /// </summary>
-        private void PictureComboxInit()
+        private void PictureComboBoxInit()
         {
             string[] channelItems =
             {
@@ -111,15 +111,15 @@ namespace BriteRa
                 Channel_CH4Str = "00";
             }
             //采样模式
-            if (Combox_SamplingMode.EditValue.ToString() == "扫描模式")
+            if (barEditItem_SamplingMode.EditValue.ToString() == "扫描模式")
             {
                 Channel_ModeStr = "0000";
             }
-            else if (Combox_SamplingMode.EditValue.ToString() == "单次触发")
+            else if (barEditItem_SamplingMode.EditValue.ToString() == "单次触发")
             {
                 Channel_ModeStr = "0001";
             }
-            else if (Combox_SamplingMode.EditValue.ToString() == "多次触发")
+            else if (barEditItem_SamplingMode.EditValue.ToString() == "多次触发")
             {
                 Channel_ModeStr = "0002";
             }
@@ -143,12 +143,12 @@ namespace BriteRa
         /// <summary>
         /// 开始采样
         /// </summary>
-        private void barButtonItem_StartSamping_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barButtonItem_StartSampling_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (!isOpen)
                 return;
             //初始化控件属性值
-            Combox_SamplingMode.Enabled = false;//不使能采样模式下拉列表
+            barEditItem_SamplingMode.Enabled = false;//不使能采样模式下拉列表
             // Selection controls are locked before getChannelInit reads them, so the codes
             // captured here stay in force for the whole run.
             checkEdit_CH1.Enabled = false;//不使能通道1
@@ -159,7 +159,7 @@ namespace BriteRa
             getChannelInit();//获取采样模式和采样通道初始化
 
             //界面
-            barButtonItem_StartSamping.Enabled = false;//点击采样后关闭采样按钮防止多次点击
+            barButtonItem_StartSampling.Enabled = false;//点击采样后关闭采样按钮防止多次点击
             ribbonControl_MainMenu.Enabled = false;//点击采样后关闭左上菜单防止修改参数后采样不自动加载进去
             Btn_SavePicData.Enabled = false;
             Btn_LoadPicData.Enabled = false;
@@ -174,10 +174,10 @@ namespace BriteRa
             XAxisValue = 0;
 
             //打开采样开关
-            threadSampingStart = new Thread(new ThreadStart(SampingStart.StartSampling));
+            threadSamplingStart = new Thread(new ThreadStart(SamplingStart.StartSampling));
             // Sampling runs on its own thread; the chart is filled separately from StaticPicture
             // data in RefreshtimeTick.
-            threadSampingStart.Start();
+            threadSamplingStart.Start();
         }
 
         /// <summary>

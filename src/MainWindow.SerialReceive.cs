@@ -435,7 +435,7 @@ namespace BriteRa
 
         /* Update the progress bar while conducting a search to reflect
          * progress through the search. */
-        private void RefreshSeachProgress(object sender, EventArgs e)
+        private void RefreshSearchProgress(object sender, EventArgs e)
         {
             this.Invoke(new EventHandler((a, n) =>
             {
@@ -735,7 +735,7 @@ namespace BriteRa
         }
 
 
-        private void IninPictureInterface()
+        private void InitPictureInterface()
         {
             comboBoxEdit_PicInterval.Properties.Items.Add("");
             comboBoxEdit_PicInterval.Properties.Items.Add("2");
@@ -776,10 +776,10 @@ namespace BriteRa
             myAxisY3.WholeRange.AlwaysShowZeroLevel = false;
             myAxisY4.WholeRange.AlwaysShowZeroLevel = false;
 
-            // The literal must match the mode text used wherever Combox_SamplingMode is read.
-            Combox_SamplingMode.EditValue = "扫描模式";
+            // The literal must match the mode text used wherever barEditItem_SamplingMode is read.
+            barEditItem_SamplingMode.EditValue = "扫描模式";
 
-            PictureComboxInit();
+            PictureComboBoxInit();
             PictureTriggerInit();       
 
         }
@@ -787,9 +787,9 @@ namespace BriteRa
 
         private void PictureTriggerInit()
         {
-            comboBoaxEdit_triggerModeType.Properties.Items.Add("上升沿");
-            comboBoaxEdit_triggerModeType.Properties.Items.Add("下降沿");
-            comboBoaxEdit_triggerModeType.SelectedIndex = 0;
+            comboBoxEdit_triggerModeType.Properties.Items.Add("上升沿");
+            comboBoxEdit_triggerModeType.Properties.Items.Add("下降沿");
+            comboBoxEdit_triggerModeType.SelectedIndex = 0;
             comboBoxEdit_triggerChannel.Properties.Items.Add("通道1");
             comboBoxEdit_triggerChannel.Properties.Items.Add("通道2");
             comboBoxEdit_triggerChannel.Properties.Items.Add("通道3");

@@ -41,12 +41,12 @@ namespace BriteRa
         public static string writeResult = null;//写收到的电文
 
         /// <summary>
-        /// addrChecked, addrStaus, checkedCount and NumValue are read together by index from 0 to
+        /// addrChecked, addrStatus, checkedCount and NumValue are read together by index from 0 to
         /// interfaceSum - 1, so each needs at least interfaceSum entries. Characters 4 and 5 of an
         /// addrChecked entry must be decimal digits.
         /// </summary>
         public static ArrayList addrChecked = new ArrayList();//选中参数地址
-        public static ArrayList addrStaus = new ArrayList();//选中参数状态
+        public static ArrayList addrStatus = new ArrayList();//选中参数状态
         public static ArrayList checkedCount = new ArrayList();//选中参数行数
         public static ArrayList NumValue = new ArrayList();//选中参数修改的值
         /// <summary>

@@ -6,7 +6,7 @@ namespace BriteRa
     public partial class MainWindow
     {
         //示波器触发设置
-        private void Btn_tirggerSet_Click(object sender, EventArgs e)
+        private void Btn_triggerSet_Click(object sender, EventArgs e)
         {
             if (!isOpen)
             {
@@ -14,7 +14,7 @@ namespace BriteRa
             }
             // FN_Function writes 0C2B mode, 0C2A channel (one-based), 0C2C type, 0C2E level as
             // 32 bits with the low word first, and 0C2D time; RefreshTriggerValue reads them back.
-            triggerModeStr = comboBoaxEdit_triggerModeType.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
+            triggerModeStr = comboBoxEdit_triggerModeType.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
             triggerChannelStr = (comboBoxEdit_triggerChannel.SelectedIndex + 1).ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
             triggerTypeStr = comboBoxEdit_triggerType.SelectedIndex.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
             string level = int.Parse(spinEdit_triggerLevel.Text).ToString("x8").ToUpper();

@@ -28,7 +28,7 @@ namespace BriteRa
         private Thread threadStartAF;
 
         private XYDiagram xydiagram;
-        private Thread threadSampingStart;
+        private Thread threadSamplingStart;
 
         private int DataRowIndex;
         private Thread threadDownLoadParameter;
@@ -36,7 +36,7 @@ namespace BriteRa
         private DataTable compareDt;
         private DataTable monitorDt;
         private DataTable IOGridDt;
-        private DataTable IOStaus;
+        private DataTable IOStatus;
         private DataTable ErrorGroupDt;
 
         private Object originalValue;
@@ -87,7 +87,7 @@ namespace BriteRa
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
         private DevExpress.XtraBars.Navigation.TabPane tabPane2;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_ChannelSetting;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_trrigerSetting;
+        private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_triggerSetting;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_AdvanceSetting;
         private DevExpress.XtraEditors.CheckEdit checkEdit_CH4;
         private DevExpress.XtraEditors.CheckEdit checkEdit_CH3;
@@ -120,7 +120,7 @@ namespace BriteRa
         private DevExpress.XtraEditors.LabelControl labelControl5;
         private DevExpress.XtraEditors.SpinEdit spinEdit_EndAddr;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.SpinEdit spinEdit_StatAddr;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_StartAddr;
         private System.Windows.Forms.Button button2;
         private DevExpress.XtraEditors.SimpleButton Btn_StartConnect;
         private DevExpress.XtraEditors.SimpleButton Btn_connectSearch;
@@ -135,7 +135,7 @@ namespace BriteRa
         private DevExpress.XtraBars.Navigation.TabNavigationPage Connect_ECPage;
         private DevExpress.XtraTab.XtraTabPage ParameterPage;
         private DevExpress.XtraEditors.ProgressBarControl progressBarControl_parameter;
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Parmeter;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Parameter;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_UploadAll;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_UploadChecked;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_SaveParameter;
@@ -175,7 +175,7 @@ namespace BriteRa
         private DevExpress.XtraBars.BarCheckItem barCheckItem_ShowALL;
         private DevExpress.XtraBars.BarButtonItem barButtonItem9;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_compare;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_parmeterCompare;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_parameterCompare;
         private DevExpress.XtraBars.BarStaticItem barStaticItem2;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_ParaExpandAll;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage7;
@@ -187,7 +187,7 @@ namespace BriteRa
         private DevExpress.XtraTab.XtraTabPage ShowGraphPage;
         private DevExpress.XtraCharts.ChartControl chartControl_graph;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_StartSamping;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_StartSampling;
         private DevExpress.XtraBars.BarButtonItem barButtonItem3;
         private DevExpress.XtraBars.BarButtonItem Btn_SavePicData;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_StopSampling;
@@ -223,7 +223,7 @@ namespace BriteRa
         private DevExpress.XtraBars.BarCheckItem barCheckItem41;
         private DevExpress.XtraBars.BarCheckItem barCheckItem42;
         private DevExpress.XtraBars.BarCheckItem barCheckItem43;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem_ShowSamping;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_ShowSampling;
         private DevExpress.XtraBars.BarButtonItem barButtonItem13;
         private DevExpress.XtraBars.BarButtonItem barButtonItem14;
         private DevExpress.XtraBars.BarButtonItem barButtonItem15;
@@ -240,7 +240,7 @@ namespace BriteRa
         private DevExpress.XtraEditors.TextEdit textEdit_passWord;
         private DevExpress.XtraEditors.LabelControl labelControl6;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_JOG;
-        private DevExpress.XtraEditors.SimpleButton Btn_JOGRevesal;
+        private DevExpress.XtraEditors.SimpleButton Btn_JOGReversal;
         private DevExpress.XtraEditors.SimpleButton Btn_JOGForward;
         private DevExpress.XtraEditors.ToggleSwitch toggleSwitch_JOGServo;
         private System.Windows.Forms.Label label11;
@@ -292,7 +292,7 @@ namespace BriteRa
         private DevExpress.XtraEditors.SimpleButton Btn_SetJOGSpeed;
         private DevExpress.XtraBars.BarButtonItem Tiltle5_2;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup17;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage_Moniting;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage_Monitoring;
         private DevExpress.XtraEditors.SimpleButton Btn_JOGStop;
         private DevExpress.XtraBars.BarButtonItem Title8_1;
         private DevExpress.XtraBars.BarButtonItem Title8_2;
@@ -318,7 +318,7 @@ namespace BriteRa
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_InitPage;
         private System.Windows.Forms.PictureBox pictureBox1;
         private DevExpress.XtraBars.BarButtonItem Title1_3;
-        private DevExpress.XtraBars.BarEditItem Combox_SamplingMode1;
+        private DevExpress.XtraBars.BarEditItem barEditItem_SamplingMode1;
         private DevExpress.XtraEditors.SimpleButton Btn_SearchBaudRate;
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
@@ -335,8 +335,8 @@ namespace BriteRa
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.Label label29;
         private System.Windows.Forms.Label label28;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoaxEdit_triggerModeType;
-        private DevExpress.XtraEditors.SimpleButton Btn_tirggerSet;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_triggerModeType;
+        private DevExpress.XtraEditors.SimpleButton Btn_triggerSet;
         private System.Windows.Forms.Label label31;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_triggerType;
         private DevExpress.XtraEditors.SpinEdit spinEdit_triggerTime;
@@ -375,7 +375,7 @@ namespace BriteRa
         private DevExpress.XtraEditors.PanelControl panelControl2;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox11;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit11;
-        private DevExpress.XtraBars.BarEditItem Combox_SamplingMode;
+        private DevExpress.XtraBars.BarEditItem barEditItem_SamplingMode;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
         private DevExpress.XtraBars.BarButtonItem Title5_3;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_ErrorPage;
@@ -401,7 +401,7 @@ namespace BriteRa
         private DevExpress.XtraTreeList.Columns.TreeListColumn PaNumber;
         private DevExpress.XtraTreeList.Columns.TreeListColumn PaName;
         private DevExpress.XtraTreeList.Columns.TreeListColumn PaValue;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn PaExpain;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn PaExplain;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox ComboBox;
         private DevExpress.XtraTreeList.Columns.TreeListColumn PaUnit;
         private DevExpress.XtraTreeList.Columns.TreeListColumn PaMinValue;
@@ -409,7 +409,7 @@ namespace BriteRa
         private DevExpress.XtraTreeList.Columns.TreeListColumn DefaultValues;
         private DevExpress.XtraTreeList.Columns.TreeListColumn EffectiveTime;
         private DevExpress.XtraTreeList.Columns.TreeListColumn DisposeFlag;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn PaExpainNum;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn PaExplainNum;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox3;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox4;
         private DevExpress.XtraNavBar.NavBarItem navBarItem_selectP04;
@@ -533,7 +533,7 @@ namespace BriteRa
         private DevExpress.XtraEditors.SimpleButton Btn_OFFMonitor27;
         private DevExpress.XtraEditors.SeparatorControl separatorControl10;
         private DevExpress.XtraEditors.SimpleButton simpleButton_IOStopMonitoring;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_IOStatMonitoring;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_IOStartMonitoring;
         private DevExpress.XtraEditors.SeparatorControl separatorControl22;
         private DevExpress.XtraEditors.SeparatorControl separatorControl21;
         private DevExpress.XtraEditors.SeparatorControl separatorControl20;
@@ -557,7 +557,7 @@ namespace BriteRa
         /// Wires the dock panel close events and prepares the parameter read thread. It runs last
         /// in the constructor, after the pages and tables are set up.
         /// </summary>
-        private void InitContolValued()
+        private void InitControlValues()
         {
 
 
@@ -583,7 +583,7 @@ namespace BriteRa
         private void DockPanel_sampling_ClosedPanel(object sender, DockPanelEventArgs e)
         {
             // Keeps the ribbon toggle in step with a sampling panel the user closed directly.
-            barCheckItem_ShowSamping.Checked = false;
+            barCheckItem_ShowSampling.Checked = false;
         }
 
         /// <summary>
@@ -629,9 +629,9 @@ namespace BriteRa
 
             }
             //Modbus测试时，默认起始：0，结束：5
-            if (spinEdit_StatAddr.Value == 0)
+            if (spinEdit_StartAddr.Value == 0)
             {
-                spinEdit_StatAddr.Value = 0;
+                spinEdit_StartAddr.Value = 0;
             }
             if (spinEdit_EndAddr.Value == 0)
             {
@@ -650,7 +650,7 @@ namespace BriteRa
                 Connect_CanPage.PageVisible = false;
             }
 
-            // Created here, before the constructor reaches ReadCustomeGroup and InitContolValued.
+            // Created here, before the constructor reaches ReadCustomGroup and InitControlValues.
             paConfig = new ParameterConfig();
             // Keeps the project window as a docked panel rather than a tab inside the document
             // area.
@@ -766,28 +766,28 @@ namespace BriteRa
             IOGridDt.Columns.Add("Explain", typeof(string));
 
             //初始化datatable
-            IOStaus = new DataTable();
+            IOStatus = new DataTable();
             // One Boolean column per input or output signal. The table has no rows yet.
             // Index-based access depends on this column order, and adding or reordering columns
             // shifts every later index.
-            IOStaus.Columns.Add("九轴IO输入12", typeof(Boolean));
-            IOStaus.Columns.Add("SVP",typeof(Boolean));
-            IOStaus.Columns.Add("ECAT",typeof(Boolean));
-            IOStaus.Columns.Add("EMG",typeof(Boolean));
-            IOStaus.Columns.Add("NL",typeof(Boolean));
-            IOStaus.Columns.Add("PL",typeof(Boolean));
-            IOStaus.Columns.Add("DI1",typeof(Boolean));
-            IOStaus.Columns.Add("DI2",typeof(Boolean));
-            IOStaus.Columns.Add("DI3",typeof(Boolean));
-            IOStaus.Columns.Add("DI4",typeof(Boolean));
-            IOStaus.Columns.Add("DI5",typeof(Boolean));
-            IOStaus.Columns.Add("DI6",typeof(Boolean));
-            IOStaus.Columns.Add("DI7",typeof(Boolean));
-            IOStaus.Columns.Add("DO1",typeof(Boolean));
-            IOStaus.Columns.Add("DO2",typeof(Boolean));
-            IOStaus.Columns.Add("DO3",typeof(Boolean));
-            IOStaus.Columns.Add("DO4",typeof(Boolean));
-            IOStaus.Columns.Add("DO5",typeof(Boolean));
+            IOStatus.Columns.Add("九轴IO输入12", typeof(Boolean));
+            IOStatus.Columns.Add("SVP",typeof(Boolean));
+            IOStatus.Columns.Add("ECAT",typeof(Boolean));
+            IOStatus.Columns.Add("EMG",typeof(Boolean));
+            IOStatus.Columns.Add("NL",typeof(Boolean));
+            IOStatus.Columns.Add("PL",typeof(Boolean));
+            IOStatus.Columns.Add("DI1",typeof(Boolean));
+            IOStatus.Columns.Add("DI2",typeof(Boolean));
+            IOStatus.Columns.Add("DI3",typeof(Boolean));
+            IOStatus.Columns.Add("DI4",typeof(Boolean));
+            IOStatus.Columns.Add("DI5",typeof(Boolean));
+            IOStatus.Columns.Add("DI6",typeof(Boolean));
+            IOStatus.Columns.Add("DI7",typeof(Boolean));
+            IOStatus.Columns.Add("DO1",typeof(Boolean));
+            IOStatus.Columns.Add("DO2",typeof(Boolean));
+            IOStatus.Columns.Add("DO3",typeof(Boolean));
+            IOStatus.Columns.Add("DO4",typeof(Boolean));
+            IOStatus.Columns.Add("DO5",typeof(Boolean));
 
             #endregion
 

@@ -44,7 +44,7 @@ namespace BriteRa
             barButtonItem_DownloadChecked.Enabled = false;
             // The shared lists are cleared before the addresses are collected, so entries from an
             // earlier transfer cannot leak into this one.
-            addrStaus.Clear();
+            addrStatus.Clear();
             addrList.Clear();
             checkedCount.Clear();
             NumValue.Clear();
@@ -103,7 +103,7 @@ namespace BriteRa
             barButtonItem_DownloadChecked.Enabled = false;
             // NumValue and addrList are not cleared on the upload path. Only the lists refilled
             // for a checked upload are reset.
-            addrStaus.Clear();
+            addrStatus.Clear();
             checkedCount.Clear();
             addrChecked.Clear();
             #region//获取参数设置地址
@@ -159,7 +159,7 @@ namespace BriteRa
             barButtonItem_DownloadAll.Enabled = false;
             barButtonItem_DownloadChecked.Enabled = false;
             addrChecked.Clear();
-            addrStaus.Clear();
+            addrStatus.Clear();
             checkedCount.Clear();
             NumValue.Clear();
             #region//获取参数下载地址
@@ -954,8 +954,8 @@ namespace BriteRa
         private void RefreshPicStop(object sender, EventArgs e)
         {
             ribbonControl_MainMenu.Enabled = true;
-            Combox_SamplingMode.Enabled = true;
-            barButtonItem_StartSamping.Enabled = true;
+            barEditItem_SamplingMode.Enabled = true;
+            barButtonItem_StartSampling.Enabled = true;
             Btn_SavePicData.Enabled = true;
             Btn_LoadPicData.Enabled = true;
             // The wait-stop item is hidden with Never rather than disabled, so it takes no room in

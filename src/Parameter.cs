@@ -98,7 +98,7 @@ namespace BriteRa
 
                     // Status 5 and 50 values span two words, so two are requested; every other
                     // status requests one.
-                    if (MainWindow.addrStaus[i].ToString() == "5" || MainWindow.addrStaus[i].ToString() == "50")
+                    if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                     {
                         dataStr = "0002";
                     }
@@ -122,7 +122,7 @@ namespace BriteRa
                             string outType = null;
                             string outType1 = null;
                             string outType2 = null;
-                            if (MainWindow.addrStaus[i].ToString() == "5" || MainWindow.addrStaus[i].ToString() == "50")
+                            if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
                                 // The second received word goes in front, so it forms the high
                                 // half of the combined string.
@@ -268,7 +268,7 @@ namespace BriteRa
                     addrStr = addresult.ToUpper();
 
                     // In this branch only status 5 is read as two words; status 50 reads one.
-                    if (MainWindow.addrStaus[i].ToString() == "5")
+                    if (MainWindow.addrStatus[i].ToString() == "5")
                     {
                         dataStr = "0002";
                     }
@@ -289,7 +289,7 @@ namespace BriteRa
                             string outType = null;
                             string outType1 = null;
                             string outType2 = null;
-                            if (MainWindow.addrStaus[i].ToString() == "5")
+                            if (MainWindow.addrStatus[i].ToString() == "5")
                             {
                                 outType = RecieveParamterData[0].ToString();
                                 outType1 = RecieveParamterData[1].ToString();
@@ -371,7 +371,7 @@ namespace BriteRa
                     addr1 = addrStr;
                     addrStr = addr1.ToUpper();
 
-                    if (MainWindow.addrStaus[i].ToString() == "5" || MainWindow.addrStaus[i].ToString() == "50")
+                    if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                     {
                         dataStr = "0002";
                     }
@@ -401,7 +401,7 @@ namespace BriteRa
                             string outType = null;
                             string outType1 = null;
                             string outType2 = null;
-                            if (MainWindow.addrStaus[i].ToString() == "5" || MainWindow.addrStaus[i].ToString() == "50")
+                            if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
                                 outType = RecieveParamterData[0].ToString();
                                 outType1 = RecieveParamterData[1].ToString();
@@ -540,7 +540,7 @@ namespace BriteRa
                     addresult = addr.Substring(1, 2) + addresult;
                     addrStr = addresult.ToUpper();
 
-                    if (MainWindow.addrStaus[i].ToString() == "5")
+                    if (MainWindow.addrStatus[i].ToString() == "5")
                     {
                         // Status 5 values go as 32 bits with the low word first. For 70000, x8
                         // gives "00011170", which is sent as "11700001"; -1 gives "FFFFFFFF". The
@@ -567,7 +567,7 @@ namespace BriteRa
                             System.Threading.Thread.Sleep(1);
                         }
                     }
-                    else if (MainWindow.addrStaus[i].ToString() == "1" || MainWindow.addrStaus[i].ToString() == "2")
+                    else if (MainWindow.addrStatus[i].ToString() == "1" || MainWindow.addrStatus[i].ToString() == "2")
                     {
                         // Status 1 and 2 values are sent exactly as stored in NumValue, with no
                         // conversion.
@@ -586,9 +586,9 @@ namespace BriteRa
                             System.Threading.Thread.Sleep(1);
                         }
                     }
-                    else if (MainWindow.addrStaus[i].ToString() == "10" || MainWindow.addrStaus[i].ToString() == "20"
-                              || MainWindow.addrStaus[i].ToString() == "30" || MainWindow.addrStaus[i].ToString() == "40"
-                              || MainWindow.addrStaus[i].ToString() == "50")
+                    else if (MainWindow.addrStatus[i].ToString() == "10" || MainWindow.addrStatus[i].ToString() == "20"
+                              || MainWindow.addrStatus[i].ToString() == "30" || MainWindow.addrStatus[i].ToString() == "40"
+                              || MainWindow.addrStatus[i].ToString() == "50")
                     {
                         // Set true so these skipped statuses are not counted as failures.
                         endParameterData = true;
@@ -651,7 +651,7 @@ namespace BriteRa
                         addresult = Int32.Parse(addr.Substring(4, 2)).ToString("x8").ToUpper().TrimStart('0').PadLeft(2, '0');
                         addresult = addr.Substring(1, 2) + addresult;
                         addr = addresult.ToUpper();
-                        if (MainWindow.addrStaus[i].ToString() == "5" || MainWindow.addrStaus[i].ToString() == "50")
+                        if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                         {
                             dataStr = "0002";
                         }
@@ -671,7 +671,7 @@ namespace BriteRa
                                 string outType = null;
                                 string outType1 = null;
                                 string outType2 = null;
-                                if (MainWindow.addrStaus[i].ToString() == "5" || MainWindow.addrStaus[i].ToString() == "50")
+                                if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                                 {
                                     outType = RecieveParamterData[0].ToString();
                                     outType1 = RecieveParamterData[1].ToString();
@@ -801,7 +801,7 @@ namespace BriteRa
 
                     // Same low-word-first layout as the selected send. The first wait is 100 polls
                     // instead of 50, followed by up to two resends of 50 polls each.
-                    if (MainWindow.addrStaus[i].ToString() == "5")
+                    if (MainWindow.addrStatus[i].ToString() == "5")
                     {
                         int intbig2 = int.Parse(MainWindow.NumValue[i].ToString());
                         string strhex2 = intbig2.ToString("x8").ToUpper();
@@ -854,7 +854,7 @@ namespace BriteRa
                             }
                         }
                     }
-                    else if (MainWindow.addrStaus[i].ToString() == "1" || MainWindow.addrStaus[i].ToString() == "2")
+                    else if (MainWindow.addrStatus[i].ToString() == "1" || MainWindow.addrStatus[i].ToString() == "2")
                     {
                         string numValue = MainWindow.NumValue[i].ToString();
                         dataStr = numValue;
@@ -886,9 +886,9 @@ namespace BriteRa
                             }
                         }
                     }
-                    else if (MainWindow.addrStaus[i].ToString() == "10" || MainWindow.addrStaus[i].ToString() == "20"
-                              || MainWindow.addrStaus[i].ToString() == "30" || MainWindow.addrStaus[i].ToString() == "40"
-                              || MainWindow.addrStaus[i].ToString() == "50")
+                    else if (MainWindow.addrStatus[i].ToString() == "10" || MainWindow.addrStatus[i].ToString() == "20"
+                              || MainWindow.addrStatus[i].ToString() == "30" || MainWindow.addrStatus[i].ToString() == "40"
+                              || MainWindow.addrStatus[i].ToString() == "50")
                     {
                         // Set true so these skipped statuses are not counted as failures.
                         endParameterData = true;

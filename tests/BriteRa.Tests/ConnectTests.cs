@@ -14,7 +14,7 @@ namespace BriteRa.Tests
         {
             ui.Control<ComboBoxEdit>("comboBoxEdit_COMNumber").Text = drive.Port;
             // Not from station 0: it is never asked and its message would come from the scan thread.
-            SpinEdit from = ui.Control<SpinEdit>("spinEdit_StatAddr");
+            SpinEdit from = ui.Control<SpinEdit>("spinEdit_StartAddr");
             if (from.Value == 0) from.Value = 1;
             ui.Click("Btn_StartConnect");
             GridView grid = ui.Control<GridView>("gridView1");

@@ -61,7 +61,7 @@ namespace BriteRa.Tests
             Ui.Run(ui =>
             {
                 // The sampling panel sits on the graph page, which Title4_1 opens (and ticks the panel's item).
-                foreach (var (name, check, page) in new[] { ("ProjectWindow", "barCheckItem_ShowProjectWindow", "Title3_1"), ("dockPanel_sampling", "barCheckItem_ShowSamping", "Title4_1") })
+                foreach (var (name, check, page) in new[] { ("ProjectWindow", "barCheckItem_ShowProjectWindow", "Title3_1"), ("dockPanel_sampling", "barCheckItem_ShowSampling", "Title4_1") })
                 {
                     DockPanel panel = ui.Control<DockPanel>(name);
                     BarCheckItem item = ui.Control<BarCheckItem>(check);
@@ -272,7 +272,7 @@ namespace BriteRa.Tests
             using (Drive drive = new Drive("--station", "12"))
                 Ui.Run(ui =>
                 {
-                    ui.Control<SpinEdit>("spinEdit_StatAddr").Value = 12;
+                    ui.Control<SpinEdit>("spinEdit_StartAddr").Value = 12;
                     ui.Control<SpinEdit>("spinEdit_EndAddr").Value = 12;
                     drive.Command("set 0604 01F4");
                     ConnectTests.Connect(ui, drive);

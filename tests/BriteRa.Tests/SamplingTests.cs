@@ -38,14 +38,14 @@ namespace BriteRa.Tests
                     ui.Click("checkEdit_CH2");
                     ui.Click("checkEdit_CH2");
                     Assert.NotNull(chart.Series["series2"]);
-                    ui.Click("barButtonItem_StartSamping");
+                    ui.Click("barButtonItem_StartSampling");
                     Ui.Until(() => new[] { "series1", "series2", "series3" }.All(n => chart.Series[n] != null && chart.Series[n].Points.Count >= 16), 10000, "the samples");
                     // Each channel goes as the number of its item, not its place in the list.
                     Assert.Contains("stream started: channels 27 22 23 54, mode 0, interval 2", TimerJobTests.Log(log));
                     Assert.Null(chart.Series["series4"]);
 
                     ui.Click("barButtonItem_StopSampling");
-                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSamping").Enabled, 5000, "the stop");
+                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSampling").Enabled, 5000, "the stop");
                     Assert.Contains("<- AC3100000000", TimerJobTests.Log(log));
                     Assert.True(ui.Control<BarButtonItem>("Btn_SavePicData").Enabled && ui.Control<CheckEdit>("checkEdit_CH1").Enabled);
                     // Each series ranges its own axis, 10 beyond its values.
@@ -96,10 +96,10 @@ namespace BriteRa.Tests
                     Series series1 = chart.Series["series1"];
                     Assert.Equal(2990, series1.Points.Count);
 
-                    ui.Click("barButtonItem_StartSamping");
+                    ui.Click("barButtonItem_StartSampling");
                     Ui.Until(() => series1.Points.Count > 2990, 15000, "the first samples");
                     ui.Click("barButtonItem_StopSampling");
-                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSamping").Enabled, 5000, "the stop");
+                    Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_StartSampling").Enabled, 5000, "the stop");
                     // Past 3000 points the eight oldest go, from every series: the loaded ramp goes on unbroken.
                     double[] values = Values(series1);
                     Assert.True(values[0] >= 8 && values[0] % 8 == 0, "first point " + values[0]);
@@ -123,12 +123,12 @@ namespace BriteRa.Tests
                 {
                     ConnectTests.Connect(ui, drive);
                     ui.Click("Title4_1");
-                    ComboBoxEdit mode = ui.Control<ComboBoxEdit>("comboBoaxEdit_triggerModeType"), channel = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerChannel"),
+                    ComboBoxEdit mode = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerModeType"), channel = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerChannel"),
                         type = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerType");
                     SpinEdit level = ui.Control<SpinEdit>("spinEdit_triggerLevel"), time = ui.Control<SpinEdit>("spinEdit_triggerTime");
                     mode.SelectedIndex = 1; channel.SelectedIndex = 2; type.SelectedIndex = 3; level.Text = "1234"; time.Text = "50";
                     // The read-back is shown through Invoke, so it cannot land before the boxes are reset here without pumping.
-                    Ui.Raise(ui.Control<Control>("Btn_tirggerSet"), "OnClick", EventArgs.Empty);
+                    Ui.Raise(ui.Control<Control>("Btn_triggerSet"), "OnClick", EventArgs.Empty);
                     mode.SelectedIndex = 0; channel.SelectedIndex = 0; type.SelectedIndex = 0; level.Text = "0"; time.Text = "0";
                     Ui.Until(() => mode.SelectedIndex == 1 && channel.SelectedIndex == 2 && type.SelectedIndex == 3 && level.Text == "1234" && time.Text == "50", 5000, "the read-back");
                     Assert.Equal(new[] { "0001" }, TimerJobTests.Writes(log, "0C2B"));

@@ -85,11 +85,11 @@ namespace BriteRa.Tests
                     Ui.Until(() => jog() == "0001", 5000, "forward");
                     Ui.Raise(ui.Control<Control>("Btn_JOGForward"), "OnMouseUp", mouse);
                     Ui.Until(() => jog() == "0001,0000", 5000, "forward released");
-                    Ui.Raise(ui.Control<Control>("Btn_JOGRevesal"), "OnMouseDown", mouse);
+                    Ui.Raise(ui.Control<Control>("Btn_JOGReversal"), "OnMouseDown", mouse);
                     Ui.Until(() => jog() == "0001,0000,0002", 5000, "reverse");
                     ui.Click("Btn_JOGStop");
                     Ui.Until(() => jog() == "0001,0000,0002,0000", 5000, "stop");
-                    Ui.Raise(ui.Control<Control>("Btn_JOGRevesal"), "OnMouseUp", mouse);
+                    Ui.Raise(ui.Control<Control>("Btn_JOGReversal"), "OnMouseUp", mouse);
                     Ui.Until(() => jog() == "0001,0000,0002,0000,0000", 5000, "reverse released");
 
                     ui.Click("toggleSwitch_JOGServo");
@@ -127,7 +127,7 @@ namespace BriteRa.Tests
                 {
                     ConnectTests.Connect(ui, drive);
                     ui.Click("Title5_1");
-                    ui.Click("simpleButton_IOStatMonitoring");
+                    ui.Click("simpleButton_IOStartMonitoring");
                     // DI2 (terminal 2, active high) carries DI function 2: the terminal pair and the function pair follow it.
                     Func<bool> on = () => ui.Control<Control>("Btn_DI2Close").Visible && !ui.Control<Control>("Btn_DI2Open").Visible
                         && !ui.Control<Control>("Btn_OFFMonitor1").Visible && ui.Control<Control>("Btn_ONMonitor1").Visible;
