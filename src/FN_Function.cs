@@ -48,7 +48,7 @@ namespace BriteRa
 
         #region 变量
         private SerialPortInit port = new SerialPortInit();// 串口初始化
-        private ArrayList RecieveAFData = new ArrayList();//辅助功能下数据
+        private ArrayList ReceiveAFData = new ArrayList();//辅助功能下数据
         #region 标志位
         #endregion
         #region 惯量辨识
@@ -57,8 +57,8 @@ namespace BriteRa
         private Int16 RotationalInertiaExponent = 0;
         private short ratedTorqueValue = 0;
         private short ratedTorqueExponent = 0;
-        private int TorqueServeForwardTorqueValue = 0;
-        private int TorqueServeReversalTorqueValue = 0;
+        private int TorqueServoForwardTorqueValue = 0;
+        private int TorqueServoReversalTorqueValue = 0;
         private int TorqueServoTorqueValue = 0;
         private short speedIndex = 0;
         private short torqueIndex = 0;
@@ -86,9 +86,9 @@ namespace BriteRa
         /// </summary>
         private string pasteDataStr;
         /// <summary>
-        /// 判断creatFlags
+        /// 判断createFlags
         /// </summary>
-        private int isfristSet = 0;
+        private int isFirstSet = 0;
         /// <summary>
         /// 画图
         /// </summary>
@@ -96,7 +96,7 @@ namespace BriteRa
         /// <summary>
         /// 判断邁圖傳送
         /// </summary>
-        private int creatFlags = 0;
+        private int createFlags = 0;
         #endregion
         #endregion
         /// <summary>
@@ -122,7 +122,7 @@ namespace BriteRa
         /// <summary>
         /// 特殊密码输入成功后的子机状态和驱动器报警显示
         /// </summary>
-        public event EventHandler<EventArgs> SerPassWordForParameter;
+        public event EventHandler<EventArgs> SetPassWordForParameter;
         /// <summary>
         /// 故障组显示
         /// </summary>
@@ -140,13 +140,13 @@ namespace BriteRa
             {
                 // When the main window is closed, the status timer stays stopped and nothing is
                 // sent.
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 return;
             }
             // Status polling is stopped so its requests cannot mix with the request/reply
             // sequences below. Each branch restarts the timer when it finishes. The branches run
             // in order, and several can run in one call.
-            FunctionTimerUsed.QueryDriverStausTimer.Stop();
+            FunctionTimerUsed.QueryDriverStatusTimer.Stop();
             #region 特殊密码录入
             if (Password)
             {
@@ -166,9 +166,9 @@ namespace BriteRa
                     if (endAFFunction)
                     {
                         // This assigns the same ArrayList object, not a copy. The next
-                        // receiveResult.Clear() empties RecieveAFData too, so each value is turned
+                        // receiveResult.Clear() empties ReceiveAFData too, so each value is turned
                         // into a string and stored in a result list before the next request.
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         // IsSetPassWord turns true only if the password write completed within the
                         // wait. It is never cleared in this method.
                         IsSetPassWord = true;
@@ -186,19 +186,19 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
                 }
                 // Raised without a null check, so a handler must be subscribed before Password is
                 // set, or a NullReferenceException is thrown here.
-                SerPassWordForParameter(this, new EventArgs());
+                SetPassWordForParameter(this, new EventArgs());
 
                 // The flag is cleared only after both requests and the event. A Password set again
                 // during this sequence is cleared without being run.
                 Password = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
             #region IO参数读取
@@ -217,11 +217,11 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
                             // Only the first word of the reply is kept, as text.
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -236,10 +236,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -254,10 +254,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -272,10 +272,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -290,10 +290,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -308,10 +308,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -326,10 +326,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -344,10 +344,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -362,10 +362,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -380,10 +380,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -398,10 +398,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -416,10 +416,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -434,10 +434,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -452,10 +452,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -470,10 +470,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -488,10 +488,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -506,10 +506,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -524,10 +524,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -542,10 +542,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -560,10 +560,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -578,10 +578,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -596,10 +596,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -614,10 +614,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
@@ -632,17 +632,17 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            IOParameterResult.Add((RecieveAFData[0]).ToString());
+                            IOParameterResult.Add((ReceiveAFData[0]).ToString());
                         }
                         break;
                     }
                     Thread.Sleep(1);
                 }
 
-                // Reads two words and stores them as a 32-character bit string from DataIOStaus,
+                // Reads two words and stores them as a 32-character bit string from DataIOStatus,
                 // as the last entry of IOParameterResult.
                 addr = "3A00";
                 value = "0002";
@@ -653,22 +653,22 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         // Needs both words; a one-word reply adds nothing.
-                        if ((RecieveAFData.Count) > 1)
+                        if ((ReceiveAFData.Count) > 1)
                         {
-                            string lowValueSting = (RecieveAFData[0]).ToString();
-                            string highValueString = (RecieveAFData[1]).ToString();
+                            string lowValueString = (ReceiveAFData[0]).ToString();
+                            string highValueString = (ReceiveAFData[1]).ToString();
                             // The first word received is the low half, so it goes last in the
                             // string. For example, low "0003" and high "0001" give "00010003" =
                             // 0x10003. Each word must be exactly four hex digits, or the halves
                             // shift.
-                            string valueString = highValueString + lowValueSting;
+                            string valueString = highValueString + lowValueString;
                             // Eight hex digits parse into an int even above 0x7FFFFFFF; the result
-                            // is negative but keeps all 32 bits for DataIOStaus. A non-hex reply
+                            // is negative but keeps all 32 bits for DataIOStatus. A non-hex reply
                             // throws FormatException.
                             int valueInt = Int32.Parse(valueString, System.Globalization.NumberStyles.HexNumber);
-                            IOParameterResult.Add((DataIOStaus(valueInt)));
+                            IOParameterResult.Add((DataIOStatus(valueInt)));
                         }
                         break;
                     }
@@ -679,7 +679,7 @@ namespace BriteRa
                 ReadIOParameter = false;
                 SetIOParameter(this, new EventArgs());
                 Thread.Sleep(50);//等待框显示
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
             #region IO参数设置
@@ -698,7 +698,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -713,7 +713,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -727,7 +727,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -741,7 +741,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -755,7 +755,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -769,7 +769,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -783,7 +783,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -797,7 +797,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -811,7 +811,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -825,7 +825,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -839,7 +839,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -853,7 +853,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -867,7 +867,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -881,7 +881,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -898,7 +898,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -912,7 +912,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -926,7 +926,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -940,7 +940,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -954,7 +954,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -968,7 +968,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -982,7 +982,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -996,7 +996,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1010,7 +1010,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1024,7 +1024,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1034,7 +1034,7 @@ namespace BriteRa
                 sendIOWriteInterface(this, new EventArgs());
 
                 IOConfig = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
             #region 发送完0C41后重发0C29
@@ -1052,7 +1052,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1067,7 +1067,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
 
                         break;
                     }
@@ -1077,7 +1077,7 @@ namespace BriteRa
                 // Sets the trigger read-back flag. Its branch comes later in this same method, so
                 // the values just written are read back and shown in the same pass.
                 SetTriggerRead = true;  //08.08
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
 
@@ -1096,7 +1096,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1111,7 +1111,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1126,7 +1126,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1143,7 +1143,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
                         break;
                     }
                     Thread.Sleep(1);
@@ -1158,7 +1158,7 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
+                        ReceiveAFData = MainWindow.receiveResult;
 
                         break;
                     }
@@ -1167,7 +1167,7 @@ namespace BriteRa
                 // Clearing SetTriggerSet does not start a read-back. Only set0C_41 sets
                 // SetTriggerRead.
                 SetTriggerSet = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
 
@@ -1188,10 +1188,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            TriggerReadResult.Add(RecieveAFData[0].ToString());
+                            TriggerReadResult.Add(ReceiveAFData[0].ToString());
                         }
                         break;
                     }
@@ -1207,10 +1207,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            TriggerReadResult.Add(RecieveAFData[0].ToString());
+                            TriggerReadResult.Add(ReceiveAFData[0].ToString());
                         }
                         break;
                     }
@@ -1226,10 +1226,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            TriggerReadResult.Add(RecieveAFData[0].ToString());
+                            TriggerReadResult.Add(ReceiveAFData[0].ToString());
                         }
                         break;
                     }
@@ -1245,10 +1245,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            TriggerReadResult.Add(RecieveAFData[0].ToString());
+                            TriggerReadResult.Add(ReceiveAFData[0].ToString());
                         }
                         break;
                     }
@@ -1264,10 +1264,10 @@ namespace BriteRa
                 {
                     if (endAFFunction)
                     {
-                        RecieveAFData = MainWindow.receiveResult;
-                        if ((RecieveAFData.Count) > 0)
+                        ReceiveAFData = MainWindow.receiveResult;
+                        if ((ReceiveAFData.Count) > 0)
                         {
-                            TriggerReadResult.Add(RecieveAFData[0].ToString());
+                            TriggerReadResult.Add(ReceiveAFData[0].ToString());
                         }
                         break;
                     }
@@ -1278,7 +1278,7 @@ namespace BriteRa
                 ReadTriggerValue(this, new EventArgs());
 
                 SetTriggerRead = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
 
@@ -1323,15 +1323,15 @@ namespace BriteRa
                     {
                         if (endAFFunction)
                         {
-                            RecieveAFData = MainWindow.receiveResult;
+                            ReceiveAFData = MainWindow.receiveResult;
                             IsHaveErrorBool = false;
                             if (statusString == "2")
                             {
-                                if ((RecieveAFData.Count) == 2)
+                                if ((ReceiveAFData.Count) == 2)
                                 {
-                                    string lowValueSting = (RecieveAFData[0]).ToString();
-                                    string highValueString = (RecieveAFData[1]).ToString();
-                                    string valueString = highValueString + lowValueSting;
+                                    string lowValueString = (ReceiveAFData[0]).ToString();
+                                    string highValueString = (ReceiveAFData[1]).ToString();
+                                    string valueString = highValueString + lowValueString;
                                     // Two words are joined high word first, as in the IO read, and
                                     // parsed as unsigned. For example, "FFFF" + "FFFF" gives
                                     // 4294967295.
@@ -1341,31 +1341,31 @@ namespace BriteRa
                             }
                             else if (statusString == "1")
                             {
-                                if ((RecieveAFData.Count) == 1)
+                                if ((ReceiveAFData.Count) == 1)
                                 {
                                     // Status "1" is taken as a signed 16-bit value. For example,
                                     // "FFFF" gives -1 and "7FFF" gives 32767.
-                                    int valueInt = Int16.Parse((RecieveAFData[0]).ToString(), System.Globalization.NumberStyles.HexNumber);
+                                    int valueInt = Int16.Parse((ReceiveAFData[0]).ToString(), System.Globalization.NumberStyles.HexNumber);
                                     ErrorGroupReadResult.Add(valueInt);
                                 }
 
                             }
                             else if (statusString == "0")
                             {
-                                if ((RecieveAFData.Count) == 1)
+                                if ((ReceiveAFData.Count) == 1)
                                 {
                                     // Status "0" keeps the raw hex text rather than a number, so
                                     // result entries can be strings, ints or uints.
-                                    ErrorGroupReadResult.Add((RecieveAFData[0]).ToString());
+                                    ErrorGroupReadResult.Add((ReceiveAFData[0]).ToString());
                                 }
                             }
                             else if (statusString == "3")
                             {
-                                if ((RecieveAFData.Count) == 1)
+                                if ((ReceiveAFData.Count) == 1)
                                 {
                                     // Status "3" uses the same 16-bit parse and then casts to
                                     // unsigned, so "FFFF" gives 65535.
-                                    ushort valueUShort = (ushort)Int16.Parse((RecieveAFData[0]).ToString(), System.Globalization.NumberStyles.HexNumber);
+                                    ushort valueUShort = (ushort)Int16.Parse((ReceiveAFData[0]).ToString(), System.Globalization.NumberStyles.HexNumber);
                                     ErrorGroupReadResult.Add(valueUShort);
                                 }
 
@@ -1390,7 +1390,7 @@ namespace BriteRa
                 // this pass only.
                 sendErrorGroupValue(this, new EventArgs());
                 ReadErrorGroup = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
             }
             #endregion
         }
@@ -1443,7 +1443,7 @@ namespace BriteRa
         /// 创建时间：2018年7月5日
         /// 修改备注：</remarks>
         /// <param name="value"></param>
-        private string DataIOStaus(int value)
+        private string DataIOStatus(int value)
         {
             // Turns a 32-bit value into a string of '0' and '1' characters, one per bit. It is
             // used for the two-word 3A00 read.
@@ -1602,10 +1602,10 @@ namespace BriteRa
         {
             // Subscribes to PicDeal only on the first run. Each later start of this thread would
             // otherwise add another handler, and SetPicDeal would be raised once per handler.
-            if (isfristSet == 0)
+            if (isFirstSet == 0)
             {
                 PicDeal.SendDataToShow += new EventHandler<EventArgs>(sendPicToShow);
-                isfristSet = 1;
+                isFirstSet = 1;
             }
             string dealStr = null;
             List<byte> dealByte = new List<byte>();
@@ -1742,14 +1742,14 @@ namespace BriteRa
                         }
                         pasteDataStr = null;
                         canStop = true;
-                        // isExcuteProcess is true only while a processing thread was just started
+                        // isExecuteProcess is true only while a processing thread was just started
                         // from a full queue.
-                        StaticPicture.isExcuteProcess = false;
+                        StaticPicture.isExecuteProcess = false;
                         // Processing starts once the queue holds at least 680 entries. If nothing
                         // else dequeues, at 33 entries per frame the 21st frame brings it to 693.
                         if (MainWindow.ReceivedDataQueue.Count >= 680)
                         {
-                            StaticPicture.isExcuteProcess = true;
+                            StaticPicture.isExecuteProcess = true;
                             StaticPicture.endStaticPic = true;
                             // Each time the threshold is met, a new processing thread is created
                             // and started; the field holds only the latest one.

@@ -40,14 +40,14 @@ namespace BriteRa
         public static bool QueryDriverStatus = false;
         public static bool StartMonitoring = false;
         public static bool IsMorning = false;//监控界面
-        public static bool isQuerryIO = false;//IO实时监控
+        public static bool isQueryIO = false;//IO实时监控
         public static bool OnlineFlags = false;//在线标志
         public static bool endTimerUsed = false;//功能返回
         public static int JOGSpeed = 0;
         public static string AlarmNumber = "0000";//当前报警号
         public static ArrayList MonitoringValueResult = new ArrayList();
-        public static ArrayList QuerryIOResult = new ArrayList();
-        public static QueryTimer QueryDriverStausTimer = new QueryTimer(500);
+        public static ArrayList QueryIOResult = new ArrayList();
+        public static QueryTimer QueryDriverStatusTimer = new QueryTimer(500);
         public static QueryTimer MonitoringTimer = new QueryTimer(1000);
         #endregion
 
@@ -89,7 +89,7 @@ namespace BriteRa
 
         static FunctionTimerUsed()
         {
-            QueryDriverStausTimer.Elapsed += (s, e) => { if (statusOwner != null) statusOwner.QueryStatusTick(); };
+            QueryDriverStatusTimer.Elapsed += (s, e) => { if (statusOwner != null) statusOwner.QueryStatusTick(); };
             MonitoringTimer.Elapsed += (s, e) => { if (monitorOwner != null) monitorOwner.MonitoringTick(); };
         }
 
@@ -99,7 +99,7 @@ namespace BriteRa
             //主窗体关闭后不执行任何功能
             if (!MainWindow.isOpen)
             {
-                QueryDriverStausTimer.Stop();
+                QueryDriverStatusTimer.Stop();
                 return;
             }
             // Events are raised after the lock, so a handler's Invoke never waits on a UI thread
@@ -107,7 +107,7 @@ namespace BriteRa
             List<EventHandler<EventArgs>> raise = new List<EventHandler<EventArgs>>();
             lock (sync)
             {
-                QueryDriverStausTimer.Stop();
+                QueryDriverStatusTimer.Stop();
                 if (JOG_ForwardPress)
                 {
                     JOG_ForwardPress = false;
@@ -188,7 +188,7 @@ namespace BriteRa
                     monitorOwner = this;
                     MonitoringTimer.Start();
                 }
-                QueryDriverStausTimer.Start();
+                QueryDriverStatusTimer.Start();
             }
             Raise(raise);
         }
@@ -209,7 +209,7 @@ namespace BriteRa
             if (!Monitor.TryEnter(sync, 200)) return;
             try
             {
-                if (!QueryDriverStausTimer.Enabled || !MainWindow.isOpen) return;
+                if (!QueryDriverStatusTimer.Enabled || !MainWindow.isOpen) return;
                 QueryStatus(raise);
             }
             finally
@@ -221,7 +221,7 @@ namespace BriteRa
 
         /// <summary>
         /// Reads the status word, the current alarm and the DI/DO terminals in one request; three
-        /// unanswered polls in a row mark the drive offline. While isQuerryIO holds it also reads
+        /// unanswered polls in a row mark the drive offline. While isQueryIO holds it also reads
         /// the DI function states for the IO monitor.
         /// </summary>
         private void QueryStatus(List<EventHandler<EventArgs>> raise)
@@ -272,7 +272,7 @@ namespace BriteRa
                 AlarmNumber = alarm;
                 raise.Add(sendOnlineFlags);
             }
-            if (isQuerryIO)
+            if (isQueryIO)
             {
                 ArrayList io = Read(IOStatusAddr, "0002");
                 if (io.Count > 1)
@@ -280,10 +280,10 @@ namespace BriteRa
                     int function = Int32.Parse(io[1].ToString() + io[0].ToString(), System.Globalization.NumberStyles.HexNumber);
                     int input = Int32.Parse(result[2].ToString(), System.Globalization.NumberStyles.HexNumber);
                     int output = Int32.Parse(result[3].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    QuerryIOResult.Clear();
-                    QuerryIOResult.Add(Bits(function, 32));
-                    QuerryIOResult.Add(Bits(input, 8));
-                    QuerryIOResult.Add(Bits(output, 8));
+                    QueryIOResult.Clear();
+                    QueryIOResult.Add(Bits(function, 32));
+                    QueryIOResult.Add(Bits(input, 8));
+                    QueryIOResult.Add(Bits(output, 8));
                     raise.Add(SendQueryIOResult);
                 }
             }
@@ -318,7 +318,7 @@ namespace BriteRa
             {
                 for (int i = 0; i < MainWindow.monitorAddrResult.Count; i++)
                 {
-                    if (!MonitoringTimer.Enabled || !QueryDriverStausTimer.Enabled || !MainWindow.isOpen) return;
+                    if (!MonitoringTimer.Enabled || !QueryDriverStatusTimer.Enabled || !MainWindow.isOpen) return;
                     string status = MainWindow.monitorStatusResult[i].ToString();
                     ArrayList result = Read(MainWindow.monitorAddrResult[i].ToString(), status == "2" ? "0002" : "0001");
                     if (status == "2" && result.Count == 2)

@@ -196,7 +196,7 @@ namespace BriteRa
             AFFunction.sendIOWriteInterface += new EventHandler<EventArgs>(this.RefreshIOWriteBtn);
             AFFunction.SetPicDeal += new EventHandler<EventArgs>(this.RefreshPicData);
             AFFunction.ReadTriggerValue += new EventHandler<EventArgs>(this.RefreshTriggerValue);
-            AFFunction.SerPassWordForParameter += new EventHandler<EventArgs>(this.RefreshParameterGrid);
+            AFFunction.SetPassWordForParameter += new EventHandler<EventArgs>(this.RefreshParameterGrid);
             AFFunction.sendErrorGroupValue += new EventHandler<EventArgs>(this.RefreshErrorGroupParameter);
             /**【功能】*/
             UsedTimerStart.ReadJOGSpeed += new EventHandler<EventArgs>(this.RefreshJOGSpeed);
@@ -537,7 +537,7 @@ namespace BriteRa
             {
                 // Status polling is stopped and the online flag cleared before the port closes, so
                 // polling stops using the port.
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 FunctionTimerUsed.OnlineFlags = false;
                 //修改界面，提示离线
                 ReceivedOnlineFlags(this, new EventArgs());

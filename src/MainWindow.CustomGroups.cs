@@ -284,7 +284,7 @@ namespace BriteRa
             }
             else
             {
-                FunctionTimerUsed.isQuerryIO = true;
+                FunctionTimerUsed.isQueryIO = true;
                 // The main ribbon stays disabled while monitoring runs. Only the stop button turns
                 // it back on, so it must stay reachable.
                 ribbonControl_MainMenu.Enabled = false;
@@ -304,7 +304,7 @@ namespace BriteRa
             {
                 // This undoes every change made by the start handler, and only one of the two
                 // buttons is visible at a time.
-                FunctionTimerUsed.isQuerryIO = false;
+                FunctionTimerUsed.isQueryIO = false;
                 simpleButton_IOStopMonitoring.Visible = false;
                 simpleButton_IOStartMonitoring.Visible = true;
                 ribbonControl_MainMenu.Enabled = true;

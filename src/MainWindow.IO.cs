@@ -555,8 +555,8 @@ namespace BriteRa
         }
 
         /// <summary>
-        /// Refreshes the monitor grid and the ON/OFF button pairs from QuerryIOResult. Nothing
-        /// changes unless isQuerryIO is set and exactly three strings are present. Index 0 holds
+        /// Refreshes the monitor grid and the ON/OFF button pairs from QueryIOResult. Nothing
+        /// changes unless isQueryIO is set and exactly three strings are present. Index 0 holds
         /// DI1 to DI32, index 1 holds the next inputs, and index 2 holds the outputs.
         /// </summary>
         private void RefreshIOMonitoring(object sender, EventArgs e)
@@ -565,14 +565,14 @@ namespace BriteRa
             // the UI thread.
             Invoke(new EventHandler((a, n) =>
             {
-                if (FunctionTimerUsed.isQuerryIO)
+                if (FunctionTimerUsed.isQueryIO)
                 {
-                    if (FunctionTimerUsed.QuerryIOResult.Count == 3)
+                    if (FunctionTimerUsed.QueryIOResult.Count == 3)
                     {
                         // This string is read from its right end: bit i sits at character 31 - i,
                         // so i = 0 reads the last character of a 32-character string. It must be
                         // at least 32 characters long, or Substring throws.
-                        string DI1_16 = FunctionTimerUsed.QuerryIOResult[0].ToString();
+                        string DI1_16 = FunctionTimerUsed.QueryIOResult[0].ToString();
                         for (int i = 0; i < 16; i++)
                         {
                             // Column 1, rows 0 to 15, shows DI1 to DI16 as the raw character.
@@ -793,7 +793,7 @@ namespace BriteRa
 
                         // Reads the same first result string as the loop above, taking characters
                         // 15 down to 0 into column 4, rows 0 to 15.
-                        string DI17_32 = FunctionTimerUsed.QuerryIOResult[0].ToString();
+                        string DI17_32 = FunctionTimerUsed.QueryIOResult[0].ToString();
                         // Buttons Monitor16 to Monitor30 follow DI17 to DI31, still one lower than
                         // the input number. i = 15 has no case and only fills its grid row.
                         for (int i = 0; i < 16; i++)
@@ -1004,7 +1004,7 @@ namespace BriteRa
                         // The second result string puts bit i at character 7 - i and must be at
                         // least 8 characters long. i = 0 to 6 drive the Btn_DI1 to Btn_DI7 pairs,
                         // labelled here as DI33 to DI39. i = 7 has no case.
-                        string DI33_40 = FunctionTimerUsed.QuerryIOResult[1].ToString();
+                        string DI33_40 = FunctionTimerUsed.QueryIOResult[1].ToString();
                         for (int i = 0; i < 8; i++)
                         {
                             switch (i)
@@ -1106,7 +1106,7 @@ namespace BriteRa
                         // The third string uses the same layout, with bit i at character 7 - i.
                         // Only i = 0 to 4 have a case, so the loop drives the DO1 to DO5 pairs and
                         // i = 5 changes nothing.
-                        string DO1_8 = FunctionTimerUsed.QuerryIOResult[2].ToString();
+                        string DO1_8 = FunctionTimerUsed.QueryIOResult[2].ToString();
                         for (int i = 0; i < 6; i++)
                         {
                             switch (i)

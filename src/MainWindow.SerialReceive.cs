@@ -19,7 +19,7 @@ namespace BriteRa
     public partial class MainWindow :
         DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        /* Recieve packet the function. Is Invoked when something appears on the serial port. */
+        /* Receive packet the function. Is Invoked when something appears on the serial port. */
         private void Sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // Read All the buffer data.

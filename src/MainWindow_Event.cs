@@ -80,7 +80,7 @@ namespace BriteRa
             // The mode flag is set before Start so it is in place before any work runs on the new
             // thread.
             Parameter.downLoadAll = true;
-            threadDownLoadParameter = new Thread(parameterInterface.downParameterLoadData);
+            threadDownLoadParameter = new Thread(parameterInterface.downLoadParameter);
             threadDownLoadParameter.Start();     //下载参数
             progressBarControl_parameter.Visible = true;
             progressBarControl_parameter.Properties.Minimum = 0;
@@ -204,7 +204,7 @@ namespace BriteRa
             #region//下载参数指令
 
             Parameter.downLoad = true;
-            threadDownLoadParameter = new Thread(parameterInterface.downParameterLoadData);
+            threadDownLoadParameter = new Thread(parameterInterface.downLoadParameter);
             threadDownLoadParameter.Start();     //下载参数
             progressBarControl_parameter.Visible = true;
             progressBarControl_parameter.Properties.Minimum = 0;

@@ -16,7 +16,7 @@ namespace BriteRa
         /// Assigned the same list object as MainWindow.receiveResult, not a copy, so every later
         /// Clear on that list empties this one too.
         /// </summary>
-        ArrayList RecieveParamterData = new ArrayList();
+        ArrayList ReceiveParameterData = new ArrayList();
         /// <summary>
         /// Counts failed items over the whole run, not consecutive ones; a run aborts when it
         /// reaches 5, or 10 for a send-all.
@@ -52,7 +52,7 @@ namespace BriteRa
                 ISparameter = true;
                 // Stopped so its periodic queries do not touch receiveResult and endParameterData
                 // while this sequence waits on them; every branch starts it again at the end.
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
                 string dataStr;//数据
@@ -73,7 +73,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -118,7 +118,7 @@ namespace BriteRa
                     {
                         if (endParameterData)
                         {
-                            RecieveParamterData = MainWindow.receiveResult;
+                            ReceiveParameterData = MainWindow.receiveResult;
                             string outType = null;
                             string outType1 = null;
                             string outType2 = null;
@@ -126,14 +126,14 @@ namespace BriteRa
                             {
                                 // The second received word goes in front, so it forms the high
                                 // half of the combined string.
-                                outType = RecieveParamterData[0].ToString();
-                                outType1 = RecieveParamterData[1].ToString();
+                                outType = ReceiveParameterData[0].ToString();
+                                outType1 = ReceiveParameterData[1].ToString();
                                 outType2 = outType1 + outType;
                                 currentStr = outType2;
                             }
                             else
                             {
-                                currentStr = RecieveParamterData[0].ToString();
+                                currentStr = ReceiveParameterData[0].ToString();
                             }
                             FirstSetInterface(this, new EventArgs());
                             break;
@@ -180,7 +180,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -191,7 +191,7 @@ namespace BriteRa
                 upLoad = false;
 
                 ISparameter = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadUpLoad(this, new EventArgs());
 
             }
@@ -202,7 +202,7 @@ namespace BriteRa
                 // checked.
                 ISparameter = true;
                 //读取参数值之前应先停止监控参数
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
                 string dataStr;//数据
@@ -216,7 +216,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -233,7 +233,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -247,7 +247,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -285,20 +285,20 @@ namespace BriteRa
                     {
                         if (endParameterData)
                         {
-                            RecieveParamterData = MainWindow.receiveResult;
+                            ReceiveParameterData = MainWindow.receiveResult;
                             string outType = null;
                             string outType1 = null;
                             string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5")
                             {
-                                outType = RecieveParamterData[0].ToString();
-                                outType1 = RecieveParamterData[1].ToString();
+                                outType = ReceiveParameterData[0].ToString();
+                                outType1 = ReceiveParameterData[1].ToString();
                                 outType2 = outType1 + outType;
                                 currentStr = outType2;
                             }
                             else
                             {
-                                currentStr = RecieveParamterData[0].ToString();
+                                currentStr = ReceiveParameterData[0].ToString();
                             }
                             FirstSetInterface(this, new EventArgs());
                             break;
@@ -331,7 +331,7 @@ namespace BriteRa
                 FirstUpLoad = false;
                 DefaultParameter = false;
                 ISparameter = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadUpLoad(this, new EventArgs());
             }
             // Reads every addrList entry, bracketed by the same 089A and 089B writes as the
@@ -339,7 +339,7 @@ namespace BriteRa
             if (upLoadAll)
             {
                 ISparameter = true;
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
                 string addr1;//地址
@@ -355,7 +355,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -397,20 +397,20 @@ namespace BriteRa
                     {
                         if (endParameterData)
                         {
-                            RecieveParamterData = MainWindow.receiveResult;
+                            ReceiveParameterData = MainWindow.receiveResult;
                             string outType = null;
                             string outType1 = null;
                             string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
-                                outType = RecieveParamterData[0].ToString();
-                                outType1 = RecieveParamterData[1].ToString();
+                                outType = ReceiveParameterData[0].ToString();
+                                outType1 = ReceiveParameterData[1].ToString();
                                 outType2 = outType1 + outType;
                                 currentStr = outType2;
                             }
                             else
                             {
-                                currentStr = RecieveParamterData[0].ToString();
+                                currentStr = ReceiveParameterData[0].ToString();
                             }
                             FirstSetInterface(this, new EventArgs());
                             break;
@@ -452,7 +452,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -460,7 +460,7 @@ namespace BriteRa
                 FirstUpLoad = false;
                 upLoadAll = false;
                 ISparameter = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadUpLoad(this, new EventArgs());
             }
         }
@@ -483,13 +483,13 @@ namespace BriteRa
         /// Writes values to the drive. downLoad sends the checked parameters and downLoadAll sends
         /// addrList. They are tested separately, so with both set both run, in that order.
         /// </summary>
-        public void downParameterLoadData()
+        public void downLoadParameter()
         {
             if (downLoad)
             {
                 ISparameter = true;
                 //读取参数值之前应先停止监控参数
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 string addrStr;//地址
                 string dataStr;//数据
                 //写入法兰西标志位
@@ -503,7 +503,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -522,7 +522,7 @@ namespace BriteRa
                     {
                         if (endParameterData)
                         {
-                            RecieveParamterData = MainWindow.receiveResult;
+                            ReceiveParameterData = MainWindow.receiveResult;
                             break;
                         }
                         System.Threading.Thread.Sleep(1);
@@ -561,7 +561,7 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 break;
                             }
                             System.Threading.Thread.Sleep(1);
@@ -580,7 +580,7 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 break;
                             }
                             System.Threading.Thread.Sleep(1);
@@ -608,7 +608,7 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 break;
                             }
                             System.Threading.Thread.Sleep(1);
@@ -667,20 +667,20 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 string outType = null;
                                 string outType1 = null;
                                 string outType2 = null;
                                 if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                                 {
-                                    outType = RecieveParamterData[0].ToString();
-                                    outType1 = RecieveParamterData[1].ToString();
+                                    outType = ReceiveParameterData[0].ToString();
+                                    outType1 = ReceiveParameterData[1].ToString();
                                     outType2 = outType1 + outType;
                                     currentStr = outType2;
                                 }
                                 else
                                 {
-                                    currentStr = RecieveParamterData[0].ToString();
+                                    currentStr = ReceiveParameterData[0].ToString();
                                 }
                                 FirstSetInterface(this, new EventArgs());
                                 break;
@@ -727,7 +727,7 @@ namespace BriteRa
                     {
                         if (endParameterData)
                         {
-                            RecieveParamterData = MainWindow.receiveResult;
+                            ReceiveParameterData = MainWindow.receiveResult;
                             break;
                         }
                         System.Threading.Thread.Sleep(1);
@@ -743,7 +743,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -754,7 +754,7 @@ namespace BriteRa
 
                 ISparameter = false;
 
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
 
                 StopThreadDownload(this, new EventArgs());
 
@@ -766,7 +766,7 @@ namespace BriteRa
             if (downLoadAll)
             {
                 ISparameter = true;
-                FunctionTimerUsed.QueryDriverStausTimer.Stop();
+                FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
                 string dataStr;//数据
@@ -781,7 +781,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -821,7 +821,7 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 break;
                             }
                             System.Threading.Thread.Sleep(1);
@@ -834,7 +834,7 @@ namespace BriteRa
                             {
                                 if (endParameterData)
                                 {
-                                    RecieveParamterData = MainWindow.receiveResult;
+                                    ReceiveParameterData = MainWindow.receiveResult;
                                     break;
                                 }
                                 System.Threading.Thread.Sleep(1);
@@ -847,7 +847,7 @@ namespace BriteRa
                             {
                                 if (endParameterData)
                                 {
-                                    RecieveParamterData = MainWindow.receiveResult;
+                                    ReceiveParameterData = MainWindow.receiveResult;
                                     break;
                                 }
                                 System.Threading.Thread.Sleep(1);
@@ -866,7 +866,7 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 break;
                             }
                             System.Threading.Thread.Sleep(1);
@@ -879,7 +879,7 @@ namespace BriteRa
                             {
                                 if (endParameterData)
                                 {
-                                    RecieveParamterData = MainWindow.receiveResult;
+                                    ReceiveParameterData = MainWindow.receiveResult;
                                     break;
                                 }
                                 System.Threading.Thread.Sleep(1);
@@ -907,7 +907,7 @@ namespace BriteRa
                         {
                             if (endParameterData)
                             {
-                                RecieveParamterData = MainWindow.receiveResult;
+                                ReceiveParameterData = MainWindow.receiveResult;
                                 break;
                             }
                             System.Threading.Thread.Sleep(1);
@@ -919,7 +919,7 @@ namespace BriteRa
                             {
                                 if (endParameterData)
                                 {
-                                    RecieveParamterData = MainWindow.receiveResult;
+                                    ReceiveParameterData = MainWindow.receiveResult;
                                     break;
                                 }
                                 System.Threading.Thread.Sleep(1);
@@ -968,7 +968,7 @@ namespace BriteRa
                     {
                         if (endParameterData)
                         {
-                            RecieveParamterData = MainWindow.receiveResult;
+                            ReceiveParameterData = MainWindow.receiveResult;
                             break;
                         }
                         System.Threading.Thread.Sleep(1);
@@ -984,7 +984,7 @@ namespace BriteRa
                 {
                     if (endParameterData)
                     {
-                        RecieveParamterData = MainWindow.receiveResult;
+                        ReceiveParameterData = MainWindow.receiveResult;
                         break;
                     }
                     System.Threading.Thread.Sleep(1);
@@ -993,7 +993,7 @@ namespace BriteRa
 
                 downLoadAll = false;
                 ISparameter = false;
-                FunctionTimerUsed.QueryDriverStausTimer.Start();
+                FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadDownload(this, new EventArgs());
             }
         }

@@ -59,7 +59,7 @@ namespace BriteRa
         public void QueryHeadStr()
         {
             // The status timer is stopped for the whole scan and is not restarted here.
-            FunctionTimerUsed.QueryDriverStausTimer.Stop();
+            FunctionTimerUsed.QueryDriverStatusTimer.Stop();
             System.Data.DataTable dtlb = new System.Data.DataTable("OneEmployee");
             dtlb.Columns.Add("Model", System.Type.GetType("System.String"));
             dtlb.Columns.Add("Address", System.Type.GetType("System.String"));

@@ -18,7 +18,7 @@ namespace BriteRa
         public static double dataLength;
         /// <summary>
         /// True after an AC-prefixed frame is sent, and false after the 03, 06 and 10 frames or a
-        /// failed AC send. ReadStaticValueFormSerial leaves it as it was.
+        /// failed AC send. ReadStaticValueFromSerial leaves it as it was.
         /// </summary>
         public static bool startACPic;
 
@@ -112,7 +112,7 @@ namespace BriteRa
         /// </summary>
         /// <param name="s">需要转换的字符串</param>
         /// <returns>转换后的Byte[]</returns>
-        public static byte[] HexStringToByteArry(string s)
+        public static byte[] HexStringToByteArray(string s)
         {
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
@@ -140,7 +140,7 @@ namespace BriteRa
                 sendData = str + CRC_STR;
                 startACPic = false;
 
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);                                 
@@ -166,7 +166,7 @@ namespace BriteRa
                 sendData = str + CRC_STR;
                 startACPic = true;
 
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -188,7 +188,7 @@ namespace BriteRa
                 sendData = str + CRC_STR;
                 startACPic = true;
 
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -210,7 +210,7 @@ namespace BriteRa
                 dataLength = 1.5;
                 sendData = str + CRC_STR;
                 startACPic = true;
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -235,7 +235,7 @@ namespace BriteRa
                 dataLength = 1.5;
                 sendData = str + CRC_STR;
                 startACPic = true;
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -261,7 +261,7 @@ namespace BriteRa
                 dataLength = 1.5;
                 sendData = str + CRC_STR;
                 startACPic = true;
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -289,7 +289,7 @@ namespace BriteRa
                 sendData = str + CRC_STR;
                 startACPic = false;
                 dataLength = 1.5;
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -316,7 +316,7 @@ namespace BriteRa
                 sendData = str + CRC_STR;
                 startACPic = false;
                 dataLength = 1.5;
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);
@@ -329,7 +329,7 @@ namespace BriteRa
         /// <summary>
         /// Uses the fixed "A5CD10" prefix with no drive address, and does not touch startACPic.
         /// </summary>
-        public void ReadStaticValueFormSerial(string addr, string data)
+        public void ReadStaticValueFromSerial(string addr, string data)
         {
             try
             {
@@ -339,7 +339,7 @@ namespace BriteRa
                 CRC_STR = RtuCheck(str, CRC_STR);
                 sendData = str + CRC_STR;
                 dataLength = 1.5;
-                byte[] sent = HexStringToByteArry(sendData);
+                byte[] sent = HexStringToByteArray(sendData);
                 MainWindow.receiveResult.Clear();                                           //串口返回数组清除
                 MainWindow.sp.DiscardInBuffer();
                 MainWindow.sp.Write(sent, 0, sent.Length);

@@ -23,7 +23,7 @@ namespace BriteRa
         public static bool StartRealTimeSampling = false;//实时采样中
         public static bool endStaticPic = false;//AC帧返回
         public static bool staticPic = false;
-        public static bool isExcuteProcess = false;
+        public static bool isExecuteProcess = false;
         public static List<int> testList = new List<int>();
         public static List<string> PicDataCH1 = new List<string>();
         public static List<string> PicDataCH2 = new List<string>();
@@ -43,7 +43,7 @@ namespace BriteRa
         public void StartSampling()
         {
             // The stream would end at any other request, so status polling waits until the stop.
-            FunctionTimerUsed.QueryDriverStausTimer.Stop();
+            FunctionTimerUsed.QueryDriverStatusTimer.Stop();
             testList.Clear();
             lock (processLock)
             {
@@ -86,7 +86,7 @@ namespace BriteRa
             // Ends a data thread that started as sampling stopped.
             FN_Function.canStop = true;
             staticPic = false;
-            FunctionTimerUsed.QueryDriverStausTimer.Start();
+            FunctionTimerUsed.QueryDriverStatusTimer.Start();
             SendISStopSampling?.Invoke(this, new EventArgs());
         }
 

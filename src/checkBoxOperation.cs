@@ -11,26 +11,26 @@ namespace BriteRa
     /// </summary>
     public static class checkBoxOperation
     {
-        public static void HideCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHanlder, CustomDrawNodeCheckBoxEventArgs e)
+        public static void HideCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHandler, CustomDrawNodeCheckBoxEventArgs e)
         {
-            if (conditionHanlder(e.Node))
+            if (conditionHandler(e.Node))
             {
                 // A handled event skips the default drawing, so matching nodes show no box.
                 e.Handled = true;
             }
         }
 
-        public static void DisabledCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHanlder, CustomDrawNodeCheckBoxEventArgs e)
+        public static void DisabledCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHandler, CustomDrawNodeCheckBoxEventArgs e)
         {
-            if (conditionHanlder(e.Node))
+            if (conditionHandler(e.Node))
             {
                 e.ObjectArgs.State = ObjectState.Disabled;
             }
         }
 
-        public static void DisabledSetCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHanlder, CheckNodeEventArgs e)
+        public static void DisabledSetCheckBox(this TreeListNode tree, Predicate<TreeListNode> conditionHandler, CheckNodeEventArgs e)
         {
-            if (conditionHanlder(e.Node))
+            if (conditionHandler(e.Node))
             {
                 e.CanCheck = false;
             }
