@@ -661,9 +661,9 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false; //隐藏
                 }
 
-                // Clears barCheckItem2 after filtering; the other group filters leave it
+                // Clears barCheckItem_selectP00 after filtering; the other group filters leave it
                 // unchanged.
-                barCheckItem2.Checked = false; //未全选
+                barCheckItem_selectP00.Checked = false; //未全选
             }));
         }
 

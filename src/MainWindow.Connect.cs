@@ -280,12 +280,12 @@ namespace BriteRa
 
 
         #region 页面跳转
-        private void Title2_1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void Title_ConnectSetting_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = ConnectPage;
         }
 
-        private void Title3_1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void Title_ParameterSetting_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = ParameterPage;
             // The flag is reset before the upload starts, so the automatic full upload runs only
@@ -299,7 +299,7 @@ namespace BriteRa
         }
 
 
-        private void Title4_1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void Title_WaveMonitor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = ShowGraphPage;
             barCheckItem_ShowSampling.Checked = true;
@@ -334,9 +334,9 @@ namespace BriteRa
             // Index 1 is N-8-2, the default unless the INI file holds another type.
             comboBoxEdit_ConnectType.SelectedIndex = 1;
 
-            gridView1.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.CellFocus;
-            gridView1.OptionsBehavior.Editable = false;
-            gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
+            gridView_Driver.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.CellFocus;
+            gridView_Driver.OptionsBehavior.Editable = false;
+            gridView_Driver.OptionsSelection.EnableAppearanceFocusedCell = false;
 
             if (iniPort.ExistINIFile())
             {
@@ -557,9 +557,9 @@ namespace BriteRa
             this.Btn_connectSearch.Visible = true;
             this.Btn_StartConnect.Visible = true;
             this.Btn_SerialDisconnect.Visible = false;
-            gridView1.OptionsSelection.MultiSelect = true;
-            gridView1.SelectAll();
-            gridView1.DeleteSelectedRows();
+            gridView_Driver.OptionsSelection.MultiSelect = true;
+            gridView_Driver.SelectAll();
+            gridView_Driver.DeleteSelectedRows();
             this.stackPanel_Online.Visible = false;
             stackPanel_Offline.Visible = true;
             // Cached trees and upload state are cleared, so after reconnecting every address is
@@ -572,20 +572,20 @@ namespace BriteRa
         }
 
         //连接选择的驱动器
-        private void gridControl1_MouseDoubleClick(object sender, EventArgs e)
+        private void gridControl_Driver_MouseDoubleClick(object sender, EventArgs e)
         {
-            if (gridView1.RowCount == 0) return;
-            int selectedId = gridView1.GetSelectedRows()[0];
+            if (gridView_Driver.RowCount == 0) return;
+            int selectedId = gridView_Driver.GetSelectedRows()[0];
             // The Address cell holds the station as hex (QueryHead.HeadStr) and is read back as hex,
             // e.g. "10" is station 16; the two-character check below makes it the address byte.
-            string headStr = Convert.ToString(Convert.ToInt32(gridView1.GetRowCellValue(selectedId, "Address").ToString(), 16), 16).ToUpper();
+            string headStr = Convert.ToString(Convert.ToInt32(gridView_Driver.GetRowCellValue(selectedId, "Address").ToString(), 16), 16).ToUpper();
             //让头部字符为两个字节
             if (headStr.Length == 1)
             {
                 headStr = "0" + headStr;
             }
             //获取驱动器Model
-            string model = gridView1.GetRowCellValue(selectedId, "Model").ToString();
+            string model = gridView_Driver.GetRowCellValue(selectedId, "Model").ToString();
             if (headStr == "") return;
             //判断头部字符是否为两个字节
             if (headStr.Length == 2)
@@ -598,11 +598,11 @@ namespace BriteRa
                 //标记为在线
                 isOpen = true;
                 //清除之前表格连接标志
-                for (int i = 0; i < gridView1.RowCount; i++)
+                for (int i = 0; i < gridView_Driver.RowCount; i++)
                 {
                     // Column index 2 is ConnectFlags, the third column added to dt in
                     // Btn_StartConnect_Click. Keep that column order.
-                    gridView1.SetRowCellValue(i, gridView1.Columns[2], "");
+                    gridView_Driver.SetRowCellValue(i, gridView_Driver.Columns[2], "");
                 }
                 string connectStr = null;
                 if (languageFlags == "0")
@@ -615,7 +615,7 @@ namespace BriteRa
                 }
                 if (connectStr == null) connectStr = "驱动器通讯已连接。";
                 //修改连接标志
-                gridView1.SetRowCellValue(selectedId, gridView1.Columns["ConnectFlags"], connectStr);
+                gridView_Driver.SetRowCellValue(selectedId, gridView_Driver.Columns["ConnectFlags"], connectStr);
                 this.stackPanel_Online.Visible = true;
 
                 // The cached tree for this address is reused only when more than one address is

@@ -110,10 +110,10 @@ namespace BriteRa
                 // Each click creates a new form, so each instance gets one subscription to the
                 // rename event.
                 paConfig.ChangeCustomName += changeCustomName;
-                paConfig.showPage2();
-                // showPage2 runs before the modal dialog opens and again after it closes.
+                paConfig.showCustomPage();
+                // showCustomPage runs before the modal dialog opens and again after it closes.
                 paConfig.ShowDialog();
-                paConfig.showPage2();
+                paConfig.showCustomPage();
                 paConfig.Dispose();
             }
         }
@@ -311,17 +311,17 @@ namespace BriteRa
             }
         }
 
-        private void tabPane2_Click(object sender, EventArgs e)
+        private void tabPane_Sampling_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void Title7_3_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_AlarmReset_ItemClick(object sender, ItemClickEventArgs e)
         {
             SetAlarmReset();
         }
 
-        private void Title7_4_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_SoftReset_ItemClick(object sender, ItemClickEventArgs e)
         {
             // "0" shows the Chinese prompt and "1" the English one. Any other value skips the
             // prompt and does no reset.
@@ -329,9 +329,9 @@ namespace BriteRa
             {
                 if (MessageBox.Show("伺服使能时，无法进行软件复位，运行时请注意安全！确定进行软件复位?", "软件复位操作", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
-                    // Answering No re-enables ribbonControl1, while the Yes path leaves it
+                    // Answering No re-enables ribbonControl_Sampling, while the Yes path leaves it
                     // unchanged here.
-                    ribbonControl1.Enabled = true;
+                    ribbonControl_Sampling.Enabled = true;
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace BriteRa
             {
                 if (XtraMessageBox.Show("When the servo is enabled, software reset cannot be performed. Please pay attention to safety when running!Are you sure to perform a software reset?", "Warning", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
-                    ribbonControl1.Enabled = true;
+                    ribbonControl_Sampling.Enabled = true;
                 }
                 else
                 {

@@ -6,18 +6,18 @@ namespace BriteRa
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Title2_1 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title3_1 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title3_2 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title4_1 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title5_1 = new DevExpress.XtraBars.BarButtonItem();
-            this.Tiltle5_2 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title5_3 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title6_1 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title7_1 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title7_3 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title7_4 = new DevExpress.XtraBars.BarButtonItem();
-            this.Title8_1 = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_ConnectSetting = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_ParameterSetting = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_ParameterCompare = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_WaveMonitor = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_IOMonitor = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_StatusMonitor = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_AlarmRecord = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_UserLogin = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_JOG = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_AlarmReset = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_SoftReset = new DevExpress.XtraBars.BarButtonItem();
+            this.Title_VersionInfo = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonControl_MainMenu = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -62,7 +62,7 @@ namespace BriteRa
             this.navBarItem_CustomPaGroup3 = new DevExpress.XtraNavBar.NavBarItem();
             this.navBarItem_CustomPaGroup4 = new DevExpress.XtraNavBar.NavBarItem();
             this.xtraTabControl_ALL = new DevExpress.XtraTab.XtraTabControl();
-            this.tabPane1 = new DevExpress.XtraBars.Navigation.TabPane();
+            this.tabPane_Connect = new DevExpress.XtraBars.Navigation.TabPane();
             this.tabNavigationPage_SerialConnect = new DevExpress.XtraBars.Navigation.TabNavigationPage();
             this.Connect_CanPage = new DevExpress.XtraBars.Navigation.TabNavigationPage();
             this.Connect_ECPage = new DevExpress.XtraBars.Navigation.TabNavigationPage();
@@ -85,8 +85,8 @@ namespace BriteRa
             this.stackPanel_Online = new DevExpress.Utils.Layout.StackPanel();
             this.label3 = new System.Windows.Forms.Label();
             this.button_Driver1 = new System.Windows.Forms.Button();
-            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
-            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridControl_Driver = new DevExpress.XtraGrid.GridControl();
+            this.gridView_Driver = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.barButtonItem_UploadAll = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_UploadChecked = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_DownloadAll = new DevExpress.XtraBars.BarButtonItem();
@@ -101,27 +101,27 @@ namespace BriteRa
             this.barCheckItem_ShowALL = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_SelectAllParameter = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_ShowProjectWindow = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem2 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem3 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem4 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem5 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem6 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem7 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem8 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem9 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem10 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem11 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem12 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem15 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem16 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem17 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem18 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem19 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem20 = new DevExpress.XtraBars.BarCheckItem();
-            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
-            this.barCheckItem21 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem22 = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem23 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP00 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP01 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP02 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP03 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP04 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP05 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP06 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP07 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP08 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP09 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP0A = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP0B = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP0C = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP0D = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP0E = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP0F = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP11 = new DevExpress.XtraBars.BarCheckItem();
+            this.barButtonItem_selectP12 = new DevExpress.XtraBars.BarButtonItem();
+            this.barCheckItem_selectP15 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP30 = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_selectP31 = new DevExpress.XtraBars.BarCheckItem();
             this.ribbonControl_Parameter = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.ribbonPage7 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup7 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -156,7 +156,7 @@ namespace BriteRa
             this.textEdit_file2 = new DevExpress.XtraEditors.TextEdit();
             this.Btn_file2 = new DevExpress.XtraEditors.SimpleButton();
             this.gridControl_compare = new DevExpress.XtraGrid.GridControl();
-            this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridView_compare = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.barButtonItem_StartSampling = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_StopSampling = new DevExpress.XtraBars.BarButtonItem();
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
@@ -165,14 +165,14 @@ namespace BriteRa
             this.Btn_SavePicData = new DevExpress.XtraBars.BarButtonItem();
             this.Btn_LoadPicData = new DevExpress.XtraBars.BarButtonItem();
             this.barCheckItem_ShowSampling = new DevExpress.XtraBars.BarCheckItem();
-            this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonControl_Sampling = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.ribbonPage9 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup13 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup15 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup16 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.chartControl_graph = new DevExpress.XtraCharts.ChartControl();
             this.dockPanel_sampling = new DevExpress.XtraBars.Docking.DockPanel();
-            this.tabPane2 = new DevExpress.XtraBars.Navigation.TabPane();
+            this.tabPane_Sampling = new DevExpress.XtraBars.Navigation.TabPane();
             this.checkEdit_CH1 = new DevExpress.XtraEditors.CheckEdit();
             this.comboBoxEdit_CH1 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.ColorEdit_CH1 = new DevExpress.XtraEditors.ColorEdit();
@@ -352,7 +352,7 @@ namespace BriteRa
             this.dataGridView_monitor1 = new System.Windows.Forms.DataGridView();
             this.dataGridView_monitor2 = new System.Windows.Forms.DataGridView();
             this.dataGridView_monitor3 = new System.Windows.Forms.DataGridView();
-            this.dataGridView2 = new System.Windows.Forms.DataGridView();
+            this.dataGridView_ErrorGroup = new System.Windows.Forms.DataGridView();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
             this.comboBoxEdit_UserChoose = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
@@ -378,15 +378,15 @@ namespace BriteRa
             this.ribbonControl_MainMenu.SuspendLayout();
             this.ProjectWindow.SuspendLayout();
             this.xtraTabControl_ALL.SuspendLayout();
-            this.tabPane1.SuspendLayout();
+            this.tabPane_Connect.SuspendLayout();
             this.tabNavigationPage_SerialConnect.SuspendLayout();
             this.stackPanel_Offline.SuspendLayout();
             this.stackPanel_Online.SuspendLayout();
             this.ribbonControl_Parameter.SuspendLayout();
             this.groupControl2.SuspendLayout();
-            this.ribbonControl1.SuspendLayout();
+            this.ribbonControl_Sampling.SuspendLayout();
             this.dockPanel_sampling.SuspendLayout();
-            this.tabPane2.SuspendLayout();
+            this.tabPane_Sampling.SuspendLayout();
             this.tabNavigationPage_ChannelSetting.SuspendLayout();
             this.tabNavigationPage_triggerSetting.SuspendLayout();
             this.tabNavigationPage_AdvanceSetting.SuspendLayout();
@@ -401,54 +401,54 @@ namespace BriteRa
             this.xtraTabPage_UserInput.SuspendLayout();
             this.xtraTabPage_JOG.SuspendLayout();
             this.SuspendLayout();
-            // Title2_1
-            this.Title2_1.Caption = "连接设置";
-            this.Title2_1.Name = "Title2_1";
-            this.Title2_1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title2_1_ItemClick);
-            // Title3_1
-            this.Title3_1.Caption = "参数设置";
-            this.Title3_1.Name = "Title3_1";
-            this.Title3_1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title3_1_ItemClick);
-            // Title3_2
-            this.Title3_2.Caption = "参数比较";
-            this.Title3_2.Name = "Title3_2";
-            this.Title3_2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title3_2_ItemClick);
-            // Title4_1
-            this.Title4_1.Caption = "波形监视";
-            this.Title4_1.Name = "Title4_1";
-            this.Title4_1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title4_1_ItemClick);
-            // Title5_1
-            this.Title5_1.Caption = "IO监视";
-            this.Title5_1.Name = "Title5_1";
-            this.Title5_1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title5_1_ItemClick);
-            // Tiltle5_2
-            this.Tiltle5_2.Caption = "状态监视";
-            this.Tiltle5_2.Name = "Tiltle5_2";
-            this.Tiltle5_2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Tiltle5_2_ItemClick);
-            // Title5_3
-            this.Title5_3.Caption = "报警记录";
-            this.Title5_3.Name = "Title5_3";
-            this.Title5_3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title5_3_ItemClick);
-            // Title6_1
-            this.Title6_1.Caption = "用户登录";
-            this.Title6_1.Name = "Title6_1";
-            this.Title6_1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title6_1_ItemClick);
-            // Title7_1
-            this.Title7_1.Caption = "JOG运行";
-            this.Title7_1.Name = "Title7_1";
-            this.Title7_1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title7_1_ItemClick);
-            // Title7_3
-            this.Title7_3.Caption = "报警复位";
-            this.Title7_3.Name = "Title7_3";
-            this.Title7_3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title7_3_ItemClick);
-            // Title7_4
-            this.Title7_4.Caption = "软件复位";
-            this.Title7_4.Name = "Title7_4";
-            this.Title7_4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title7_4_ItemClick);
-            // Title8_1
-            this.Title8_1.Caption = "版本说明(双击)";
-            this.Title8_1.Name = "Title8_1";
-            this.Title8_1.ItemDoubleClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title8_1_ItemDoubleClick);
+            // Title_ConnectSetting
+            this.Title_ConnectSetting.Caption = "连接设置";
+            this.Title_ConnectSetting.Name = "Title_ConnectSetting";
+            this.Title_ConnectSetting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_ConnectSetting_ItemClick);
+            // Title_ParameterSetting
+            this.Title_ParameterSetting.Caption = "参数设置";
+            this.Title_ParameterSetting.Name = "Title_ParameterSetting";
+            this.Title_ParameterSetting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_ParameterSetting_ItemClick);
+            // Title_ParameterCompare
+            this.Title_ParameterCompare.Caption = "参数比较";
+            this.Title_ParameterCompare.Name = "Title_ParameterCompare";
+            this.Title_ParameterCompare.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_ParameterCompare_ItemClick);
+            // Title_WaveMonitor
+            this.Title_WaveMonitor.Caption = "波形监视";
+            this.Title_WaveMonitor.Name = "Title_WaveMonitor";
+            this.Title_WaveMonitor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_WaveMonitor_ItemClick);
+            // Title_IOMonitor
+            this.Title_IOMonitor.Caption = "IO监视";
+            this.Title_IOMonitor.Name = "Title_IOMonitor";
+            this.Title_IOMonitor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_IOMonitor_ItemClick);
+            // Title_StatusMonitor
+            this.Title_StatusMonitor.Caption = "状态监视";
+            this.Title_StatusMonitor.Name = "Title_StatusMonitor";
+            this.Title_StatusMonitor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_StatusMonitor_ItemClick);
+            // Title_AlarmRecord
+            this.Title_AlarmRecord.Caption = "报警记录";
+            this.Title_AlarmRecord.Name = "Title_AlarmRecord";
+            this.Title_AlarmRecord.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_AlarmRecord_ItemClick);
+            // Title_UserLogin
+            this.Title_UserLogin.Caption = "用户登录";
+            this.Title_UserLogin.Name = "Title_UserLogin";
+            this.Title_UserLogin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_UserLogin_ItemClick);
+            // Title_JOG
+            this.Title_JOG.Caption = "JOG运行";
+            this.Title_JOG.Name = "Title_JOG";
+            this.Title_JOG.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_JOG_ItemClick);
+            // Title_AlarmReset
+            this.Title_AlarmReset.Caption = "报警复位";
+            this.Title_AlarmReset.Name = "Title_AlarmReset";
+            this.Title_AlarmReset.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_AlarmReset_ItemClick);
+            // Title_SoftReset
+            this.Title_SoftReset.Caption = "软件复位";
+            this.Title_SoftReset.Name = "Title_SoftReset";
+            this.Title_SoftReset.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_SoftReset_ItemClick);
+            // Title_VersionInfo
+            this.Title_VersionInfo.Caption = "版本说明(双击)";
+            this.Title_VersionInfo.Name = "Title_VersionInfo";
+            this.Title_VersionInfo.ItemDoubleClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Title_VersionInfo_ItemDoubleClick);
             // ribbonControl_MainMenu
             this.ribbonControl_MainMenu.Name = "ribbonControl_MainMenu";
             this.ribbonControl_MainMenu.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage1, this.ribbonPage2, this.ribbonPage3, this.ribbonPage4, this.ribbonPage5, this.ribbonPage10, this.ribbonPage6});
@@ -457,7 +457,7 @@ namespace BriteRa
             this.ribbonPage1.Name = "ribbonPage1";
             this.ribbonPage1.Text = "通讯";
             // ribbonPageGroup1
-            this.ribbonPageGroup1.ItemLinks.Add(this.Title2_1);
+            this.ribbonPageGroup1.ItemLinks.Add(this.Title_ConnectSetting);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             this.ribbonPageGroup1.Text = "连接";
             // ribbonPage2
@@ -465,8 +465,8 @@ namespace BriteRa
             this.ribbonPage2.Name = "ribbonPage2";
             this.ribbonPage2.Text = "参数";
             // ribbonPageGroup2
-            this.ribbonPageGroup2.ItemLinks.Add(this.Title3_1);
-            this.ribbonPageGroup2.ItemLinks.Add(this.Title3_2);
+            this.ribbonPageGroup2.ItemLinks.Add(this.Title_ParameterSetting);
+            this.ribbonPageGroup2.ItemLinks.Add(this.Title_ParameterCompare);
             this.ribbonPageGroup2.Name = "ribbonPageGroup2";
             this.ribbonPageGroup2.Text = "参数";
             // ribbonPage3
@@ -474,7 +474,7 @@ namespace BriteRa
             this.ribbonPage3.Name = "ribbonPage3";
             this.ribbonPage3.Text = "示波器";
             // ribbonPageGroup3
-            this.ribbonPageGroup3.ItemLinks.Add(this.Title4_1);
+            this.ribbonPageGroup3.ItemLinks.Add(this.Title_WaveMonitor);
             this.ribbonPageGroup3.Name = "ribbonPageGroup3";
             this.ribbonPageGroup3.Text = "波形";
             // ribbonPage4
@@ -482,9 +482,9 @@ namespace BriteRa
             this.ribbonPage4.Name = "ribbonPage4";
             this.ribbonPage4.Text = "监视";
             // ribbonPageGroup4
-            this.ribbonPageGroup4.ItemLinks.Add(this.Title5_1);
-            this.ribbonPageGroup4.ItemLinks.Add(this.Tiltle5_2);
-            this.ribbonPageGroup4.ItemLinks.Add(this.Title5_3);
+            this.ribbonPageGroup4.ItemLinks.Add(this.Title_IOMonitor);
+            this.ribbonPageGroup4.ItemLinks.Add(this.Title_StatusMonitor);
+            this.ribbonPageGroup4.ItemLinks.Add(this.Title_AlarmRecord);
             this.ribbonPageGroup4.Name = "ribbonPageGroup4";
             this.ribbonPageGroup4.Text = "监视";
             // ribbonPage5
@@ -492,7 +492,7 @@ namespace BriteRa
             this.ribbonPage5.Name = "ribbonPage5";
             this.ribbonPage5.Text = "用户";
             // ribbonPageGroup5
-            this.ribbonPageGroup5.ItemLinks.Add(this.Title6_1);
+            this.ribbonPageGroup5.ItemLinks.Add(this.Title_UserLogin);
             this.ribbonPageGroup5.Name = "ribbonPageGroup5";
             this.ribbonPageGroup5.Text = "用户";
             // ribbonPage10
@@ -500,12 +500,12 @@ namespace BriteRa
             this.ribbonPage10.Name = "ribbonPage10";
             this.ribbonPage10.Text = "功能";
             // ribbonPageGroup14
-            this.ribbonPageGroup14.ItemLinks.Add(this.Title7_1);
+            this.ribbonPageGroup14.ItemLinks.Add(this.Title_JOG);
             this.ribbonPageGroup14.Name = "ribbonPageGroup14";
             this.ribbonPageGroup14.Text = "JOG";
             // ribbonPageGroup23
-            this.ribbonPageGroup23.ItemLinks.Add(this.Title7_3);
-            this.ribbonPageGroup23.ItemLinks.Add(this.Title7_4);
+            this.ribbonPageGroup23.ItemLinks.Add(this.Title_AlarmReset);
+            this.ribbonPageGroup23.ItemLinks.Add(this.Title_SoftReset);
             this.ribbonPageGroup23.Name = "ribbonPageGroup23";
             this.ribbonPageGroup23.Text = "复位";
             // ribbonPage6
@@ -513,7 +513,7 @@ namespace BriteRa
             this.ribbonPage6.Name = "ribbonPage6";
             this.ribbonPage6.Text = "帮助";
             // ribbonPageGroup6
-            this.ribbonPageGroup6.ItemLinks.Add(this.Title8_1);
+            this.ribbonPageGroup6.ItemLinks.Add(this.Title_VersionInfo);
             this.ribbonPageGroup6.Name = "ribbonPageGroup6";
             this.ribbonPageGroup6.Text = "关于";
             // ProjectWindow
@@ -656,11 +656,11 @@ namespace BriteRa
             this.xtraTabControl_ALL.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {this.ConnectPage, this.ParameterPage, this.xtraTabPage_ParameterCompare, this.ShowGraphPage, this.xtraTabPage_IOMonitor, this.xtraTabPage_Monitoring, this.xtraTabPage_ErrorPage, this.xtraTabPage_UserInput, this.xtraTabPage_JOG});
             this.xtraTabControl_ALL.SelectedTabPage = this.ConnectPage;
             this.xtraTabControl_ALL.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl_ALL_SelectedPageChanged);
-            // tabPane1
-            this.tabPane1.Name = "tabPane1";
-            this.tabPane1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPane1.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_SerialConnect, this.Connect_CanPage, this.Connect_ECPage});
-            this.tabPane1.SelectedPage = this.tabNavigationPage_SerialConnect;
+            // tabPane_Connect
+            this.tabPane_Connect.Name = "tabPane_Connect";
+            this.tabPane_Connect.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabPane_Connect.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_SerialConnect, this.Connect_CanPage, this.Connect_ECPage});
+            this.tabPane_Connect.SelectedPage = this.tabNavigationPage_SerialConnect;
             // tabNavigationPage_SerialConnect
             this.tabNavigationPage_SerialConnect.Name = "tabNavigationPage_SerialConnect";
             this.tabNavigationPage_SerialConnect.Caption = "串口通讯";
@@ -681,7 +681,7 @@ namespace BriteRa
             this.tabNavigationPage_SerialConnect.Controls.Add(this.stackPanel_Online);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.stackPanel_Offline);
             this.tabNavigationPage_SerialConnect.Controls.Add(this.button_Driver1);
-            this.tabNavigationPage_SerialConnect.Controls.Add(this.gridControl1);
+            this.tabNavigationPage_SerialConnect.Controls.Add(this.gridControl_Driver);
             // Connect_CanPage
             this.Connect_CanPage.Name = "Connect_CanPage";
             this.Connect_CanPage.Caption = "CAN通讯";
@@ -785,14 +785,14 @@ namespace BriteRa
             this.button_Driver1.Size = new System.Drawing.Size(150, 28);
             this.button_Driver1.Text = "驱动器1";
             this.button_Driver1.Visible = false;
-            // gridControl1
-            this.gridControl1.Location = new System.Drawing.Point(390, 20);
-            this.gridControl1.MainView = this.gridView1;
-            this.gridControl1.Name = "gridControl1";
-            this.gridControl1.Size = new System.Drawing.Size(640, 420);
-            this.gridControl1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.gridControl1_MouseDoubleClick);
-            // gridView1
-            this.gridView1.GridControl = this.gridControl1;
+            // gridControl_Driver
+            this.gridControl_Driver.Location = new System.Drawing.Point(390, 20);
+            this.gridControl_Driver.MainView = this.gridView_Driver;
+            this.gridControl_Driver.Name = "gridControl_Driver";
+            this.gridControl_Driver.Size = new System.Drawing.Size(640, 420);
+            this.gridControl_Driver.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.gridControl_Driver_MouseDoubleClick);
+            // gridView_Driver
+            this.gridView_Driver.GridControl = this.gridControl_Driver;
             // barButtonItem_UploadAll
             this.barButtonItem_UploadAll.Caption = "全部上载";
             this.barButtonItem_UploadAll.Name = "barButtonItem_UploadAll";
@@ -850,90 +850,90 @@ namespace BriteRa
             this.barCheckItem_ShowProjectWindow.Name = "barCheckItem_ShowProjectWindow";
             this.barCheckItem_ShowProjectWindow.Checked = true;
             this.barCheckItem_ShowProjectWindow.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_ShowProjectWindow_CheckedChanged);
-            // barCheckItem2
-            this.barCheckItem2.Caption = "P00 系统";
-            this.barCheckItem2.Name = "barCheckItem2";
-            this.barCheckItem2.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem2_CheckedChanged);
-            // barCheckItem3
-            this.barCheckItem3.Caption = "P01 模型参数";
-            this.barCheckItem3.Name = "barCheckItem3";
-            this.barCheckItem3.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem3_CheckedChanged);
-            // barCheckItem4
-            this.barCheckItem4.Caption = "P02 位置环";
-            this.barCheckItem4.Name = "barCheckItem4";
-            this.barCheckItem4.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem4_CheckedChanged);
-            // barCheckItem5
-            this.barCheckItem5.Caption = "P03 速度环";
-            this.barCheckItem5.Name = "barCheckItem5";
-            this.barCheckItem5.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem5_CheckedChanged);
-            // barCheckItem6
-            this.barCheckItem6.Caption = "P04 电流环";
-            this.barCheckItem6.Name = "barCheckItem6";
-            this.barCheckItem6.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem6_CheckedChanged);
-            // barCheckItem7
-            this.barCheckItem7.Caption = "P05 陷波器";
-            this.barCheckItem7.Name = "barCheckItem7";
-            this.barCheckItem7.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem7_CheckedChanged);
-            // barCheckItem8
-            this.barCheckItem8.Caption = "P06 机械特性";
-            this.barCheckItem8.Name = "barCheckItem8";
-            this.barCheckItem8.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem8_CheckedChanged);
-            // barCheckItem9
-            this.barCheckItem9.Caption = "P07 速度给定";
-            this.barCheckItem9.Name = "barCheckItem9";
-            this.barCheckItem9.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem9_CheckedChanged);
-            // barCheckItem10
-            this.barCheckItem10.Caption = "P08 扭矩滤波";
-            this.barCheckItem10.Name = "barCheckItem10";
-            this.barCheckItem10.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem10_CheckedChanged);
-            // barCheckItem11
-            this.barCheckItem11.Caption = "P09 模拟输入";
-            this.barCheckItem11.Name = "barCheckItem11";
-            this.barCheckItem11.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem11_CheckedChanged);
-            // barCheckItem12
-            this.barCheckItem12.Caption = "P0A 数字输入";
-            this.barCheckItem12.Name = "barCheckItem12";
-            this.barCheckItem12.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem12_CheckedChanged);
-            // barCheckItem15
-            this.barCheckItem15.Caption = "P0B 模拟输出";
-            this.barCheckItem15.Name = "barCheckItem15";
-            this.barCheckItem15.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem15_CheckedChanged);
-            // barCheckItem16
-            this.barCheckItem16.Caption = "P0C 数字输出";
-            this.barCheckItem16.Name = "barCheckItem16";
-            this.barCheckItem16.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem16_CheckedChanged);
-            // barCheckItem17
-            this.barCheckItem17.Caption = "P0D 位置跟踪";
-            this.barCheckItem17.Name = "barCheckItem17";
-            this.barCheckItem17.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem17_CheckedChanged);
-            // barCheckItem18
-            this.barCheckItem18.Caption = "P0E 编码器2";
-            this.barCheckItem18.Name = "barCheckItem18";
-            this.barCheckItem18.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem18_CheckedChanged);
-            // barCheckItem19
-            this.barCheckItem19.Caption = "P0F 齿轮比";
-            this.barCheckItem19.Name = "barCheckItem19";
-            this.barCheckItem19.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem19_CheckedChanged);
-            // barCheckItem20
-            this.barCheckItem20.Caption = "P11 站地址";
-            this.barCheckItem20.Name = "barCheckItem20";
-            this.barCheckItem20.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem20_CheckedChanged);
-            // barButtonItem8
-            this.barButtonItem8.Caption = "P12 一脉冲";
-            this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
-            // barCheckItem21
-            this.barCheckItem21.Caption = "P15 转矩限制";
-            this.barCheckItem21.Name = "barCheckItem21";
-            this.barCheckItem21.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem21_CheckedChanged);
-            // barCheckItem22
-            this.barCheckItem22.Caption = "P30 测试参数";
-            this.barCheckItem22.Name = "barCheckItem22";
-            this.barCheckItem22.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem22_CheckedChanged);
-            // barCheckItem23
-            this.barCheckItem23.Caption = "P31 DA输出";
-            this.barCheckItem23.Name = "barCheckItem23";
-            this.barCheckItem23.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem23_CheckedChanged);
+            // barCheckItem_selectP00
+            this.barCheckItem_selectP00.Caption = "P00 系统";
+            this.barCheckItem_selectP00.Name = "barCheckItem_selectP00";
+            this.barCheckItem_selectP00.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP00_CheckedChanged);
+            // barCheckItem_selectP01
+            this.barCheckItem_selectP01.Caption = "P01 模型参数";
+            this.barCheckItem_selectP01.Name = "barCheckItem_selectP01";
+            this.barCheckItem_selectP01.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP01_CheckedChanged);
+            // barCheckItem_selectP02
+            this.barCheckItem_selectP02.Caption = "P02 位置环";
+            this.barCheckItem_selectP02.Name = "barCheckItem_selectP02";
+            this.barCheckItem_selectP02.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP02_CheckedChanged);
+            // barCheckItem_selectP03
+            this.barCheckItem_selectP03.Caption = "P03 速度环";
+            this.barCheckItem_selectP03.Name = "barCheckItem_selectP03";
+            this.barCheckItem_selectP03.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP03_CheckedChanged);
+            // barCheckItem_selectP04
+            this.barCheckItem_selectP04.Caption = "P04 电流环";
+            this.barCheckItem_selectP04.Name = "barCheckItem_selectP04";
+            this.barCheckItem_selectP04.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP04_CheckedChanged);
+            // barCheckItem_selectP05
+            this.barCheckItem_selectP05.Caption = "P05 陷波器";
+            this.barCheckItem_selectP05.Name = "barCheckItem_selectP05";
+            this.barCheckItem_selectP05.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP05_CheckedChanged);
+            // barCheckItem_selectP06
+            this.barCheckItem_selectP06.Caption = "P06 机械特性";
+            this.barCheckItem_selectP06.Name = "barCheckItem_selectP06";
+            this.barCheckItem_selectP06.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP06_CheckedChanged);
+            // barCheckItem_selectP07
+            this.barCheckItem_selectP07.Caption = "P07 速度给定";
+            this.barCheckItem_selectP07.Name = "barCheckItem_selectP07";
+            this.barCheckItem_selectP07.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP07_CheckedChanged);
+            // barCheckItem_selectP08
+            this.barCheckItem_selectP08.Caption = "P08 扭矩滤波";
+            this.barCheckItem_selectP08.Name = "barCheckItem_selectP08";
+            this.barCheckItem_selectP08.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP08_CheckedChanged);
+            // barCheckItem_selectP09
+            this.barCheckItem_selectP09.Caption = "P09 模拟输入";
+            this.barCheckItem_selectP09.Name = "barCheckItem_selectP09";
+            this.barCheckItem_selectP09.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP09_CheckedChanged);
+            // barCheckItem_selectP0A
+            this.barCheckItem_selectP0A.Caption = "P0A 数字输入";
+            this.barCheckItem_selectP0A.Name = "barCheckItem_selectP0A";
+            this.barCheckItem_selectP0A.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP0A_CheckedChanged);
+            // barCheckItem_selectP0B
+            this.barCheckItem_selectP0B.Caption = "P0B 模拟输出";
+            this.barCheckItem_selectP0B.Name = "barCheckItem_selectP0B";
+            this.barCheckItem_selectP0B.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP0B_CheckedChanged);
+            // barCheckItem_selectP0C
+            this.barCheckItem_selectP0C.Caption = "P0C 数字输出";
+            this.barCheckItem_selectP0C.Name = "barCheckItem_selectP0C";
+            this.barCheckItem_selectP0C.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP0C_CheckedChanged);
+            // barCheckItem_selectP0D
+            this.barCheckItem_selectP0D.Caption = "P0D 位置跟踪";
+            this.barCheckItem_selectP0D.Name = "barCheckItem_selectP0D";
+            this.barCheckItem_selectP0D.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP0D_CheckedChanged);
+            // barCheckItem_selectP0E
+            this.barCheckItem_selectP0E.Caption = "P0E 编码器2";
+            this.barCheckItem_selectP0E.Name = "barCheckItem_selectP0E";
+            this.barCheckItem_selectP0E.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP0E_CheckedChanged);
+            // barCheckItem_selectP0F
+            this.barCheckItem_selectP0F.Caption = "P0F 齿轮比";
+            this.barCheckItem_selectP0F.Name = "barCheckItem_selectP0F";
+            this.barCheckItem_selectP0F.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP0F_CheckedChanged);
+            // barCheckItem_selectP11
+            this.barCheckItem_selectP11.Caption = "P11 站地址";
+            this.barCheckItem_selectP11.Name = "barCheckItem_selectP11";
+            this.barCheckItem_selectP11.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP11_CheckedChanged);
+            // barButtonItem_selectP12
+            this.barButtonItem_selectP12.Caption = "P12 一脉冲";
+            this.barButtonItem_selectP12.Name = "barButtonItem_selectP12";
+            this.barButtonItem_selectP12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_selectP12_ItemClick);
+            // barCheckItem_selectP15
+            this.barCheckItem_selectP15.Caption = "P15 转矩限制";
+            this.barCheckItem_selectP15.Name = "barCheckItem_selectP15";
+            this.barCheckItem_selectP15.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP15_CheckedChanged);
+            // barCheckItem_selectP30
+            this.barCheckItem_selectP30.Caption = "P30 测试参数";
+            this.barCheckItem_selectP30.Name = "barCheckItem_selectP30";
+            this.barCheckItem_selectP30.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP30_CheckedChanged);
+            // barCheckItem_selectP31
+            this.barCheckItem_selectP31.Caption = "P31 DA输出";
+            this.barCheckItem_selectP31.Name = "barCheckItem_selectP31";
+            this.barCheckItem_selectP31.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_selectP31_CheckedChanged);
             // ribbonControl_Parameter
             this.ribbonControl_Parameter.Name = "ribbonControl_Parameter";
             this.ribbonControl_Parameter.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage7, this.ribbonPage8});
@@ -972,36 +972,36 @@ namespace BriteRa
             this.ribbonPageGroup9.Name = "ribbonPageGroup9";
             this.ribbonPageGroup9.Text = "显示";
             // ribbonPageGroup10
-            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem2);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem3);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem4);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem5);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem6);
-            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem7);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem_selectP00);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem_selectP01);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem_selectP02);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem_selectP03);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem_selectP04);
+            this.ribbonPageGroup10.ItemLinks.Add(this.barCheckItem_selectP05);
             this.ribbonPageGroup10.Name = "ribbonPageGroup10";
             this.ribbonPageGroup10.Text = "参数分组1";
             // ribbonPageGroup17
-            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem8);
-            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem9);
-            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem10);
-            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem11);
-            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem12);
+            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem_selectP06);
+            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem_selectP07);
+            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem_selectP08);
+            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem_selectP09);
+            this.ribbonPageGroup17.ItemLinks.Add(this.barCheckItem_selectP0A);
             this.ribbonPageGroup17.Name = "ribbonPageGroup17";
             this.ribbonPageGroup17.Text = "参数分组2";
             // ribbonPageGroup18
-            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem15);
-            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem16);
-            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem17);
-            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem18);
-            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem19);
+            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem_selectP0B);
+            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem_selectP0C);
+            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem_selectP0D);
+            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem_selectP0E);
+            this.ribbonPageGroup18.ItemLinks.Add(this.barCheckItem_selectP0F);
             this.ribbonPageGroup18.Name = "ribbonPageGroup18";
             this.ribbonPageGroup18.Text = "参数分组3";
             // ribbonPageGroup19
-            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem20);
-            this.ribbonPageGroup19.ItemLinks.Add(this.barButtonItem8);
-            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem21);
-            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem22);
-            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem23);
+            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem_selectP11);
+            this.ribbonPageGroup19.ItemLinks.Add(this.barButtonItem_selectP12);
+            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem_selectP15);
+            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem_selectP30);
+            this.ribbonPageGroup19.ItemLinks.Add(this.barCheckItem_selectP31);
             this.ribbonPageGroup19.Name = "ribbonPageGroup19";
             this.ribbonPageGroup19.Text = "参数分组4";
             // progressBarControl_parameter
@@ -1156,10 +1156,10 @@ namespace BriteRa
             this.Btn_file2.Click += new System.EventHandler(this.Btn_file2_Click);
             // gridControl_compare
             this.gridControl_compare.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl_compare.MainView = this.gridView3;
+            this.gridControl_compare.MainView = this.gridView_compare;
             this.gridControl_compare.Name = "gridControl_compare";
-            // gridView3
-            this.gridView3.GridControl = this.gridControl_compare;
+            // gridView_compare
+            this.gridView_compare.GridControl = this.gridControl_compare;
             // barButtonItem_StartSampling
             this.barButtonItem_StartSampling.Caption = "开始采样";
             this.barButtonItem_StartSampling.Name = "barButtonItem_StartSampling";
@@ -1191,9 +1191,9 @@ namespace BriteRa
             this.barCheckItem_ShowSampling.Caption = "采样设置";
             this.barCheckItem_ShowSampling.Name = "barCheckItem_ShowSampling";
             this.barCheckItem_ShowSampling.CheckedChanged += new DevExpress.XtraBars.ItemClickEventHandler(this.barCheckItem_ShowSampling_CheckedChanged);
-            // ribbonControl1
-            this.ribbonControl1.Name = "ribbonControl1";
-            this.ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage9});
+            // ribbonControl_Sampling
+            this.ribbonControl_Sampling.Name = "ribbonControl_Sampling";
+            this.ribbonControl_Sampling.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {this.ribbonPage9});
             // ribbonPage9
             this.ribbonPage9.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {this.ribbonPageGroup13, this.ribbonPageGroup15, this.ribbonPageGroup16});
             this.ribbonPage9.Name = "ribbonPage9";
@@ -1223,13 +1223,13 @@ namespace BriteRa
             this.dockPanel_sampling.Size = new System.Drawing.Size(340, 500);
             this.dockPanel_sampling.Text = "采样设置";
             this.dockPanel_sampling.Dock = System.Windows.Forms.DockStyle.Right;
-            this.dockPanel_sampling.ControlContainer.Controls.Add(this.tabPane2);
-            // tabPane2
-            this.tabPane2.Name = "tabPane2";
-            this.tabPane2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPane2.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_ChannelSetting, this.tabNavigationPage_triggerSetting, this.tabNavigationPage_AdvanceSetting});
-            this.tabPane2.SelectedPage = this.tabNavigationPage_ChannelSetting;
-            this.tabPane2.Click += new System.EventHandler(this.tabPane2_Click);
+            this.dockPanel_sampling.ControlContainer.Controls.Add(this.tabPane_Sampling);
+            // tabPane_Sampling
+            this.tabPane_Sampling.Name = "tabPane_Sampling";
+            this.tabPane_Sampling.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabPane_Sampling.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_ChannelSetting, this.tabNavigationPage_triggerSetting, this.tabNavigationPage_AdvanceSetting});
+            this.tabPane_Sampling.SelectedPage = this.tabNavigationPage_ChannelSetting;
+            this.tabPane_Sampling.Click += new System.EventHandler(this.tabPane_Sampling_Click);
             // checkEdit_CH1
             this.checkEdit_CH1.Location = new System.Drawing.Point(10, 15);
             this.checkEdit_CH1.Name = "checkEdit_CH1";
@@ -2279,13 +2279,13 @@ namespace BriteRa
                 new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Value", HeaderText = "数值", DataPropertyName = "Value" },
                 new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "IO2", HeaderText = "DI17-32" }});
             this.dataGridView_monitor3.Dock = System.Windows.Forms.DockStyle.Fill;
-            // dataGridView2
-            this.dataGridView2.Name = "dataGridView2";
-            this.dataGridView2.AllowUserToAddRows = false;
-            this.dataGridView2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dataGridView2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridView2.ReadOnly = true;
-            this.dataGridView2.RowHeadersVisible = false;
+            // dataGridView_ErrorGroup
+            this.dataGridView_ErrorGroup.Name = "dataGridView_ErrorGroup";
+            this.dataGridView_ErrorGroup.AllowUserToAddRows = false;
+            this.dataGridView_ErrorGroup.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridView_ErrorGroup.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView_ErrorGroup.ReadOnly = true;
+            this.dataGridView_ErrorGroup.RowHeadersVisible = false;
             // labelControl7
             this.labelControl7.Location = new System.Drawing.Point(40, 44);
             this.labelControl7.Name = "labelControl7";
@@ -2367,7 +2367,7 @@ namespace BriteRa
             // ConnectPage
             this.ConnectPage.Name = "ConnectPage";
             this.ConnectPage.Text = "连接";
-            this.ConnectPage.Controls.Add(this.tabPane1);
+            this.ConnectPage.Controls.Add(this.tabPane_Connect);
             // ParameterPage
             this.ParameterPage.Name = "ParameterPage";
             this.ParameterPage.Text = "参数设置";
@@ -2384,7 +2384,7 @@ namespace BriteRa
             this.ShowGraphPage.Text = "波形监视";
             this.ShowGraphPage.Controls.Add(this.chartControl_graph);
             this.ShowGraphPage.Controls.Add(this.dockPanel_sampling);
-            this.ShowGraphPage.Controls.Add(this.ribbonControl1);
+            this.ShowGraphPage.Controls.Add(this.ribbonControl_Sampling);
             // xtraTabPage_IOMonitor
             this.xtraTabPage_IOMonitor.Name = "xtraTabPage_IOMonitor";
             this.xtraTabPage_IOMonitor.Text = "IO监视";
@@ -2522,7 +2522,7 @@ namespace BriteRa
             // xtraTabPage_ErrorPage
             this.xtraTabPage_ErrorPage.Name = "xtraTabPage_ErrorPage";
             this.xtraTabPage_ErrorPage.Text = "报警记录";
-            this.xtraTabPage_ErrorPage.Controls.Add(this.dataGridView2);
+            this.xtraTabPage_ErrorPage.Controls.Add(this.dataGridView_ErrorGroup);
             // xtraTabPage_UserInput
             this.xtraTabPage_UserInput.Name = "xtraTabPage_UserInput";
             this.xtraTabPage_UserInput.Text = "用户登录";
@@ -2564,15 +2564,15 @@ namespace BriteRa
             this.tabNavigationPage_AdvanceSetting.ResumeLayout(false);
             this.tabNavigationPage_triggerSetting.ResumeLayout(false);
             this.tabNavigationPage_ChannelSetting.ResumeLayout(false);
-            this.tabPane2.ResumeLayout(false);
+            this.tabPane_Sampling.ResumeLayout(false);
             this.dockPanel_sampling.ResumeLayout(false);
-            this.ribbonControl1.ResumeLayout(false);
+            this.ribbonControl_Sampling.ResumeLayout(false);
             this.groupControl2.ResumeLayout(false);
             this.ribbonControl_Parameter.ResumeLayout(false);
             this.stackPanel_Online.ResumeLayout(false);
             this.stackPanel_Offline.ResumeLayout(false);
             this.tabNavigationPage_SerialConnect.ResumeLayout(false);
-            this.tabPane1.ResumeLayout(false);
+            this.tabPane_Connect.ResumeLayout(false);
             this.xtraTabControl_ALL.ResumeLayout(false);
             this.ProjectWindow.ResumeLayout(false);
             this.ribbonControl_MainMenu.ResumeLayout(false);

@@ -44,7 +44,7 @@ namespace BriteRa
         }
 
         #region 监视界面
-        private void Title7_1_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_JOG_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The safety prompt appears only when arriving from another page. Reselecting the JOG
             // page skips it.
@@ -56,7 +56,7 @@ namespace BriteRa
                     {
                         // Answering No re-enables the ribbon and leaves the selected page
                         // unchanged.
-                        ribbonControl1.Enabled = true;
+                        ribbonControl_Sampling.Enabled = true;
                         return;
                     }
                 }
@@ -64,7 +64,7 @@ namespace BriteRa
                 {
                     if (XtraMessageBox.Show("When JOG is running, the limit does not work, please pay attention to safety when running! Are you sure to conduct JOG operation?", "Warning", MessageBoxButtons.YesNo) == DialogResult.No)
                     {
-                        ribbonControl1.Enabled = true;
+                        ribbonControl_Sampling.Enabled = true;
                         return;
                     }
                 }
@@ -170,7 +170,7 @@ namespace BriteRa
         }
         #region IO监视界面
 
-        private void Title5_1_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_IOMonitor_ItemClick(object sender, ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = xtraTabPage_IOMonitor;
             ReadIOParameter();
@@ -181,7 +181,7 @@ namespace BriteRa
         /// <summary>
         /// 错误界面按键
         /// </summary>
-        private void Title5_3_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_AlarmRecord_ItemClick(object sender, ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = xtraTabPage_ErrorPage;
             ReadErrorGroup();

@@ -108,7 +108,7 @@ namespace BriteRa
             threadTimerStart = new Thread(UsedTimerStart.UsedTimer);
             threadTimerStart.Start();
         }
-        private void Title8_1_ItemDoubleClick(object sender, ItemClickEventArgs e)
+        private void Title_VersionInfo_ItemDoubleClick(object sender, ItemClickEventArgs e)
         {
             MessageBox.Show("BriteRa V1.00", "版本说明", MessageBoxButtons.OK,
             MessageBoxIcon.Information,
@@ -121,7 +121,7 @@ namespace BriteRa
 
 
         #region 参数比较
-        private void Title3_2_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_ParameterCompare_ItemClick(object sender, ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = xtraTabPage_ParameterCompare;
         }
@@ -318,19 +318,19 @@ namespace BriteRa
                     }
                     return;
                 }
-                gridView3.Columns.Clear();
+                gridView_compare.Columns.Clear();
 
                 //批量删除
-                bool bl = gridView3.OptionsSelection.MultiSelect;//保存多选状态
+                bool bl = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
                 // DeleteSelectedRows removes only selected rows, so multi-select is switched on
                 // for SelectAll and restored to its saved state afterwards.
                 if (bl == false)
                 {
-                    gridView3.OptionsSelection.MultiSelect = true;
+                    gridView_compare.OptionsSelection.MultiSelect = true;
                 }
-                gridView3.SelectAll();
-                gridView3.DeleteSelectedRows();
-                gridView3.OptionsSelection.MultiSelect = bl;
+                gridView_compare.SelectAll();
+                gridView_compare.DeleteSelectedRows();
+                gridView_compare.OptionsSelection.MultiSelect = bl;
 
                 //自动生成列
                 //参数号
@@ -349,8 +349,8 @@ namespace BriteRa
                 gridColumnnumber.Visible = false;
                 // Columns.Count is read before Add, so the four columns get VisibleIndex 0 to 3 in
                 // the order they are added.
-                gridColumnnumber.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumnnumber);
+                gridColumnnumber.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumnnumber);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumnname = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumnname.FieldName = "Names";
@@ -363,8 +363,8 @@ namespace BriteRa
                     gridColumnname.Caption = "Name";
                 }
                 gridColumnname.Visible = false;
-                gridColumnname.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumnname);
+                gridColumnname.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumnname);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumn1.FieldName = "File1Value";
@@ -377,8 +377,8 @@ namespace BriteRa
                     gridColumn1.Caption = "File source one value";
                 }
                 gridColumn1.Visible = false;
-                gridColumn1.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumn1);
+                gridColumn1.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumn1);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumn2.FieldName = "File2Value";
@@ -391,8 +391,8 @@ namespace BriteRa
                     gridColumn2.Caption = "File source two value";
                 }
                 gridColumn2.Visible = false;
-                gridColumn2.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumn2);
+                gridColumn2.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumn2);
 
                 compareDt = new DataTable("Compare");
                 compareDt.Columns.Add("Numbers", Type.GetType("System.String"));
@@ -489,17 +489,17 @@ namespace BriteRa
 
                 // Columns and rows are removed before the checks further down, so a return from
                 // those checks leaves the grid in this emptied state.
-                gridView3.Columns.Clear();
+                gridView_compare.Columns.Clear();
 
                 //批量删除
-                bool bl = gridView3.OptionsSelection.MultiSelect;//保存多选状态
+                bool bl = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
                 if (bl == false)
                 {
-                    gridView3.OptionsSelection.MultiSelect = true;
+                    gridView_compare.OptionsSelection.MultiSelect = true;
                 }
-                gridView3.SelectAll();
-                gridView3.DeleteSelectedRows();
-                gridView3.OptionsSelection.MultiSelect = bl;
+                gridView_compare.SelectAll();
+                gridView_compare.DeleteSelectedRows();
+                gridView_compare.OptionsSelection.MultiSelect = bl;
 
                 //自动生成列
                 //参数号
@@ -514,8 +514,8 @@ namespace BriteRa
                     gridColumnnumber.Caption = "Number";
                 }
                 gridColumnnumber.Visible = false;
-                gridColumnnumber.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumnnumber);
+                gridColumnnumber.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumnnumber);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumnname = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumnname.FieldName = "Names";
@@ -528,8 +528,8 @@ namespace BriteRa
                     gridColumnname.Caption = "Name";
                 }
                 gridColumnname.Visible = false;
-                gridColumnname.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumnname);
+                gridColumnname.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumnname);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
                 // This mode uses the field "OnlineValue". It must match the DataTable column added
@@ -544,8 +544,8 @@ namespace BriteRa
                     gridColumn1.Caption = "Online value";
                 }
                 gridColumn1.Visible = false;
-                gridColumn1.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumn1);
+                gridColumn1.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumn1);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumn2.FieldName = "File2Value";
@@ -558,8 +558,8 @@ namespace BriteRa
                     gridColumn2.Caption = "File source two value";
                 }
                 gridColumn2.Visible = false;
-                gridColumn2.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumn2);
+                gridColumn2.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumn2);
 
                 compareDt = new DataTable("Compare");
                 compareDt.Columns.Add("Numbers", Type.GetType("System.String"));
@@ -643,17 +643,17 @@ namespace BriteRa
             }
             else if (comboBoxEdit_compare.SelectedIndex == 2)
             {
-                gridView3.Columns.Clear();
+                gridView_compare.Columns.Clear();
 
                 //批量删除
-                bool bl = gridView3.OptionsSelection.MultiSelect;//保存多选状态
+                bool bl = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
                 if (bl == false)
                 {
-                    gridView3.OptionsSelection.MultiSelect = true;
+                    gridView_compare.OptionsSelection.MultiSelect = true;
                 }
-                gridView3.SelectAll();
-                gridView3.DeleteSelectedRows();
-                gridView3.OptionsSelection.MultiSelect = bl;
+                gridView_compare.SelectAll();
+                gridView_compare.DeleteSelectedRows();
+                gridView_compare.OptionsSelection.MultiSelect = bl;
 
                 //自动生成列
                 //参数号
@@ -668,8 +668,8 @@ namespace BriteRa
                     gridColumnnumber.Caption = "Number";
                 }
                 gridColumnnumber.Visible = false;
-                gridColumnnumber.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumnnumber);
+                gridColumnnumber.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumnnumber);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumnname = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumnname.FieldName = "Names";
@@ -682,8 +682,8 @@ namespace BriteRa
                     gridColumnname.Caption = "Name";
                 }
                 gridColumnname.Visible = false;
-                gridColumnname.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumnname);
+                gridColumnname.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumnname);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
                 // This mode uses the field "DefaultValue". It must match the DataTable column
@@ -698,8 +698,8 @@ namespace BriteRa
                     gridColumn1.Caption = "Default value";
                 }
                 gridColumn1.Visible = false;
-                gridColumn1.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumn1);
+                gridColumn1.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumn1);
 
                 DevExpress.XtraGrid.Columns.GridColumn gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
                 gridColumn2.FieldName = "File2Value";
@@ -712,8 +712,8 @@ namespace BriteRa
                     gridColumn2.Caption = "File source two value";
                 }
                 gridColumn2.Visible = false;
-                gridColumn2.VisibleIndex = gridView3.Columns.Count;
-                gridView3.Columns.Add(gridColumn2);
+                gridColumn2.VisibleIndex = gridView_compare.Columns.Count;
+                gridView_compare.Columns.Add(gridColumn2);
 
                 compareDt = new DataTable("Compare");
                 compareDt.Columns.Add("Numbers", Type.GetType("System.String"));
@@ -837,7 +837,7 @@ namespace BriteRa
         #endregion
 
         #region 显示器
-        private void Tiltle5_2_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_StatusMonitor_ItemClick(object sender, ItemClickEventArgs e)
         {
             xtraTabControl_ALL.SelectedTabPage = xtraTabPage_Monitoring;
             // The tab is switched first, and the monitoring request is sent only if the guards in

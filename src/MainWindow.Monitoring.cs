@@ -84,7 +84,7 @@ namespace BriteRa
                     ErrorGroupStatusResult.Add(ErrorGroupFormats[f]);
                 }
             }
-            dataGridView2.DataSource = ErrorGroupDt;
+            dataGridView_ErrorGroup.DataSource = ErrorGroupDt;
         }
 
         //刷新监控数值
@@ -119,7 +119,7 @@ namespace BriteRa
                     }
                     ErrorGroupDt.Rows.Add(row);
                 }
-                // Title5_3 disabled the ribbon for the read.
+                // Title_AlarmRecord disabled the ribbon for the read.
                 ribbonControl_MainMenu.Enabled = true;
             }));
         }
@@ -193,12 +193,12 @@ namespace BriteRa
         }
 
         //参数比较表格：比较值不同的行标色
-        private void GridView_Default_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        private void gridView_compare_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // Columns 2 and 3 of every compare table hold the two values compared.
             DataTable table = gridControl_compare.DataSource as DataTable;
             if (table == null) return;
-            if (!Equals(gridView3.GetRowCellValue(e.RowHandle, table.Columns[2].ColumnName), gridView3.GetRowCellValue(e.RowHandle, table.Columns[3].ColumnName)))
+            if (!Equals(gridView_compare.GetRowCellValue(e.RowHandle, table.Columns[2].ColumnName), gridView_compare.GetRowCellValue(e.RowHandle, table.Columns[3].ColumnName)))
             {
                 e.Appearance.BackColor = Color.Orange;
             }

@@ -400,9 +400,9 @@ namespace BriteRa
                     {
                         // Clearing DataSource before assigning the same table again makes the grid
                         // rebind to dt.
-                        gridControl1.DataSource = null;
-                        gridControl1.DataSource = dt;
-                        gridView1.RefreshData();
+                        gridControl_Driver.DataSource = null;
+                        gridControl_Driver.DataSource = dt;
+                        gridView_Driver.RefreshData();
 
                         if (QueryHead.progressSearchValue >= addrEnd)
                         {
@@ -695,7 +695,7 @@ namespace BriteRa
         }
 
         /* On ribbon item clicked, show the user input page. */
-        private void Title6_1_ItemClick(object sender, ItemClickEventArgs e)
+        private void Title_UserLogin_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.xtraTabControl_ALL.SelectedTabPage = this.xtraTabPage_UserInput;
         }

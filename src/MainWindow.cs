@@ -72,11 +72,11 @@ namespace BriteRa
         private DevExpress.XtraReports.ReportGeneration.ReportGenerator reportGenerator1;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage8;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup12;
-        private DevExpress.XtraBars.BarButtonItem Title2_1;
+        private DevExpress.XtraBars.BarButtonItem Title_ConnectSetting;
         private DevExpress.XtraBars.BarButtonItem Title2_2;
-        private DevExpress.XtraBars.BarButtonItem Title3_1;
-        private DevExpress.XtraBars.BarButtonItem Title3_2;
-        private DevExpress.XtraBars.BarButtonItem Title4_1;
+        private DevExpress.XtraBars.BarButtonItem Title_ParameterSetting;
+        private DevExpress.XtraBars.BarButtonItem Title_ParameterCompare;
+        private DevExpress.XtraBars.BarButtonItem Title_WaveMonitor;
         private DevExpress.Utils.Layout.StackPanel stackPanel_Offline;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
@@ -85,7 +85,7 @@ namespace BriteRa
         private System.Windows.Forms.Label label4;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel_sampling;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
-        private DevExpress.XtraBars.Navigation.TabPane tabPane2;
+        private DevExpress.XtraBars.Navigation.TabPane tabPane_Sampling;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_ChannelSetting;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_triggerSetting;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_AdvanceSetting;
@@ -105,16 +105,16 @@ namespace BriteRa
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_CH1;
         private DevExpress.XtraEditors.ColorEdit ColorEdit_CH1;
         private DevExpress.XtraEditors.ColorEdit ColorEdit_CH2;
-        private DevExpress.XtraBars.BarButtonItem Title6_1;
+        private DevExpress.XtraBars.BarButtonItem Title_UserLogin;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label9;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_PicInterval;
-        private DevExpress.XtraBars.BarButtonItem Title7_1;
+        private DevExpress.XtraBars.BarButtonItem Title_JOG;
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage10;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup14;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_ALL;
         private DevExpress.XtraTab.XtraTabPage ConnectPage;
-        private DevExpress.XtraBars.Navigation.TabPane tabPane1;
+        private DevExpress.XtraBars.Navigation.TabPane tabPane_Connect;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_SerialConnect;
         private DevExpress.XtraEditors.SimpleButton Btn_SerialDisconnect;
         private DevExpress.XtraEditors.LabelControl labelControl5;
@@ -149,29 +149,29 @@ namespace BriteRa
         private DevExpress.XtraBars.BarButtonGroup barButtonGroup1;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_ShowSearchParameter;
         private DevExpress.XtraBars.BarSubItem barSubItem_PNClassify_1;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem2;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem3;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem4;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem5;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem6;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem7;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem8;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem9;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem10;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem11;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem12;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP00;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP01;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP02;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP03;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP04;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP05;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP06;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP07;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP08;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP09;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP0A;
         private DevExpress.XtraBars.BarCheckItem barCheckItem13;
         private DevExpress.XtraBars.BarSubItem barSubItem_PNClassify_2;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem15;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem16;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem17;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem18;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem19;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem20;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem8;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem21;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem22;
-        private DevExpress.XtraBars.BarCheckItem barCheckItem23;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP0B;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP0C;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP0D;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP0E;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP0F;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP11;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_selectP12;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP15;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP30;
+        private DevExpress.XtraBars.BarCheckItem barCheckItem_selectP31;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_ShowALL;
         private DevExpress.XtraBars.BarButtonItem barButtonItem9;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_compare;
@@ -186,7 +186,7 @@ namespace BriteRa
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup11;
         private DevExpress.XtraTab.XtraTabPage ShowGraphPage;
         private DevExpress.XtraCharts.ChartControl chartControl_graph;
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl_Sampling;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_StartSampling;
         private DevExpress.XtraBars.BarButtonItem barButtonItem3;
         private DevExpress.XtraBars.BarButtonItem Btn_SavePicData;
@@ -249,7 +249,7 @@ namespace BriteRa
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label12;
         private DevExpress.XtraEditors.TextEdit textEdit_JOGSpeed;
-        private DevExpress.XtraBars.BarButtonItem Title5_1;
+        private DevExpress.XtraBars.BarButtonItem Title_IOMonitor;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_IOMonitor;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.Label label20;
@@ -290,11 +290,11 @@ namespace BriteRa
         private DevExpress.XtraEditors.SimpleButton Btn_UploadIO;
         private DevExpress.XtraEditors.SimpleButton Btn_SetIO;
         private DevExpress.XtraEditors.SimpleButton Btn_SetJOGSpeed;
-        private DevExpress.XtraBars.BarButtonItem Tiltle5_2;
+        private DevExpress.XtraBars.BarButtonItem Title_StatusMonitor;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup17;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_Monitoring;
         private DevExpress.XtraEditors.SimpleButton Btn_JOGStop;
-        private DevExpress.XtraBars.BarButtonItem Title8_1;
+        private DevExpress.XtraBars.BarButtonItem Title_VersionInfo;
         private DevExpress.XtraBars.BarButtonItem Title8_2;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_ParameterCompare;
         private DevExpress.XtraEditors.GroupControl groupControl2;
@@ -306,7 +306,7 @@ namespace BriteRa
         private DevExpress.XtraEditors.TextEdit textEdit_file1;
         private DevExpress.XtraEditors.SimpleButton simpleButton_compare;
         private DevExpress.XtraGrid.GridControl gridControl_compare;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_compare;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_compare;
         private DevExpress.XtraEditors.GroupControl groupControl3;
         private System.Windows.Forms.DataGridView dataGridView_monitor1;
@@ -320,8 +320,8 @@ namespace BriteRa
         private DevExpress.XtraBars.BarButtonItem Title1_3;
         private DevExpress.XtraBars.BarEditItem barEditItem_SamplingMode1;
         private DevExpress.XtraEditors.SimpleButton Btn_SearchBaudRate;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.GridControl gridControl_Driver;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Driver;
         private DevExpress.XtraGrid.Columns.GridColumn Address;
         private DevExpress.XtraGrid.Columns.GridColumn ServoName;
         private DevExpress.XtraGrid.Columns.GridColumn explain;
@@ -377,10 +377,10 @@ namespace BriteRa
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit11;
         private DevExpress.XtraBars.BarEditItem barEditItem_SamplingMode;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
-        private DevExpress.XtraBars.BarButtonItem Title5_3;
+        private DevExpress.XtraBars.BarButtonItem Title_AlarmRecord;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage_ErrorPage;
         private DevExpress.XtraEditors.GroupControl groupControl6;
-        private System.Windows.Forms.DataGridView dataGridView2;
+        private System.Windows.Forms.DataGridView dataGridView_ErrorGroup;
         private DevExpress.XtraEditors.GroupControl groupControl5;
         private DevExpress.XtraBars.BarStaticItem barStaticItem_WaitStop;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup20;
@@ -547,8 +547,8 @@ namespace BriteRa
         private DevExpress.XtraEditors.SeparatorControl separatorControl11;
         private DevExpress.XtraEditors.SeparatorControl separatorControl12;
         private DevExpress.XtraEditors.SpinEdit spinEdit_JOGSpeed;
-        private DevExpress.XtraBars.BarButtonItem Title7_3;
-        private DevExpress.XtraBars.BarButtonItem Title7_4;
+        private DevExpress.XtraBars.BarButtonItem Title_AlarmReset;
+        private DevExpress.XtraBars.BarButtonItem Title_SoftReset;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup23;
 
 
@@ -691,7 +691,7 @@ namespace BriteRa
 
             // Subscribed once here. Adding it again elsewhere would run the handler twice for each
             // cell.
-            this.gridView3.RowCellStyle += GridView_Default_RowCellStyle;
+            this.gridView_compare.RowCellStyle += gridView_compare_RowCellStyle;
 
             #endregion
 

@@ -389,7 +389,7 @@ namespace BriteRa
         /*******************************************************参数菜单——显示参数Event******************************************************************/
         #region //参数菜单——显示参数Event
         //参数——系统
-        private void barCheckItem2_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP00_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Every root node is collapsed first, so the filtered view always starts folded. The
             // expand-all item reopens only the nodes that stay visible.
@@ -417,11 +417,11 @@ namespace BriteRa
                 }
                 // The check is cleared again, so the item acts as a one-shot filter and never
                 // stays ticked.
-                barCheckItem2.Checked = false;
+                barCheckItem_selectP00.Checked = false;
             }));
         }
         //参数——模型参数
-        private void barCheckItem3_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP01_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -440,11 +440,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem3.Checked = false;
+                barCheckItem_selectP01.Checked = false;
             }));
         }
         //参数——位置环
-        private void barCheckItem4_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP02_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -463,11 +463,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem4.Checked = false;
+                barCheckItem_selectP02.Checked = false;
             }));
         }
         //参数——速度环
-        private void barCheckItem5_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP03_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -486,11 +486,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem5.Checked = false;
+                barCheckItem_selectP03.Checked = false;
             }));
         }
         //参数——电流环
-        private void barCheckItem6_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP04_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -509,11 +509,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem6.Checked = false;
+                barCheckItem_selectP04.Checked = false;
             }));
         }
         //参数——陷波器
-        private void barCheckItem7_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP05_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -532,11 +532,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem7.Checked = false;
+                barCheckItem_selectP05.Checked = false;
             }));
         }
         //参数——电机机械特性参数
-        private void barCheckItem8_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP06_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -555,11 +555,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem8.Checked = false;
+                barCheckItem_selectP06.Checked = false;
             }));
         }
         //参数——速度给定
-        private void barCheckItem9_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP07_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -578,11 +578,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem9.Checked = false;
+                barCheckItem_selectP07.Checked = false;
             }));
         }
         //参数——扭矩指令滤波
-        private void barCheckItem10_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP08_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -601,11 +601,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem10.Checked = false;
+                barCheckItem_selectP08.Checked = false;
             }));
         }
         //参数——模拟量输入设置
-        private void barCheckItem11_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP09_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -624,11 +624,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem11.Checked = false;
+                barCheckItem_selectP09.Checked = false;
             }));
         }
         //参数——数字量输入设置
-        private void barCheckItem12_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP0A_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -649,11 +649,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem12.Checked = false;
+                barCheckItem_selectP0A.Checked = false;
             }));
         }
         //参数——模拟量输出设置
-        private void barCheckItem15_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP0B_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -672,11 +672,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem15.Checked = false;
+                barCheckItem_selectP0B.Checked = false;
             }));
         }
         //参数——数字量输出设置
-        private void barCheckItem16_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP0C_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -695,11 +695,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem16.Checked = false;
+                barCheckItem_selectP0C.Checked = false;
             }));
         }
         //参数——位置跟踪
-        private void barCheckItem17_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP0D_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -718,11 +718,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem17.Checked = false;
+                barCheckItem_selectP0D.Checked = false;
             }));
         }
         //参数——第二编码器参数
-        private void barCheckItem18_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP0E_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -741,11 +741,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem18.Checked = false;
+                barCheckItem_selectP0E.Checked = false;
             }));
         }
         //参数——电子齿轮比
-        private void barCheckItem19_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP0F_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -764,11 +764,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem19.Checked = false;
+                barCheckItem_selectP0F.Checked = false;
             }));
         }
         //参数——驱动器地址
-        private void barCheckItem20_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP11_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -787,11 +787,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem20.Checked = false;
+                barCheckItem_selectP11.Checked = false;
             }));
         }
         //参数——一脉冲参数
-        private void barButtonItem8_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barButtonItem_selectP12_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // This item is a plain button, so there is no check state to clear afterwards.
             foreach (TreeListNode node in treeList1.Nodes)
@@ -815,7 +815,7 @@ namespace BriteRa
             }));           
         }
         //参数——转矩限制参数
-        private void barCheckItem21_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP15_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -834,11 +834,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem21.Checked = false;
+                barCheckItem_selectP15.Checked = false;
             }));
         }
         //参数——测试用参数
-        private void barCheckItem22_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP30_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -857,11 +857,11 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem22.Checked = false;
+                barCheckItem_selectP30.Checked = false;
             }));
         }
         //参数——DA输出设置
-        private void barCheckItem23_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barCheckItem_selectP31_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             foreach (TreeListNode node in treeList1.Nodes)
             {
@@ -880,7 +880,7 @@ namespace BriteRa
                         treeList1.Nodes[i].Visible = false;
                     }
                 }
-                barCheckItem23.Checked = false;
+                barCheckItem_selectP31.Checked = false;
             }));
         }
         #endregion

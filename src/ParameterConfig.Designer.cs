@@ -16,10 +16,10 @@ namespace BriteRa
         private void InitializeComponent()
         {
             this.xtraTabControl_PaConfig = new DevExpress.XtraTab.XtraTabControl();
-            this.PaConfig_Page1 = new DevExpress.XtraTab.XtraTabPage();
+            this.PaConfig_WritePage = new DevExpress.XtraTab.XtraTabPage();
             this.checkEdit_IsWriteRom = new DevExpress.XtraEditors.CheckEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.PaConfig_Page2 = new DevExpress.XtraTab.XtraTabPage();
+            this.PaConfig_CustomPage = new DevExpress.XtraTab.XtraTabPage();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.simpleButton_CancelPaConfig = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_PaConfigApply = new DevExpress.XtraEditors.SimpleButton();
@@ -29,9 +29,9 @@ namespace BriteRa
             this.textEditCustom = new DevExpress.XtraEditors.TextEdit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_PaConfig)).BeginInit();
             this.xtraTabControl_PaConfig.SuspendLayout();
-            this.PaConfig_Page1.SuspendLayout();
+            this.PaConfig_WritePage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_IsWriteRom.Properties)).BeginInit();
-            this.PaConfig_Page2.SuspendLayout();
+            this.PaConfig_CustomPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_PaConfigCustom.Properties)).BeginInit();
@@ -43,25 +43,25 @@ namespace BriteRa
             this.xtraTabControl_PaConfig.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabControl_PaConfig.Location = new System.Drawing.Point(0, 0);
             this.xtraTabControl_PaConfig.Name = "xtraTabControl_PaConfig";
-            this.xtraTabControl_PaConfig.SelectedTabPage = this.PaConfig_Page1;
+            this.xtraTabControl_PaConfig.SelectedTabPage = this.PaConfig_WritePage;
             this.xtraTabControl_PaConfig.Size = new System.Drawing.Size(572, 589);
             this.xtraTabControl_PaConfig.TabIndex = 0;
             this.xtraTabControl_PaConfig.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
-            this.PaConfig_Page1,
-            this.PaConfig_Page2});
+            this.PaConfig_WritePage,
+            this.PaConfig_CustomPage});
             this.xtraTabControl_PaConfig.Click += new System.EventHandler(this.xtraTabControl_PaConfig_Click);
             // 
-            // PaConfig_Page1
+            // PaConfig_WritePage
             // 
-            this.PaConfig_Page1.Appearance.HeaderActive.ForeColor = System.Drawing.Color.WhiteSmoke;
-            this.PaConfig_Page1.Appearance.HeaderActive.Options.UseForeColor = true;
-            this.PaConfig_Page1.Appearance.PageClient.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.PaConfig_Page1.Appearance.PageClient.Options.UseBackColor = true;
-            this.PaConfig_Page1.Controls.Add(this.checkEdit_IsWriteRom);
-            this.PaConfig_Page1.Controls.Add(this.labelControl1);
-            this.PaConfig_Page1.Name = "PaConfig_Page1";
-            this.PaConfig_Page1.Size = new System.Drawing.Size(570, 545);
-            this.PaConfig_Page1.Text = "参数写入配置";
+            this.PaConfig_WritePage.Appearance.HeaderActive.ForeColor = System.Drawing.Color.WhiteSmoke;
+            this.PaConfig_WritePage.Appearance.HeaderActive.Options.UseForeColor = true;
+            this.PaConfig_WritePage.Appearance.PageClient.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.PaConfig_WritePage.Appearance.PageClient.Options.UseBackColor = true;
+            this.PaConfig_WritePage.Controls.Add(this.checkEdit_IsWriteRom);
+            this.PaConfig_WritePage.Controls.Add(this.labelControl1);
+            this.PaConfig_WritePage.Name = "PaConfig_WritePage";
+            this.PaConfig_WritePage.Size = new System.Drawing.Size(570, 545);
+            this.PaConfig_WritePage.Text = "参数写入配置";
             // 
             // checkEdit_IsWriteRom
             // 
@@ -84,17 +84,17 @@ namespace BriteRa
             this.labelControl1.TabIndex = 0;
             this.labelControl1.Text = "参数写入内存";
             // 
-            // PaConfig_Page2
+            // PaConfig_CustomPage
             // 
-            this.PaConfig_Page2.Appearance.HeaderActive.ForeColor = System.Drawing.Color.WhiteSmoke;
-            this.PaConfig_Page2.Appearance.HeaderActive.Options.UseForeColor = true;
-            this.PaConfig_Page2.Controls.Add(this.textEditCustom);
-            this.PaConfig_Page2.Controls.Add(this.labelControl3);
-            this.PaConfig_Page2.Controls.Add(this.labelControl2);
-            this.PaConfig_Page2.Controls.Add(this.comboBoxEdit_PaConfigCustom);
-            this.PaConfig_Page2.Name = "PaConfig_Page2";
-            this.PaConfig_Page2.Size = new System.Drawing.Size(570, 545);
-            this.PaConfig_Page2.Text = "自定义参数配置";
+            this.PaConfig_CustomPage.Appearance.HeaderActive.ForeColor = System.Drawing.Color.WhiteSmoke;
+            this.PaConfig_CustomPage.Appearance.HeaderActive.Options.UseForeColor = true;
+            this.PaConfig_CustomPage.Controls.Add(this.textEditCustom);
+            this.PaConfig_CustomPage.Controls.Add(this.labelControl3);
+            this.PaConfig_CustomPage.Controls.Add(this.labelControl2);
+            this.PaConfig_CustomPage.Controls.Add(this.comboBoxEdit_PaConfigCustom);
+            this.PaConfig_CustomPage.Name = "PaConfig_CustomPage";
+            this.PaConfig_CustomPage.Size = new System.Drawing.Size(570, 545);
+            this.PaConfig_CustomPage.Text = "自定义参数配置";
             // 
             // panelControl1
             // 
@@ -175,11 +175,11 @@ namespace BriteRa
             this.Load += new System.EventHandler(this.ParameterConfig_Load);
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_PaConfig)).EndInit();
             this.xtraTabControl_PaConfig.ResumeLayout(false);
-            this.PaConfig_Page1.ResumeLayout(false);
-            this.PaConfig_Page1.PerformLayout();
+            this.PaConfig_WritePage.ResumeLayout(false);
+            this.PaConfig_WritePage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_IsWriteRom.Properties)).EndInit();
-            this.PaConfig_Page2.ResumeLayout(false);
-            this.PaConfig_Page2.PerformLayout();
+            this.PaConfig_CustomPage.ResumeLayout(false);
+            this.PaConfig_CustomPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_PaConfigCustom.Properties)).EndInit();
@@ -188,8 +188,8 @@ namespace BriteRa
         }
 
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_PaConfig;
-        private DevExpress.XtraTab.XtraTabPage PaConfig_Page1;
-        private DevExpress.XtraTab.XtraTabPage PaConfig_Page2;
+        private DevExpress.XtraTab.XtraTabPage PaConfig_WritePage;
+        private DevExpress.XtraTab.XtraTabPage PaConfig_CustomPage;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.CheckEdit checkEdit_IsWriteRom;
         private DevExpress.XtraEditors.LabelControl labelControl1;

@@ -40,9 +40,9 @@ namespace BriteRa
             this.Close();
         }
 
-        public void showPage2()
+        public void showCustomPage()
         {
-            xtraTabControl_PaConfig.SelectedTabPage = this.PaConfig_Page2;
+            xtraTabControl_PaConfig.SelectedTabPage = this.PaConfig_CustomPage;
             return;
         }
 
@@ -63,7 +63,7 @@ namespace BriteRa
 
             if (isCustomParameter)
             {
-                // Indexes 0 to 3 are groups 1 to 4, in the order initPage2 adds them.
+                // Indexes 0 to 3 are groups 1 to 4, in the order initCustomPage adds them.
                 switch (comboBoxEdit_PaConfigCustom.SelectedIndex)
                 {
                     case 0:
@@ -190,7 +190,7 @@ namespace BriteRa
             return;
         }
 
-        private void initPage2()
+        private void initCustomPage()
         {
             comboBoxEdit_PaConfigCustom.Properties.Items.Add("组1");
             comboBoxEdit_PaConfigCustom.Properties.Items.Add("组2");
@@ -205,7 +205,7 @@ namespace BriteRa
 
         private void ParameterConfig_Load(object sender, EventArgs e)
         {
-            initPage2();
+            initCustomPage();
         }
 
         private void ParameterConfig_FormClosing(object sender, FormClosingEventArgs e)

@@ -17,10 +17,10 @@ namespace BriteRa.Tests
             SpinEdit from = ui.Control<SpinEdit>("spinEdit_StartAddr");
             if (from.Value == 0) from.Value = 1;
             ui.Click("Btn_StartConnect");
-            GridView grid = ui.Control<GridView>("gridView1");
+            GridView grid = ui.Control<GridView>("gridView_Driver");
             Ui.Until(() => grid.RowCount > 0, 20000, "the bus scan");
             if (!choose) return;
-            Ui.Raise(ui.Control<GridControl>("gridControl1"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+            Ui.Raise(ui.Control<GridControl>("gridControl_Driver"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
             Ui.Pump(300);
         }
 
@@ -38,7 +38,7 @@ namespace BriteRa.Tests
                 Ui.Run(ui =>
                 {
                     Connect(ui, drive);
-                    GridView grid = ui.Control<GridView>("gridView1");
+                    GridView grid = ui.Control<GridView>("gridView_Driver");
                     Assert.Equal("SED0020T2", grid.GetRowCellValue(0, "Model").ToString());
                     Assert.Equal("01", grid.GetRowCellValue(0, "Address").ToString());
                     Assert.Equal("驱动器通讯已连接。", grid.GetRowCellValue(0, "ConnectFlags").ToString());

@@ -60,8 +60,8 @@ namespace BriteRa.Tests
         {
             Ui.Run(ui =>
             {
-                // The sampling panel sits on the graph page, which Title4_1 opens (and ticks the panel's item).
-                foreach (var (name, check, page) in new[] { ("ProjectWindow", "barCheckItem_ShowProjectWindow", "Title3_1"), ("dockPanel_sampling", "barCheckItem_ShowSampling", "Title4_1") })
+                // The sampling panel sits on the graph page, which Title_WaveMonitor opens (and ticks the panel's item).
+                foreach (var (name, check, page) in new[] { ("ProjectWindow", "barCheckItem_ShowProjectWindow", "Title_ParameterSetting"), ("dockPanel_sampling", "barCheckItem_ShowSampling", "Title_WaveMonitor") })
                 {
                     DockPanel panel = ui.Control<DockPanel>(name);
                     BarCheckItem item = ui.Control<BarCheckItem>(check);
@@ -105,7 +105,7 @@ namespace BriteRa.Tests
                 Ui.Pump(100);
                 Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
                 all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-                Button about = all(ribbon).OfType<Button>().Single(b => b.Text == ui.Control<BarButtonItem>("Title8_1").Caption);
+                Button about = all(ribbon).OfType<Button>().Single(b => b.Text == ui.Control<BarButtonItem>("Title_VersionInfo").Caption);
                 Ui.Raise(about, "OnClick", EventArgs.Empty);
                 Ui.Pump(50);
                 Assert.Empty(ui.Messages);
@@ -134,7 +134,7 @@ namespace BriteRa.Tests
                     ConnectTests.Connect(ui, drive);
                     TreeList tree = ui.Control<TreeList>("treeList1");
                     int rows = tree.Nodes.Count;
-                    ui.Click("Title6_1");
+                    ui.Click("Title_UserLogin");
                     TextEdit password = ui.Control<TextEdit>("textEdit_passWord");
                     password.Text = "1234";
                     ui.Click("Btn_PasswordInputOK");
@@ -174,7 +174,7 @@ namespace BriteRa.Tests
                     MainWindow.IOLevelStrArray.Clear();
                     MainWindow.IOLevelArray.Clear();
                     drive.Command("station 2");
-                    ui.Click("Title5_1");
+                    ui.Click("Title_IOMonitor");
                     Ui.Until(() => upload.Enabled && !ui.Running("threadStartAF"), 10000, "the silent IO read");
                     drive.Command("station 1");
                     ui.Click("Btn_SetIO");
@@ -183,7 +183,7 @@ namespace BriteRa.Tests
                     Assert.False(ui.Running("threadStartAF"));
                     ui.Messages.Clear();
                     // A user's pace: the next job is clicked once the last one's worker has ended, not within its last 50 ms sleep.
-                    ui.Click("Title5_1");
+                    ui.Click("Title_IOMonitor");
                     Ui.Until(() => upload.Enabled && !ui.Running("threadStartAF"), 10000, "the IO read");
                     int two = do2.SelectedIndex, three = Enumerable.Range(1, 5).First(i => i != two && i != do3.SelectedIndex);
                     do3.SelectedIndex = three;
@@ -208,8 +208,8 @@ namespace BriteRa.Tests
                     drive.Command("alarm 0110");
                     drive.Command("alarm 0000");
                     drive.Command("alarm 0220");
-                    ui.Click("Title5_3");
-                    DataGridView grid = ui.Control<DataGridView>("dataGridView2");
+                    ui.Click("Title_AlarmRecord");
+                    DataGridView grid = ui.Control<DataGridView>("dataGridView_ErrorGroup");
                     Ui.Until(() => grid.Rows.Count > 0, 10000, "the alarm records");
                     Assert.Equal("0220", grid.Rows[0].Cells["ErrorNumber"].Value.ToString());
                     Assert.Equal("0110", grid.Rows[1].Cells["ErrorNumber"].Value.ToString());
@@ -228,13 +228,13 @@ namespace BriteRa.Tests
                     ConnectTests.Connect(ui, drive);
                     TreeList tree = ui.Control<TreeList>("treeList1");
                     string defaultValue = tree.Nodes.First(n => n.GetValue("PaNumber").ToString() == "P06-04").GetValue("DefaultValues").ToString();
-                    ui.Click("Title3_1");
+                    ui.Click("Title_ParameterSetting");
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled && ConnectTests.Value(tree, "P06-04") == "500", 30000, "the upload");
                     ui.FileNames.Enqueue(a);
                     ui.Click("barButtonItem_SaveParameter");
                     File.WriteAllLines(b, File.ReadAllLines(a).Select(l => l == "P06-04,500" ? "P06-04,600" : l));
 
-                    ui.Click("Title3_2");
+                    ui.Click("Title_ParameterCompare");
                     ComboBoxEdit mode = ui.Control<ComboBoxEdit>("comboBoxEdit_compare");
                     Assert.Equal(new[] { "文件比较", "在线比较", "与默认参数比较" }, mode.Properties.Items.Cast<object>().Select(o => o.ToString()));
                     mode.SelectedIndex = 0;
@@ -276,8 +276,8 @@ namespace BriteRa.Tests
                     ui.Control<SpinEdit>("spinEdit_EndAddr").Value = 12;
                     drive.Command("set 0604 01F4");
                     ConnectTests.Connect(ui, drive);
-                    Assert.Equal("0C", ui.Control<GridView>("gridView1").GetRowCellValue(0, "Address"));
-                    Assert.Equal("驱动器通讯已连接。", ui.Control<GridView>("gridView1").GetRowCellValue(0, "ConnectFlags"));
+                    Assert.Equal("0C", ui.Control<GridView>("gridView_Driver").GetRowCellValue(0, "Address"));
+                    Assert.Equal("驱动器通讯已连接。", ui.Control<GridView>("gridView_Driver").GetRowCellValue(0, "ConnectFlags"));
                     ui.Click("barButtonItem_UploadAll");
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
                     Assert.Equal("500", ConnectTests.Value(ui.Control<TreeList>("treeList1"), "P06-04"));

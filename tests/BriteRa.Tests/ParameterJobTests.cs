@@ -106,7 +106,7 @@ namespace BriteRa.Tests
                 Ui.Run(ui =>
                 {
                     ConnectTests.Connect(ui, drive);
-                    GridView grid = ui.Control<GridView>("gridView1");
+                    GridView grid = ui.Control<GridView>("gridView_Driver");
                     ui.Click("Btn_SerialDisconnect");
                     Assert.False(MainWindow.isOpen);
                     Assert.False(MainWindow.sp.IsOpen);
@@ -307,10 +307,10 @@ namespace BriteRa.Tests
                 TreeList tree = ui.Control<TreeList>("treeList1");
                 Func<string> groups = () => string.Join(",", tree.Nodes.Where(n => n.Visible).Select(n => n.GetValue("PaNumber").ToString().Substring(1, 2)).Distinct());
                 string all = groups();
-                ui.Click("barCheckItem2");
+                ui.Click("barCheckItem_selectP00");
                 Assert.Equal("00", groups());
-                Assert.False(ui.Control<BarCheckItem>("barCheckItem2").Checked);
-                ui.Click("barButtonItem8");
+                Assert.False(ui.Control<BarCheckItem>("barCheckItem_selectP00").Checked);
+                ui.Click("barButtonItem_selectP12");
                 Assert.Equal("12", groups());
                 ui.Click("navBarItem_selectP0C");
                 Assert.Equal("0C", groups());
@@ -318,7 +318,7 @@ namespace BriteRa.Tests
                 Assert.Equal(all, groups());
 
                 // Expand all touches only the rows the filter shows.
-                ui.Click("barCheckItem22");
+                ui.Click("barCheckItem_selectP30");
                 ui.Click("barCheckItem_ParaExpandAll");
                 Assert.DoesNotContain(tree.Nodes, n => n.HasChildren && n.Expanded);
                 ui.Click("navBarItem_selectAll");

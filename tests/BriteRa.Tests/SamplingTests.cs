@@ -27,7 +27,7 @@ namespace BriteRa.Tests
                 {
                     foreach (string line in new[] { "set 0B1A 0140", "set 0B15 0004", "set 0B16 FFFD" }) drive.Command(line);
                     ConnectTests.Connect(ui, drive);
-                    ui.Click("Title4_1");
+                    ui.Click("Title_WaveMonitor");
                     // Channel list indexes: 27 bus voltage, 22 AI1, 23 AI2, 31 the item "54:随动偏差计数器L"; CH2 is ticked from the start.
                     int[] codes = { 27, 22, 23, 31 };
                     for (int i = 0; i < 4; i++) ui.Control<ComboBoxEdit>("comboBoxEdit_CH" + (i + 1)).SelectedIndex = codes[i];
@@ -81,7 +81,7 @@ namespace BriteRa.Tests
                 Ui.Run(ui =>
                 {
                     ConnectTests.Connect(ui, drive);
-                    ui.Click("Title4_1");
+                    ui.Click("Title_WaveMonitor");
                     ChartControl chart = ui.Control<ChartControl>("chartControl_graph");
                     // A saved waveform with CH1 at 2990 points 0, 1, 2 ... and the interval 18 (a frame of eight samples each 144 ms).
                     ui.FileNames.Enqueue(file);
@@ -122,7 +122,7 @@ namespace BriteRa.Tests
                 Ui.Run(ui =>
                 {
                     ConnectTests.Connect(ui, drive);
-                    ui.Click("Title4_1");
+                    ui.Click("Title_WaveMonitor");
                     ComboBoxEdit mode = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerModeType"), channel = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerChannel"),
                         type = ui.Control<ComboBoxEdit>("comboBoxEdit_triggerType");
                     SpinEdit level = ui.Control<SpinEdit>("spinEdit_triggerLevel"), time = ui.Control<SpinEdit>("spinEdit_triggerTime");

@@ -41,13 +41,13 @@ namespace BriteRa.Tests
                     drive.Command("alarm 0110");
                     Ui.Until(() => Status(ui) == "报警 0110", 5000, "the alarm");
                     Assert.Equal(System.Drawing.Color.Red, ui.Control<Label>("label_ShowDriverStatus").ForeColor);
-                    ui.Click("Title7_3");
+                    ui.Click("Title_AlarmReset");
                     Ui.Until(() => Status(ui) == "在线", 5000, "the alarm reset");
                     Assert.Equal(new[] { "0001" }, Writes(log, "0D01"));
 
                     drive.Command("alarm 0220");
                     Ui.Until(() => Status(ui) == "报警 0220", 5000, "the second alarm");
-                    ui.Click("Title7_4");
+                    ui.Click("Title_SoftReset");
                     Ui.Until(() => Status(ui) == "在线", 5000, "the soft reset");
                     Assert.Equal(new[] { "0001" }, Writes(log, "0D00"));
 
@@ -68,7 +68,7 @@ namespace BriteRa.Tests
                 {
                     drive.Command("set 0604 00C8");
                     ConnectTests.Connect(ui, drive);
-                    ui.Click("Title7_1");
+                    ui.Click("Title_JOG");
                     SpinEdit speed = ui.Control<SpinEdit>("spinEdit_JOGSpeed");
                     Ui.Until(() => speed.Text == "200", 5000, "the JOG speed read");
                     Assert.Equal(200, speed.Value);
@@ -106,7 +106,7 @@ namespace BriteRa.Tests
                 {
                     drive.Command("set 0B1A 0140");
                     ConnectTests.Connect(ui, drive);
-                    ui.Click("Tiltle5_2");
+                    ui.Click("Title_StatusMonitor");
                     // Entry i of the monitor list is grid i / 19, row i % 19: P0B-26 bus voltage, P0B-34 control mode (P00-00), P0B-55 station.
                     Func<string, int, string> value = (grid, row) => ((DataTable)ui.Control<DataGridView>(grid).DataSource).Rows[row]["Value"].ToString();
                     Ui.Until(() => value("dataGridView_monitor2", 7) == "320", 5000, "the monitor values");
@@ -115,7 +115,7 @@ namespace BriteRa.Tests
                     drive.Command("set 0000 0002");
                     Ui.Until(() => value("dataGridView_monitor2", 15) == "2", 5000, "the changed value");
                     // Leaving the page stops the monitoring timer, which would go on in the next window.
-                    ui.Click("Title4_1");
+                    ui.Click("Title_WaveMonitor");
                 });
         }
 
@@ -126,7 +126,7 @@ namespace BriteRa.Tests
                 Ui.Run(ui =>
                 {
                     ConnectTests.Connect(ui, drive);
-                    ui.Click("Title5_1");
+                    ui.Click("Title_IOMonitor");
                     ui.Click("simpleButton_IOStartMonitoring");
                     // DI2 (terminal 2, active high) carries DI function 2: the terminal pair and the function pair follow it.
                     Func<bool> on = () => ui.Control<Control>("Btn_DI2Close").Visible && !ui.Control<Control>("Btn_DI2Open").Visible
