@@ -12,10 +12,10 @@ namespace BriteRa
     {
         public ArrayList Parent = new ArrayList();
         public ArrayList ParentList = new ArrayList();
-        public ArrayList Child3 = new ArrayList();
-        public ArrayList Child2 = new ArrayList();
-        public ArrayList Child1 = new ArrayList();
-        public ArrayList Child0 = new ArrayList();
+        public ArrayList ChildBit0 = new ArrayList();
+        public ArrayList ChildBit1 = new ArrayList();
+        public ArrayList ChildBit2 = new ArrayList();
+        public ArrayList ChildBit3 = new ArrayList();
         public ArrayList ChildList = new ArrayList();
         public List<TreeModelList> list = new List<TreeModelList>();
         public static ArrayList explainStrArray = new ArrayList();
@@ -61,51 +61,51 @@ namespace BriteRa
                     if (str3[1] == "bit0")
                     {
                         childNum = lineCount - 1;
-                        this.Child3.Clear();
+                        this.ChildBit0.Clear();
                         string[] strArray2 = str2.Split(new char[] { ',' });
                         for (int i = 0; i < strArray2.Length; i++)
                         {
-                            this.Child3.Add(strArray2[i]);
+                            this.ChildBit0.Add(strArray2[i]);
                         }
-                        this.list.Add(this.InitModelChild(this.Child3, lineCount, 1, childNum));
+                        this.list.Add(this.InitModelChild(this.ChildBit0, lineCount, 1, childNum));
                     }
                     else if (str3[1] == "bit1")
                     {
                         // bit1 to bit3 rows reuse the childNum set by the last bit0, so they must
                         // follow that bit0 row.
-                        this.Child2.Clear();
+                        this.ChildBit1.Clear();
                         strArray = str2.Split(new char[] { ',' });
                         for (int j = 0; j < strArray.Length; j++)
                         {
-                            this.Child2.Add(strArray[j]);
+                            this.ChildBit1.Add(strArray[j]);
                         }
-                        this.list.Add(this.InitModelChild(this.Child2, lineCount, 2, childNum));
+                        this.list.Add(this.InitModelChild(this.ChildBit1, lineCount, 2, childNum));
                     }
                     else if (str3[1] == "bit2")
                     {
-                        this.Child1.Clear();
+                        this.ChildBit2.Clear();
                         strArray = str2.Split(new char[] { ',' });
                         for (int k = 0; k < strArray.Length; k++)
                         {
-                            this.Child1.Add(strArray[k]);
+                            this.ChildBit2.Add(strArray[k]);
                         }
-                        this.list.Add(this.InitModelChild(this.Child1, lineCount, 3, childNum));
+                        this.list.Add(this.InitModelChild(this.ChildBit2, lineCount, 3, childNum));
                     }
                     else if (str3[1] == "bit3")
                     {
-                        this.Child0.Clear();
+                        this.ChildBit3.Clear();
                         strArray = str2.Split(new char[] { ',' });
                         for (int m = 0; m < strArray.Length; m++)
                         {
-                            this.Child0.Add(strArray[m]);
+                            this.ChildBit3.Add(strArray[m]);
                         }
-                        this.list.Add(this.InitModelChild(this.Child0, lineCount, 4, childNum));
+                        this.list.Add(this.InitModelChild(this.ChildBit3, lineCount, 4, childNum));
                         // ChildList grows only when a bit3 row is read, by copies of the four rows,
                         // since the lists themselves are cleared for the next group.
-                        this.ChildList.Add(new ArrayList(this.Child3));
-                        this.ChildList.Add(new ArrayList(this.Child2));
-                        this.ChildList.Add(new ArrayList(this.Child1));
-                        this.ChildList.Add(new ArrayList(this.Child0));
+                        this.ChildList.Add(new ArrayList(this.ChildBit0));
+                        this.ChildList.Add(new ArrayList(this.ChildBit1));
+                        this.ChildList.Add(new ArrayList(this.ChildBit2));
+                        this.ChildList.Add(new ArrayList(this.ChildBit3));
                     }
                 }
                 else

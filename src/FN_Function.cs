@@ -133,7 +133,7 @@ namespace BriteRa
         /// </summary>
         /// <remarks>
         /// 创建时间：2018年6月1日</remarks>
-       public void ExecutiveAssistant()
+       public void ExecuteAuxiliaryFunction()
         {
             //主窗体关闭后不执行任何功能
             if (!MainWindow.isOpen)
@@ -1136,9 +1136,9 @@ namespace BriteRa
                 SetValue = MainWindow.triggerLevelStr;
                 endAFFunction = false;
                 MainWindow.receiveResult.Clear();
-                // Unlike the other trigger values, this one is sent with WriteFromSerial2, using a
+                // Unlike the other trigger values, this one is sent with WriteFromSerialFor10, using a
                 // longer address string than the four-digit addresses elsewhere.
-                port.WriteFromSerial2(Addr, SetValue);//0504盒子1
+                port.WriteFromSerialFor10(Addr, SetValue);//0504盒子1
                 for (int i = 0; i < 50; i++)
                 {
                     if (endAFFunction)
@@ -1286,15 +1286,15 @@ namespace BriteRa
             if (ReadErrorGroup)
             {
                 // There is a 100 ms pause before reading, with 500 ms more while
-                // FunctionTimerUsed.IsMorning is set.
+                // FunctionTimerUsed.IsMonitoring is set.
                 Thread.Sleep(100);//等待数据更新
-                if (FunctionTimerUsed.IsMorning)
+                if (FunctionTimerUsed.IsMonitoring)
                 {
                     Thread.Sleep(500);
                 }
                 ErrorGroupReadResult.Clear();
-                int IsHaveNoError = 0;
-                bool IsHaveErrorBool = false;
+                int noReplyCount = 0;
+                bool noReply = false;
                 string AddrString;
                 string ValueNumberString;
                 // ErrorGroupAddrResult and ErrorGroupStatusResult are read at the same index i.
@@ -1315,7 +1315,7 @@ namespace BriteRa
                    
               
                     endAFFunction = false;
-                    IsHaveErrorBool = true;
+                    noReply = true;
                     MainWindow.receiveResult.Clear();
                     port.ReadFromSerial(AddrString, ValueNumberString);
                     // Error-group reads wait up to 100 polls, twice as long as the other requests.
@@ -1324,7 +1324,7 @@ namespace BriteRa
                         if (endAFFunction)
                         {
                             ReceiveAFData = MainWindow.receiveResult;
-                            IsHaveErrorBool = false;
+                            noReply = false;
                             if (statusString == "2")
                             {
                                 if ((ReceiveAFData.Count) == 2)
@@ -1377,12 +1377,12 @@ namespace BriteRa
                     
                     // A placeholder "0000" is added only when no reply arrived within the wait. A
                     // reply whose word count does not fit the status type adds nothing.
-                    if (IsHaveErrorBool)
+                    if (noReply)
                     {
-                        IsHaveNoError++;
+                        noReplyCount++;
                         ErrorGroupReadResult.Add("0000");
                     }
-                    if (IsHaveNoError > 6)
+                    if (noReplyCount > 6)
                     {
                     }
                 }
@@ -1480,19 +1480,19 @@ namespace BriteRa
             string IN14high = "0";
             string IN15high = "0";
             string IN16high = "0";
-            int x;
+            int bit;
             for (int i = 0; i < 32; i++)
             {
                 // Isolates bit i. At i = 31, 1 << 31 is int.MinValue and the arithmetic shift
                 // gives -1; the "& 1" below still reduces it to 1, so negative inputs decode
                 // correctly.
-                x = value & (1 << i);
-                x = (x >> i) & 1;
-                if (x == 0)
+                bit = value & (1 << i);
+                bit = (bit >> i) & 1;
+                if (bit == 0)
                 {
                     IOStatus = "0";
                 }
-                else if (x == 1)
+                else if (bit == 1)
                 {
                     IOStatus = "1";
                 }
@@ -1685,20 +1685,20 @@ namespace BriteRa
                             MainWindow.receiveResult.Add(NumDataValue);
                             // Queued for display as a whole frame is: the count, then the words.
                             MainWindow.ReceivedDataQueue.Enqueue((NumDataValue).ToString());
-                            StaticPicture.testList.Add(NumDataValue);
+                            StaticPicture.frameCountList.Add(NumDataValue);
                             for (int i = 0; i < 32; i++)
                             {
 
                                 string stringByte;
-                                string stringByteTo;
+                                string stringByteFirst;
                                 string stringByteLast = "";
                                 // Word i starts at character 6 + 4i, so the 32 words cover
                                 // characters 6..133. The two bytes are swapped when the word is
                                 // stored; for example, "E803" is stored as "03E8".
                                 stringByte = readData.Substring(6 + i * 4, 4);
-                                stringByteTo = stringByte.Substring(0, 2);
+                                stringByteFirst = stringByte.Substring(0, 2);
                                 stringByteLast = stringByte.Substring(2, 2);
-                                stringByte = stringByteLast + stringByteTo;
+                                stringByte = stringByteLast + stringByteFirst;
                                 MainWindow.receiveResult.Add(stringByte);
                                 MainWindow.ReceivedDataQueue.Enqueue((stringByte));
                             }
@@ -1725,17 +1725,17 @@ namespace BriteRa
                         // ReceivedDataQueue takes the count as decimal text and the words as
                         // swapped hex text.
                         MainWindow.ReceivedDataQueue.Enqueue((NumDataValue).ToString());
-                        StaticPicture.testList.Add(NumDataValue);
+                        StaticPicture.frameCountList.Add(NumDataValue);
                         for (int i = 0; i < 32; i++)
                         {
 
                             string stringByte;
-                            string stringByteTo;
+                            string stringByteFirst;
                             string stringByteLast = "";
                             stringByte = readData.Substring(6 + i * 4, 4);
-                            stringByteTo = stringByte.Substring(0, 2);
+                            stringByteFirst = stringByte.Substring(0, 2);
                             stringByteLast = stringByte.Substring(2, 2);
-                            stringByte = stringByteLast + stringByteTo;//这种方式速度
+                            stringByte = stringByteLast + stringByteFirst;//这种方式速度
                             MainWindow.receiveResult.Add(stringByte);
                             MainWindow.receiveResult2.Add(stringByte);
                             MainWindow.ReceivedDataQueue.Enqueue((stringByte));

@@ -9,7 +9,7 @@ namespace BriteRa
     /// 功能定时器类：JOG、复位、伺服使能、驱动器状态查询、监控和IO监控
     /// </summary>
     /// <remarks>
-    /// Runs the job whose static flag is set, as FN_Function.ExecutiveAssistant does: the status
+    /// Runs the job whose static flag is set, as FN_Function.ExecuteAuxiliaryFunction does: the status
     /// timer is stopped, each frame goes through SerialPortInit and waits on endTimerUsed, and the
     /// job's event is raised. The status timer polls the chosen drive; the monitoring timer reads
     /// the monitor list.</remarks>
@@ -27,19 +27,19 @@ namespace BriteRa
 
         #region 静态变量
         public static bool JOG_ForwardPress = false;
-        public static bool JOG_ForwardClick = false;
+        public static bool JOG_ForwardRelease = false;
         public static bool JOG_ReversalPress = false;
-        public static bool JOG_ReversalClick = false;
+        public static bool JOG_ReversalRelease = false;
         public static bool JOG_Stop = false;
         public static bool JOG_SetSpeed = false;
         public static bool JOG_ReadSpeed = false;
-        public static bool EasyFFTON = false;
-        public static bool EasyFFTOFF = false;
+        public static bool JOG_ServoOn = false;
+        public static bool JOG_ServoOff = false;
         public static bool SetSoftReset = false;
         public static bool SetAlarmReset = false;
         public static bool QueryDriverStatus = false;
         public static bool StartMonitoring = false;
-        public static bool IsMorning = false;//监控界面
+        public static bool IsMonitoring = false;//监控界面
         public static bool isQueryIO = false;//IO实时监控
         public static bool OnlineFlags = false;//在线标志
         public static bool endTimerUsed = false;//功能返回
@@ -113,9 +113,9 @@ namespace BriteRa
                     JOG_ForwardPress = false;
                     Write(JOGCommandAddr, "0001");
                 }
-                if (JOG_ForwardClick)
+                if (JOG_ForwardRelease)
                 {
-                    JOG_ForwardClick = false;
+                    JOG_ForwardRelease = false;
                     Write(JOGCommandAddr, "0000");
                 }
                 if (JOG_ReversalPress)
@@ -123,9 +123,9 @@ namespace BriteRa
                     JOG_ReversalPress = false;
                     Write(JOGCommandAddr, "0002");
                 }
-                if (JOG_ReversalClick)
+                if (JOG_ReversalRelease)
                 {
-                    JOG_ReversalClick = false;
+                    JOG_ReversalRelease = false;
                     Write(JOGCommandAddr, "0000");
                 }
                 if (JOG_Stop)
@@ -148,15 +148,15 @@ namespace BriteRa
                         raise.Add(ReadJOGSpeed);
                     }
                 }
-                if (EasyFFTON)
+                if (JOG_ServoOn)
                 {
-                    EasyFFTON = false;
+                    JOG_ServoOn = false;
                     Write(JOGSpeedAddr, MainWindow.JOGSpeedStr);
                     Write(ServoOnAddr, "0001");
                 }
-                if (EasyFFTOFF)
+                if (JOG_ServoOff)
                 {
-                    EasyFFTOFF = false;
+                    JOG_ServoOff = false;
                     Write(JOGCommandAddr, "0000");
                     Write(ServoOnAddr, "0000");
                 }

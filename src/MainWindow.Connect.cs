@@ -24,8 +24,8 @@ namespace BriteRa
 
         //读取参数
         private QueryHead qh = new QueryHead();
-        GetInit ini = new GetInit(Application.StartupPath + "\\MyConfig.INI");
-        GetInit iniPort = new GetInit(Application.StartupPath + "\\MyConfigPort.INI");
+        IniFile ini = new IniFile(Application.StartupPath + "\\MyConfig.INI");
+        IniFile iniPort = new IniFile(Application.StartupPath + "\\MyConfigPort.INI");
         //判断是否第一次读取
         bool firstUpload = false;
         //成功连接次数
@@ -180,7 +180,7 @@ namespace BriteRa
             ///20200303
             qh.searchProgress += new EventHandler<EventArgs>(this.RefreshSearchProgress);
             qh.SendBaudRate += new EventHandler<EventArgs>(this.RefreshBaudRate);
-            qh.ExistSamping += new EventHandler<EventArgs>(this.RefreshSearchBtn);
+            qh.NoDriveFound += new EventHandler<EventArgs>(this.RefreshSearchBtn);
 
             /**【参数设置】*/
             parameterInterface.FirstSetInterface += new EventHandler<EventArgs>(this.RefreshParameter);
@@ -190,7 +190,7 @@ namespace BriteRa
 
             /**【监控界面】*/
             SamplingStart.SendDataToShow += new EventHandler<EventArgs>(this.RefreshPicData);
-            SamplingStart.SendISStopSampling += new EventHandler<EventArgs>(this.RefreshPicStop);
+            SamplingStart.SendSamplingStopped += new EventHandler<EventArgs>(this.RefreshPicStop);
             //功能初始化
             AFFunction.SetIOParameter += new EventHandler<EventArgs>(this.RefreshIOParameter);
             AFFunction.sendIOWriteInterface += new EventHandler<EventArgs>(this.RefreshIOWriteBtn);

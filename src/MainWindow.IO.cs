@@ -490,12 +490,12 @@ namespace BriteRa
             // configuration thread is running.
             Btn_SetIO.Enabled = false;
 
-            // The request flag is set before Start, so it is already true when ExecutiveAssistant
+            // The request flag is set before Start, so it is already true when ExecuteAuxiliaryFunction
             // begins on the new thread.
             FN_Function.IOConfig = true;
             // threadStartAF is shared by the IO set, IO read and error-group read. Each start
             // replaces the stored reference without waiting for the previous thread.
-            threadStartAF = new Thread(AFFunction.ExecutiveAssistant);
+            threadStartAF = new Thread(AFFunction.ExecuteAuxiliaryFunction);
             threadStartAF.Start();
 
         }
@@ -528,7 +528,7 @@ namespace BriteRa
             Btn_UploadIO.Enabled = false;
 
             FN_Function.ReadIOParameter = true;
-            threadStartAF = new Thread(AFFunction.ExecutiveAssistant);
+            threadStartAF = new Thread(AFFunction.ExecuteAuxiliaryFunction);
             threadStartAF.Start();
            
         }
@@ -549,7 +549,7 @@ namespace BriteRa
             this.ribbonControl_MainMenu.Enabled = false;
 
             FN_Function.ReadErrorGroup = true;
-            threadStartAF = new Thread(AFFunction.ExecutiveAssistant);
+            threadStartAF = new Thread(AFFunction.ExecuteAuxiliaryFunction);
             threadStartAF.Start();
 
         }

@@ -120,8 +120,8 @@ namespace BriteRa
                 return;
             }
             // The request flag is set before the worker thread starts. toggleSwitchOFF follows the
-            // same order with EasyFFTOFF.
-            FunctionTimerUsed.EasyFFTON = true;
+            // same order with JOG_ServoOff.
+            FunctionTimerUsed.JOG_ServoOn = true;
             threadTimerStart = new Thread(new ThreadStart(UsedTimerStart.UsedTimer));
             threadTimerStart.Start();
         }
@@ -140,7 +140,7 @@ namespace BriteRa
             Btn_JOGStop.Enabled = false;
             ribbonControl_MainMenu.Enabled = true;
 
-            FunctionTimerUsed.EasyFFTOFF = true;
+            FunctionTimerUsed.JOG_ServoOff = true;
             threadTimerStart = new Thread(new ThreadStart(UsedTimerStart.UsedTimer));
             threadTimerStart.Start();
         }

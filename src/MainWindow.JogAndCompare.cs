@@ -32,7 +32,7 @@ namespace BriteRa
         private void Btn_JOGForward_MouseUp(object sender, MouseEventArgs e)
         {
             if (!isOpen) return;
-            FunctionTimerUsed.JOG_ForwardClick = true;
+            FunctionTimerUsed.JOG_ForwardRelease = true;
             threadTimerStart = new Thread(UsedTimerStart.UsedTimer);
             threadTimerStart.Start();
         }
@@ -52,7 +52,7 @@ namespace BriteRa
         private void Btn_JOGReversal_MouseUp(object sender, MouseEventArgs e)
         {
             if (!isOpen) return;
-            FunctionTimerUsed.JOG_ReversalClick = true;
+            FunctionTimerUsed.JOG_ReversalRelease = true;
             threadTimerStart = new Thread(UsedTimerStart.UsedTimer);
             threadTimerStart.Start();
         }
@@ -852,7 +852,7 @@ namespace BriteRa
             if (!isOpen) return;
             if (!firstStartMonitoring) return;
             // Both flags are set before the worker thread starts, so it sees them together.
-            FunctionTimerUsed.IsMorning = true;
+            FunctionTimerUsed.IsMonitoring = true;
             FunctionTimerUsed.StartMonitoring = true;
             threadTimerStart = new Thread(UsedTimerStart.UsedTimer);
             threadTimerStart.Start();

@@ -124,7 +124,7 @@ namespace BriteRa
                             // this gives 7.
                             int packetResult = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
                             receiveResult.Add(packetResult); 
-                            StaticPicture.testList.Add(packetResult);
+                            StaticPicture.frameCountList.Add(packetResult);
 
                             // byte swap
                             for (int i = 0; i < 32; i++)
@@ -155,7 +155,7 @@ namespace BriteRa
 
                         int packetResult = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Get packet value.
                         receiveResult.Add(packetResult);
-                        StaticPicture.testList.Add(packetResult);
+                        StaticPicture.frameCountList.Add(packetResult);
 
                         // byte swap
                         for (int i = 0; i < 32; i++)
@@ -604,57 +604,57 @@ namespace BriteRa
                         // This branch has no try. A parse failure or a null cell throws out of
                         // Invoke into the calling thread. A flag with no matching branch leaves
                         // the node unchanged.
-                        if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "5")
+                        if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "5")
                         {
                             // In this branch currentStr is parsed whole, with no Substring, for
                             // example "FFFFFFFF" gives -1.
                             int currentInt16Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
                         }
                         // DisposeFlag 1
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "1")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "1")
                         {
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", Parameter.currentStr);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", Parameter.currentStr);
                         }
                         // DisposeFlag 2
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "2")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "2")
                         {
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", Parameter.currentStr);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", Parameter.currentStr);
                         }
                         // DisposeFlag 3
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "3")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "3")
                         {
                             int currentInt16Value = Int16.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
                         }
                         // DisposeFlag 4
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "4")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "4")
                         {
                             int currentUInt16Value = UInt16.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentUInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentUInt16Value);
                         }
                         // DisposeFlag 40
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "40")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "40")
                         {
                             int currentUInt16Value = UInt16.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentUInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentUInt16Value);
                         }
                         // DisposeFlag 30
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "30")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "30")
                         {
                             int currentInt16Value = Int16.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
                         }
                         // DisposeFlag 10
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "10")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "10")
                         {
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", Parameter.currentStr);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", Parameter.currentStr);
                         }
                         // DisposeFlag 50
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "50")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "50")
                         {
                             int currentInt16Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
                         }
 
                     }
@@ -662,32 +662,32 @@ namespace BriteRa
                     {
                         // For a reset, each single-digit flag is paired with its tens counterpart
                         // and handled in the same way.
-                        if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "5" || treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "50")
+                        if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "5" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "50")
                         {
                             int currentInt16Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
                         }
                         // DisposeFlag 1
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "1" || treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "10")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "1" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "10")
                         {
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", Parameter.currentStr);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", Parameter.currentStr);
                         }
                         // DisposeFlag 2
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "2" || treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "20")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "2" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "20")
                         {
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", Parameter.currentStr);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", Parameter.currentStr);
                         }
                         // DisposeFlag 3
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "3" || treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "30")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "3" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "30")
                         {
                             int currentInt16Value = Int16.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
                         }
                         // DisposeFlag 4
-                        else if (treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "4" || treeList1.Nodes[Parameter.checkedRowCount].GetValue("DisposeFlag").ToString() == "40")
+                        else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "4" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "40")
                         {
                             int currentUInt16Value = UInt16.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowCount].SetValue("PaValue", currentUInt16Value);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentUInt16Value);
                         }
                     }
                 }));
@@ -729,7 +729,7 @@ namespace BriteRa
                 // We go here if the user/password is VALID.
                 FN_Function.IsSetPassWord = false;
                 FN_Function.Password = true;
-                threadStartAF = new Thread(new ThreadStart(AFFunction.ExecutiveAssistant));
+                threadStartAF = new Thread(new ThreadStart(AFFunction.ExecuteAuxiliaryFunction));
                 threadStartAF.Start(); 
             }
         }

@@ -22,7 +22,7 @@ namespace BriteRa
             triggerTimeStr = int.Parse(spinEdit_triggerTime.Text).ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
             FN_Function.SetTriggerSet = true;
             FN_Function.SetTriggerRead = true;
-            threadStartAF = new Thread(new ThreadStart(AFFunction.ExecutiveAssistant));
+            threadStartAF = new Thread(new ThreadStart(AFFunction.ExecuteAuxiliaryFunction));
             threadStartAF.Start();
         }
     }

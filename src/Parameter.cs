@@ -31,7 +31,7 @@ namespace BriteRa
         public static bool upLoadAll = false;      //全系上传命令
         public static bool downLoadAll = false;      //全系下传命令
         public static bool DefaultParameter = false;//默认参数
-        public static bool ISparameter = false;  //线程是否在工作
+        public static bool IsParameterBusy = false;  //线程是否在工作
         public event EventHandler<EventArgs> FirstSetInterface; //地址选择框的赋值
         #endregion
         #region  //上传方法
@@ -39,7 +39,7 @@ namespace BriteRa
         /// Collects addresses whose write still got no reply after the resends in a send-all. As an
         /// instance field it keeps entries from earlier runs on the same object.
         /// </summary>
-        ArrayList a = new ArrayList();
+        ArrayList failedAddrList = new ArrayList();
         /// <summary>
         /// Reads values from the drive. upLoad and DefaultParameter exclude each other, but
         /// upLoadAll is tested on its own. With both set, the selected read runs first and the full
@@ -49,7 +49,7 @@ namespace BriteRa
         {
             if (upLoad)
             {
-                ISparameter = true;
+                IsParameterBusy = true;
                 // Stopped so its periodic queries do not touch receiveResult and endParameterData
                 // while this sequence waits on them; every branch starts it again at the end.
                 FunctionTimerUsed.QueryDriverStatusTimer.Stop();
@@ -62,10 +62,10 @@ namespace BriteRa
                 // reads. The closing write is sent even when the loop breaks on an error or a
                 // closed port.
                 dataStr = "089A";
-                SerialPortInit ef = new SerialPortInit();
+                SerialPortInit port = new SerialPortInit();
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 // Waits up to 50 polls of at least 1 ms each. Nothing here sets endParameterData,
                 // so it must be raised elsewhere while the thread sleeps. A missing reply to this
                 // write is not counted as an error.
@@ -108,7 +108,7 @@ namespace BriteRa
                     }
                     // Handed over through statics before FirstSetInterface is raised, because its
                     // EventArgs carry nothing.
-                    checkedRowCount = Int32.Parse(MainWindow.checkedCount[i].ToString());
+                    checkedRowIndex = Int32.Parse(MainWindow.checkedCount[i].ToString());
                     SerialPortInit sp = new SerialPortInit();
                     MainWindow.receiveResult.Clear();
                     endParameterData = false;
@@ -119,16 +119,16 @@ namespace BriteRa
                         if (endParameterData)
                         {
                             ReceiveParameterData = MainWindow.receiveResult;
-                            string outType = null;
-                            string outType1 = null;
+                            string lowWord = null;
+                            string highWord = null;
                             string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
                                 // The second received word goes in front, so it forms the high
                                 // half of the combined string.
-                                outType = ReceiveParameterData[0].ToString();
-                                outType1 = ReceiveParameterData[1].ToString();
-                                outType2 = outType1 + outType;
+                                lowWord = ReceiveParameterData[0].ToString();
+                                highWord = ReceiveParameterData[1].ToString();
+                                outType2 = highWord + lowWord;
                                 currentStr = outType2;
                             }
                             else
@@ -175,7 +175,7 @@ namespace BriteRa
                 dataStr = "089B";
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -190,7 +190,7 @@ namespace BriteRa
 
                 upLoad = false;
 
-                ISparameter = false;
+                IsParameterBusy = false;
                 FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadUpLoad(this, new EventArgs());
 
@@ -200,7 +200,7 @@ namespace BriteRa
                 // Restores defaults. It writes 0000 and then 1005 to 2000, then 0001 to 2001, in
                 // that order, and reads every parameter back. No reply to these three writes is
                 // checked.
-                ISparameter = true;
+                IsParameterBusy = true;
                 //读取参数值之前应先停止监控参数
                 FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
@@ -208,10 +208,10 @@ namespace BriteRa
                 string dataStr;//数据
                 addrStr = "2000";
                 dataStr = "0000";
-                SerialPortInit ef = new SerialPortInit();
+                SerialPortInit port = new SerialPortInit();
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -228,7 +228,7 @@ namespace BriteRa
                 dataStr = "1005";
                 endParameterData = false;
                 MainWindow.receiveResult.Clear();
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -242,7 +242,7 @@ namespace BriteRa
                 dataStr = "0001";
                 endParameterData = false;
                 MainWindow.receiveResult.Clear();
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -276,24 +276,24 @@ namespace BriteRa
                     {
                         dataStr = "0001";
                     }
-                    checkedRowCount = Int32.Parse(MainWindow.checkedCount[i].ToString());
+                    checkedRowIndex = Int32.Parse(MainWindow.checkedCount[i].ToString());
                     MainWindow.receiveResult.Clear();
                     endParameterData = false;
-                    ef.ReadFromSerial(addrStr, dataStr);
+                    port.ReadFromSerial(addrStr, dataStr);
 
                     for (int j = 0; j < 50; j++)
                     {
                         if (endParameterData)
                         {
                             ReceiveParameterData = MainWindow.receiveResult;
-                            string outType = null;
-                            string outType1 = null;
+                            string lowWord = null;
+                            string highWord = null;
                             string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5")
                             {
-                                outType = ReceiveParameterData[0].ToString();
-                                outType1 = ReceiveParameterData[1].ToString();
-                                outType2 = outType1 + outType;
+                                lowWord = ReceiveParameterData[0].ToString();
+                                highWord = ReceiveParameterData[1].ToString();
+                                outType2 = highWord + lowWord;
                                 currentStr = outType2;
                             }
                             else
@@ -330,7 +330,7 @@ namespace BriteRa
                 }
                 FirstUpLoad = false;
                 DefaultParameter = false;
-                ISparameter = false;
+                IsParameterBusy = false;
                 FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadUpLoad(this, new EventArgs());
             }
@@ -338,7 +338,7 @@ namespace BriteRa
             // selected read.
             if (upLoadAll)
             {
-                ISparameter = true;
+                IsParameterBusy = true;
                 FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
@@ -347,10 +347,10 @@ namespace BriteRa
                 //写入法兰西标志位
                 addrStr = "0229";
                 dataStr = "089A";
-                SerialPortInit ef = new SerialPortInit();
+                SerialPortInit port = new SerialPortInit();
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -380,10 +380,10 @@ namespace BriteRa
                         dataStr = "0001";
                     }
                     // If a checkedCount entry fails to parse, its address and the error are shown.
-                    // The item is still read using the previous checkedRowCount.
+                    // The item is still read using the previous checkedRowIndex.
                     try
                     {
-                        checkedRowCount = Int32.Parse(MainWindow.checkedCount[i].ToString());
+                        checkedRowIndex = Int32.Parse(MainWindow.checkedCount[i].ToString());
                     }
                     catch (Exception e)
                     {
@@ -392,20 +392,20 @@ namespace BriteRa
                     
                     MainWindow.receiveResult.Clear();
                     endParameterData = false;
-                    ef.ReadFromSerial(addrStr, dataStr);
+                    port.ReadFromSerial(addrStr, dataStr);
                     for (int j = 0; j < 50; j++)
                     {
                         if (endParameterData)
                         {
                             ReceiveParameterData = MainWindow.receiveResult;
-                            string outType = null;
-                            string outType1 = null;
+                            string lowWord = null;
+                            string highWord = null;
                             string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
-                                outType = ReceiveParameterData[0].ToString();
-                                outType1 = ReceiveParameterData[1].ToString();
-                                outType2 = outType1 + outType;
+                                lowWord = ReceiveParameterData[0].ToString();
+                                highWord = ReceiveParameterData[1].ToString();
+                                outType2 = highWord + lowWord;
                                 currentStr = outType2;
                             }
                             else
@@ -447,7 +447,7 @@ namespace BriteRa
                 dataStr = "089B";
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -459,7 +459,7 @@ namespace BriteRa
                 }
                 FirstUpLoad = false;
                 upLoadAll = false;
-                ISparameter = false;
+                IsParameterBusy = false;
                 FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadUpLoad(this, new EventArgs());
             }
@@ -477,7 +477,7 @@ namespace BriteRa
         public static string defaultStr = null;
         public static string currentStr = null;
         public static bool endParameterData;   //通信应答完成标志
-        public static int checkedRowCount;   //选中参数地址的行数
+        public static int checkedRowIndex;   //选中参数地址的行数
         public static int parameterProgressValue; //进度条值
         /// <summary>
         /// Writes values to the drive. downLoad sends the checked parameters and downLoadAll sends
@@ -487,7 +487,7 @@ namespace BriteRa
         {
             if (downLoad)
             {
-                ISparameter = true;
+                IsParameterBusy = true;
                 //读取参数值之前应先停止监控参数
                 FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 string addrStr;//地址
@@ -495,10 +495,10 @@ namespace BriteRa
                 //写入法兰西标志位
                 addrStr = "0229";
                 dataStr = "089A";
-                SerialPortInit ef = new SerialPortInit();
+                SerialPortInit port = new SerialPortInit();
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -517,7 +517,7 @@ namespace BriteRa
                     dataStr = "0001";
                     MainWindow.receiveResult.Clear();
                     endParameterData = false;
-                    ef.WriteFromSerial(addrStr, dataStr);
+                    port.WriteFromSerial(addrStr, dataStr);
                     for (int i = 0; i < 50; i++)
                     {
                         if (endParameterData)
@@ -545,7 +545,7 @@ namespace BriteRa
                         // Status 5 values go as 32 bits with the low word first. For 70000, x8
                         // gives "00011170", which is sent as "11700001"; -1 gives "FFFFFFFF". The
                         // suffix 000204 is added to the address and the pair goes through
-                        // WriteFromSerial2.
+                        // WriteFromSerialFor10.
                         int intbig2 = int.Parse(MainWindow.NumValue[i].ToString());
                         string strhex2 = intbig2.ToString("x8").ToUpper();
                         string str2 = strhex2.Substring(4, 4);
@@ -556,7 +556,7 @@ namespace BriteRa
                         dataStr = abcd;
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.WriteFromSerial2(addrStr, dataStr);
+                        port.WriteFromSerialFor10(addrStr, dataStr);
                         for (int j = 0; j < 50; j++)
                         {
                             if (endParameterData)
@@ -575,7 +575,7 @@ namespace BriteRa
                         dataStr = numValue;
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.WriteFromSerial(addrStr, dataStr);
+                        port.WriteFromSerial(addrStr, dataStr);
                         for (int j = 0; j < 50; j++)
                         {
                             if (endParameterData)
@@ -603,7 +603,7 @@ namespace BriteRa
                         dataStr = strhex;
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.WriteFromSerial(addrStr, dataStr);
+                        port.WriteFromSerial(addrStr, dataStr);
                         for (int j = 0; j < 50; j++)
                         {
                             if (endParameterData)
@@ -659,23 +659,23 @@ namespace BriteRa
                         {
                             dataStr = "0001";
                         }
-                        checkedRowCount = Int32.Parse(MainWindow.checkedCount[i].ToString());
+                        checkedRowIndex = Int32.Parse(MainWindow.checkedCount[i].ToString());
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.ReadFromSerial(addr, dataStr);
+                        port.ReadFromSerial(addr, dataStr);
                         for (int j = 0; j < 50; j++)
                         {
                             if (endParameterData)
                             {
                                 ReceiveParameterData = MainWindow.receiveResult;
-                                string outType = null;
-                                string outType1 = null;
+                                string lowWord = null;
+                                string highWord = null;
                                 string outType2 = null;
                                 if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                                 {
-                                    outType = ReceiveParameterData[0].ToString();
-                                    outType1 = ReceiveParameterData[1].ToString();
-                                    outType2 = outType1 + outType;
+                                    lowWord = ReceiveParameterData[0].ToString();
+                                    highWord = ReceiveParameterData[1].ToString();
+                                    outType2 = highWord + lowWord;
                                     currentStr = outType2;
                                 }
                                 else
@@ -722,7 +722,7 @@ namespace BriteRa
                     dataStr = "0000";
                     MainWindow.receiveResult.Clear();
                     endParameterData = false;
-                    ef.WriteFromSerial(addrStr, dataStr);
+                    port.WriteFromSerial(addrStr, dataStr);
                     for (int i = 0; i < 50; i++)
                     {
                         if (endParameterData)
@@ -738,7 +738,7 @@ namespace BriteRa
                 dataStr = "089B";
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -752,7 +752,7 @@ namespace BriteRa
 
                 downLoad = false;
 
-                ISparameter = false;
+                IsParameterBusy = false;
 
                 FunctionTimerUsed.QueryDriverStatusTimer.Start();
 
@@ -765,7 +765,7 @@ namespace BriteRa
             // its attempts got no reply.
             if (downLoadAll)
             {
-                ISparameter = true;
+                IsParameterBusy = true;
                 FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
@@ -773,10 +773,10 @@ namespace BriteRa
                 //写入法兰西标志位
                 addrStr = "0229";
                 dataStr = "089A";
-                SerialPortInit ef = new SerialPortInit();
+                SerialPortInit port = new SerialPortInit();
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -813,10 +813,10 @@ namespace BriteRa
                         dataStr = abcd;
                         // A new SerialPortInit is made for each item; the writes after the loop
                         // use the last one.
-                        ef = new SerialPortInit();
+                        port = new SerialPortInit();
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.WriteFromSerial2(addrStr, dataStr);
+                        port.WriteFromSerialFor10(addrStr, dataStr);
                         for (int j = 0; j < 100; j++)
                         {
                             if (endParameterData)
@@ -829,7 +829,7 @@ namespace BriteRa
                         // The resends are the same two-word write.
                         if (!endParameterData)
                         {
-                            ef.WriteFromSerial2(addrStr, dataStr);
+                            port.WriteFromSerialFor10(addrStr, dataStr);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endParameterData)
@@ -842,7 +842,7 @@ namespace BriteRa
                         }
                         if (!endParameterData)
                         {
-                            ef.WriteFromSerial2(addrStr, dataStr);
+                            port.WriteFromSerialFor10(addrStr, dataStr);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endParameterData)
@@ -858,10 +858,10 @@ namespace BriteRa
                     {
                         string numValue = MainWindow.NumValue[i].ToString();
                         dataStr = numValue;
-                        ef = new SerialPortInit();
+                        port = new SerialPortInit();
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.WriteFromSerial(addrStr, dataStr);
+                        port.WriteFromSerial(addrStr, dataStr);
                         for (int j = 0; j < 50; j++)
                         {
                             if (endParameterData)
@@ -874,7 +874,7 @@ namespace BriteRa
                         // One resend is tried when the first write got no reply.
                         if (!endParameterData)
                         {
-                            ef.WriteFromSerial(addrStr, dataStr);
+                            port.WriteFromSerial(addrStr, dataStr);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endParameterData)
@@ -899,10 +899,10 @@ namespace BriteRa
                         int intbig = int.Parse(MainWindow.NumValue[i].ToString()) & 0xFFFF;
                         string strhex = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
                         dataStr = strhex;
-                        ef = new SerialPortInit();
+                        port = new SerialPortInit();
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
-                        ef.WriteFromSerial(addrStr, dataStr);
+                        port.WriteFromSerial(addrStr, dataStr);
                         for (int j = 0; j < 50; j++)
                         {
                             if (endParameterData)
@@ -914,7 +914,7 @@ namespace BriteRa
                         }
                         if (!endParameterData)
                         {
-                            ef.WriteFromSerial(addrStr, dataStr);
+                            port.WriteFromSerial(addrStr, dataStr);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endParameterData)
@@ -929,7 +929,7 @@ namespace BriteRa
 
                     if (!endParameterData)
                     {
-                        a.Add(addrStr);
+                        failedAddrList.Add(addrStr);
                         errorCount++;
                     }
                     // A send-all aborts at 10 failed items, twice the limit of the other
@@ -963,7 +963,7 @@ namespace BriteRa
                     dataStr = "0001";
                     MainWindow.receiveResult.Clear();
                     endParameterData = false;
-                    ef.WriteFromSerial(addrStr, dataStr);
+                    port.WriteFromSerial(addrStr, dataStr);
                     for (int i = 0; i < 50; i++)
                     {
                         if (endParameterData)
@@ -979,7 +979,7 @@ namespace BriteRa
                 dataStr = "089B";
                 MainWindow.receiveResult.Clear();
                 endParameterData = false;
-                ef.WriteFromSerial(addrStr, dataStr);
+                port.WriteFromSerial(addrStr, dataStr);
                 for (int i = 0; i < 50; i++)
                 {
                     if (endParameterData)
@@ -992,7 +992,7 @@ namespace BriteRa
 
 
                 downLoadAll = false;
-                ISparameter = false;
+                IsParameterBusy = false;
                 FunctionTimerUsed.QueryDriverStatusTimer.Start();
                 StopThreadDownload(this, new EventArgs());
             }

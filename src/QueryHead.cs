@@ -37,7 +37,7 @@ namespace BriteRa
         public event EventHandler<EventArgs> OnInput;
         public event EventHandler<EventArgs> searchProgress;
         public event EventHandler<EventArgs> SendBaudRate;
-        public event EventHandler<EventArgs> ExistSamping;
+        public event EventHandler<EventArgs> NoDriveFound;
         /// <summary>
         /// Step count passed to searchProgress handlers. Each address adds one step after each of
         /// the two query frames, one per baud rate that stays silent, and one final step. An
@@ -50,7 +50,7 @@ namespace BriteRa
         /// clears and refills it.
         /// </summary>
         public static ArrayList queryResult = new ArrayList();
-        int n = 0;
+        int progressStep = 0;
         /// <summary>
         /// Walks addrStart through addrEnd inclusive. The first address that replies is registered
         /// and ends the scan, so later addresses are never queried. If addrStart exceeds addrEnd,
@@ -64,7 +64,7 @@ namespace BriteRa
             dtlb.Columns.Add("Model", System.Type.GetType("System.String"));
             dtlb.Columns.Add("Address", System.Type.GetType("System.String"));
             // Progress restarts at zero for every scan.
-            n = 0;
+            progressStep = 0;
             for (int i = MainWindow.addrStart; i <= MainWindow.addrEnd; i++)
             {
                 endQuery = false;
@@ -78,7 +78,7 @@ namespace BriteRa
                 }
                 // SerialPortInit keeps its state in static fields, so a new instance per address
                 // carries nothing over.
-                SerialPortInit sp = new SerialPortInit();
+                SerialPortInit port = new SerialPortInit();
                 //2、发送第一阶段查询帧
                 MainWindow.sp.BaudRate = 115200;
                 string addr = "0000";
@@ -90,7 +90,7 @@ namespace BriteRa
                 // Sends "AC34" + "0000" + "0000" + CRC, with no drive address in it. Its reply is
                 // lost when ReadFromSerial below clears receiveResult, so the outcome for this
                 // address rests on the 0101 reads.
-                sp.WriteFromSerialFor3X(addr, data,"4");
+                port.WriteFromSerialFor3X(addr, data,"4");
                 //3、法函探测查询帧
                 for (int j = 0; j < 30; j++)
                 {
@@ -103,8 +103,8 @@ namespace BriteRa
                     }
                     System.Threading.Thread.Sleep(1);
                 }
-                n++;                                                                //进度条增加
-                progressSearchValue = n;
+                progressStep++;                                                                //进度条增加
+                progressSearchValue = progressStep;
                 searchProgress(this, new EventArgs());
                 //----------------------------------------------------
                 //----------------------------------------------------
@@ -115,7 +115,7 @@ namespace BriteRa
                 endReceiveData = false;                                                          
                 // Reads one register (count "0001") at 0x0101 with function 03 from the address in
                 // HeadStr. For "01" the frame is 01 03 01 01 00 01 plus CRC.
-                sp.ReadFromSerial(addr, data);
+                port.ReadFromSerial(addr, data);
                 // Up to 50 polls. The flag ends the wait even when no data came back, which leaves
                 // searchResult empty and sends the scan into the baud-rate retries.
                 for (int j = 0; j < 50; j++)
@@ -236,8 +236,8 @@ namespace BriteRa
                     System.Threading.Thread.Sleep(1);
                 }
 
-                n++;                                                                //进度条增加
-                progressSearchValue = n;
+                progressStep++;                                                                //进度条增加
+                progressSearchValue = progressStep;
                 searchProgress(this, new EventArgs());
 
                 //---------------------------------------------------
@@ -272,7 +272,7 @@ namespace BriteRa
                             addr = "0101";
                             data = "0001";
                             endReceiveData = false;
-                            sp.ReadFromSerial(addr, data);
+                            port.ReadFromSerial(addr, data);
                             for (int j = 0; j < 50; j++)
                             {
                                 if (endReceiveData)
@@ -393,8 +393,8 @@ namespace BriteRa
                             }
                             // Only a silent rate adds a progress step; an answering rate leaves
                             // through the break above.
-                            n++;                                                            //进度条增加
-                            progressSearchValue = n;
+                            progressStep++;                                                            //进度条增加
+                            progressSearchValue = progressStep;
                             searchProgress(this, new EventArgs());
                         }
                     }
@@ -405,17 +405,17 @@ namespace BriteRa
                 }
                 if (searchResult.Count != 0)//查询到则退出，并将改地址的窗口存储
                 {
-                    n++;                                                            //进度条增加
-                    progressSearchValue = n;
+                    progressStep++;                                                            //进度条增加
+                    progressSearchValue = progressStep;
                     searchProgress(this, new EventArgs());
 
                     DataModel dm = new DataModel();                                     //调用字典助理，将驱动器地址与sinamc文件数据写入
-                    List<TreeModelList> dt = dm.InitTreeList();
+                    List<TreeModelList> treeModels = dm.InitTreeList();
                     Parameter.UpLoadAllMap.Add(HeadStr, false);                         //每次登录窗体,上传驱动器全参数为false
                     Parameter.FirstUploadMap.Add(HeadStr, true);                        //每次登录窗体，该驱动器为第一次上传
                     // The parameter tree is stored under the same HeadStr key as the two upload
                     // flags.
-                    MainWindow.treelistMap.Add(HeadStr, dt);
+                    MainWindow.treelistMap.Add(HeadStr, treeModels);
                     SendBaudRate(this, new EventArgs());                                  //查询后发送查询到的波特率
                     // Ends the scan at the first drive found.
                     break;
@@ -428,11 +428,11 @@ namespace BriteRa
                     // Reaching addrEnd in this branch means no address answered, since any reply
                     // leaves the loop through the break above.
                     if (i == MainWindow.addrEnd)
-                        ExistSamping(this, new EventArgs());
+                        NoDriveFound(this, new EventArgs());
                 }
                 //---------------------------------------------------
-                n++;                                                                //进度条增加
-                progressSearchValue = n;
+                progressStep++;                                                                //进度条增加
+                progressSearchValue = progressStep;
                 searchProgress(this, new EventArgs());
             }
             // queryResult is not cleared first and still holds the last report. Handlers tell this

@@ -303,7 +303,7 @@ namespace BriteRa
         /// Function 10 appends only addr and data, so data must already hold the register count,
         /// byte count and values.
         /// </summary>
-        public void WriteFromSerial2(string addr, string data)
+        public void WriteFromSerialFor10(string addr, string data)
         {
             try
             {

@@ -24,7 +24,7 @@ namespace BriteRa
         public static bool endStaticPic = false;//AC帧返回
         public static bool staticPic = false;
         public static bool isExecuteProcess = false;
-        public static List<int> testList = new List<int>();
+        public static List<int> frameCountList = new List<int>();
         public static List<string> PicDataCH1 = new List<string>();
         public static List<string> PicDataCH2 = new List<string>();
         public static List<string> PicDataCH3 = new List<string>();
@@ -35,7 +35,7 @@ namespace BriteRa
         private static readonly object processLock = new object();
 
         public event EventHandler<EventArgs> SendDataToShow;
-        public event EventHandler<EventArgs> SendISStopSampling;
+        public event EventHandler<EventArgs> SendSamplingStopped;
 
         /// <summary>
         /// 开始采样：发送通道、模式和间隔，开始采样，等待停止后发送停止
@@ -44,7 +44,7 @@ namespace BriteRa
         {
             // The stream would end at any other request, so status polling waits until the stop.
             FunctionTimerUsed.QueryDriverStatusTimer.Stop();
-            testList.Clear();
+            frameCountList.Clear();
             lock (processLock)
             {
                 PicDataCH1.Clear();
@@ -87,7 +87,7 @@ namespace BriteRa
             FN_Function.canStop = true;
             staticPic = false;
             FunctionTimerUsed.QueryDriverStatusTimer.Start();
-            SendISStopSampling?.Invoke(this, new EventArgs());
+            SendSamplingStopped?.Invoke(this, new EventArgs());
         }
 
         private bool WaitReply()

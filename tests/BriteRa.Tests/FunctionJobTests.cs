@@ -148,7 +148,7 @@ namespace BriteRa.Tests
                     Ui.Until(() => ui.Control<BarButtonItem>("barButtonItem_UploadAll").Enabled, 30000, "the upload");
 
                     // The access codes are settings ([Password] in MyConfig.INI, written with the built-in ones): a site's own replaces 2202.
-                    GetInit ini = new GetInit(Path.Combine(Application.StartupPath, "MyConfig.INI"));
+                    IniFile ini = new IniFile(Path.Combine(Application.StartupPath, "MyConfig.INI"));
                     Assert.Equal(("2202", "2203"), (ini.IniReadValue("Password", "Advanced"), ini.IniReadValue("Password", "Normal")));
                     ini.IniWriteValue("Password", "Advanced", "5678");
                     ui.Click("Btn_PasswordInputOK");

@@ -107,7 +107,7 @@ namespace BriteRa.Tests
                     // Each frame is taken as soon as it is whole: at most the one arriving as the stop is sent is missed.
                     int sent = int.Parse(Regex.Match(TimerJobTests.Log(log), @"stream stopped after (\d+) frames").Groups[1].Value);
                     Ui.Pump(200);
-                    Assert.InRange(((List<int>)Ui.Get(typeof(MainWindow).Assembly.GetType("BriteRa.StaticPicture"), "testList")).Count, sent - 1, sent);
+                    Assert.InRange(((List<int>)Ui.Get(typeof(MainWindow).Assembly.GetType("BriteRa.StaticPicture"), "frameCountList")).Count, sent - 1, sent);
                     Assert.Empty(ui.Messages);
                 });
             File.Delete(log);

@@ -7,11 +7,11 @@ namespace BriteRa
     /// <summary>
     /// An INI file ([Section] lines, then key=value lines), read and written by this class itself.
     /// </summary>
-    public class GetInit
+    public class IniFile
     {
         private string path;
 
-        public GetInit(string path)
+        public IniFile(string path)
         {
             this.path = path.Replace('\\', Path.DirectorySeparatorChar);
         }
