@@ -246,7 +246,7 @@ namespace BriteRa
                 if (wasLost)
                 {
                     wasLost = false;
-                    MainWindow.ReconnectionFlags++;
+                    MainWindow.ReconnectionCount++;
                     raise.Add(sendOnlineFlagsReconnection);
                 }
                 else

@@ -198,9 +198,9 @@ namespace BriteRa
                 {
                     //存储为文件
                     // Both are closed when the block is left, an exception included.
-                    using FileStream fu = new FileStream(filePath, FileMode.Create);
+                    using FileStream fs = new FileStream(filePath, FileMode.Create);
 
-                    using StreamWriter sw = new StreamWriter(fu, Encoding.Default);
+                    using StreamWriter sw = new StreamWriter(fs, Encoding.Default);
 
 
                     //传感器型号信息行
@@ -212,7 +212,7 @@ namespace BriteRa
 
                     // 保存级数间隔、变频触发方式、变频触发方式、变频触发时间、变频触发电平、变频触发源、采样优化方式信息。
                     string GraphDataSettingTitle = "通道设置";
-                    string BoXingDataTitle = "数值";
+                    string WaveDataTitle = "数值";
 
                     // Only the two title lines follow the language. The loader does not read them,
                     // so files saved in either language load the same. Any other flag value keeps
@@ -220,18 +220,18 @@ namespace BriteRa
                     if (languageFlags == "0")   //中文
                     {
                         GraphDataSettingTitle = "通道设置";
-                        BoXingDataTitle = "数值";
+                        WaveDataTitle = "数值";
                     }
                     else if (languageFlags == "1")  //英语
                     {
                         GraphDataSettingTitle = "Channel Settings";
-                        BoXingDataTitle = "Value";
+                        WaveDataTitle = "Value";
                     }
 
 
                     string PicInterval = comboBoxEdit_PicInterval.Text;//级数间隔
                     string ModeType = comboBoxEdit_triggerModeType.Text;//触发方式
-                    string Type = comboBoxEdit_triggerType.Text;//触发方式
+                    string TriggerType = comboBoxEdit_triggerType.Text;//触发方式
                     string Time = spinEdit_triggerTime.Text;//触发时间
                     string Level = spinEdit_triggerLevel.Text;//触发电平
                     string Channel = comboBoxEdit_triggerChannel.Text;//触发源
@@ -241,7 +241,7 @@ namespace BriteRa
                     // The seven fields go in the fixed order the loader reads back by position
                     // from row 3: interval, mode type, trigger type, time, level, source channel,
                     // sampling mode.
-                    string GraphDataSetting = PicInterval + "," + ModeType + "," + Type + "," + Time + "," +
+                    string GraphDataSetting = PicInterval + "," + ModeType + "," + TriggerType + "," + Time + "," +
                                               Level + "," + Channel + "," + SamplingMode;
 
 
@@ -250,7 +250,7 @@ namespace BriteRa
                     sw.WriteLine(GraphDataSetting);
 
 
-                    sw.WriteLine(BoXingDataTitle);
+                    sw.WriteLine(WaveDataTitle);
 
                     //CH1数据
                     sw.WriteLine("CH1:");
@@ -319,7 +319,7 @@ namespace BriteRa
                     sw.Flush();
                     //关闭流
                     sw.Close();
-                    fu.Close();
+                    fs.Close();
 
                 }
                 catch (Exception ex)

@@ -26,9 +26,9 @@ namespace BriteRa
         {
             // Only top-level nodes are collapsed before filtering, and child nodes keep their own
             // state.
-            foreach (TreeListNode sd in treeList1.Nodes)
+            foreach (TreeListNode node in treeList1.Nodes)
             {
-                treeList1.Nodes.TreeList.FindNodeByID(sd.Id).Expanded = false;
+                treeList1.Nodes.TreeList.FindNodeByID(node.Id).Expanded = false;
             }
             // The click already runs on the UI thread, so Invoke runs this delegate at once before
             // the handler returns.
@@ -54,9 +54,9 @@ namespace BriteRa
         //P31通道
         private void navBarItem_selectP31_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            foreach (TreeListNode sd in treeList1.Nodes)
+            foreach (TreeListNode node in treeList1.Nodes)
             {
-                treeList1.Nodes.TreeList.FindNodeByID(sd.Id).Expanded = false;
+                treeList1.Nodes.TreeList.FindNodeByID(node.Id).Expanded = false;
             }
             Invoke(new EventHandler(delegate
             {
@@ -123,14 +123,14 @@ namespace BriteRa
         {
 
             // An empty group does nothing, and the tree keeps its current filter.
-            if (CustomTeam1.Count == 0)
+            if (CustomGroup1.Count == 0)
             {
             }
             else
             {
-                foreach (TreeListNode sd in treeList1.Nodes)
+                foreach (TreeListNode node in treeList1.Nodes)
                 {
-                    treeList1.Nodes.TreeList.FindNodeByID(sd.Id).Expanded = false;
+                    treeList1.Nodes.TreeList.FindNodeByID(node.Id).Expanded = false;
                 }
                 Invoke(new EventHandler(delegate
                 {
@@ -139,9 +139,9 @@ namespace BriteRa
                         // Each node is hidden first and shown again if any entry matches exactly.
                         // Duplicate entries do no harm.
                         treeList1.Nodes[i].Visible = false;
-                        for (int j = 0; j < CustomTeam1.Count; j++)
+                        for (int j = 0; j < CustomGroup1.Count; j++)
                         {
-                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomTeam1[j].ToString())
+                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomGroup1[j].ToString())
                             {
                                 treeList1.Nodes[i].Visible = true;
                             }
@@ -153,23 +153,23 @@ namespace BriteRa
 
         private void navBarItem_CustomPaGroup2_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            if (CustomTeam2.Count == 0)
+            if (CustomGroup2.Count == 0)
             {
             }
             else
             {
-                foreach (TreeListNode sd in treeList1.Nodes)
+                foreach (TreeListNode node in treeList1.Nodes)
                 {
-                    treeList1.Nodes.TreeList.FindNodeByID(sd.Id).Expanded = false;
+                    treeList1.Nodes.TreeList.FindNodeByID(node.Id).Expanded = false;
                 }
                 Invoke(new EventHandler(delegate
                 {
                     for (int i = 0; i < treeList1.Nodes.Count; i++)
                     {
                         treeList1.Nodes[i].Visible = false;
-                        for (int j = 0; j < CustomTeam2.Count; j++)
+                        for (int j = 0; j < CustomGroup2.Count; j++)
                         {
-                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomTeam2[j].ToString())
+                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomGroup2[j].ToString())
                             {
                                 treeList1.Nodes[i].Visible = true;
                             }
@@ -181,23 +181,23 @@ namespace BriteRa
 
         private void navBarItem_CustomPaGroup3_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            if (CustomTeam3.Count == 0)
+            if (CustomGroup3.Count == 0)
             {
             }
             else
             {
-                foreach (TreeListNode sd in treeList1.Nodes)
+                foreach (TreeListNode node in treeList1.Nodes)
                 {
-                    treeList1.Nodes.TreeList.FindNodeByID(sd.Id).Expanded = false;
+                    treeList1.Nodes.TreeList.FindNodeByID(node.Id).Expanded = false;
                 }
                 Invoke(new EventHandler(delegate
                 {
                     for (int i = 0; i < treeList1.Nodes.Count; i++)
                     {
                         treeList1.Nodes[i].Visible = false;
-                        for (int j = 0; j < CustomTeam3.Count; j++)
+                        for (int j = 0; j < CustomGroup3.Count; j++)
                         {
-                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomTeam3[j].ToString())
+                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomGroup3[j].ToString())
                             {
                                 treeList1.Nodes[i].Visible = true;
                             }
@@ -210,23 +210,23 @@ namespace BriteRa
         private void navBarItem_CustomPaGroup4_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
 
-            if (CustomTeam4.Count == 0)
+            if (CustomGroup4.Count == 0)
             {
             }
             else
             {
-                foreach (TreeListNode sd in treeList1.Nodes)
+                foreach (TreeListNode node in treeList1.Nodes)
                 {
-                    treeList1.Nodes.TreeList.FindNodeByID(sd.Id).Expanded = false;
+                    treeList1.Nodes.TreeList.FindNodeByID(node.Id).Expanded = false;
                 }
                 Invoke(new EventHandler(delegate
                 {
                     for (int i = 0; i < treeList1.Nodes.Count; i++)
                     {
                         treeList1.Nodes[i].Visible = false;
-                        for (int j = 0; j < CustomTeam4.Count; j++)
+                        for (int j = 0; j < CustomGroup4.Count; j++)
                         {
-                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomTeam4[j].ToString())
+                            if (treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString() == CustomGroup4[j].ToString())
                             {
                                 treeList1.Nodes[i].Visible = true;
                             }

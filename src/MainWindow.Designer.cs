@@ -221,7 +221,7 @@ namespace BriteRa
             this.Y4AxisMinSpinEdit = new DevExpress.XtraEditors.SpinEdit();
             this.labelControl98 = new DevExpress.XtraEditors.LabelControl();
             this.Y4AxisMaxSpinEdit = new DevExpress.XtraEditors.SpinEdit();
-            this.tabNavigationPage_AdvanceSetting = new DevExpress.XtraBars.Navigation.TabNavigationPage();
+            this.tabNavigationPage_AxisSetting = new DevExpress.XtraBars.Navigation.TabNavigationPage();
             this.label15 = new System.Windows.Forms.Label();
             this.comboBoxEdit_DIChoose_1 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.comboBoxEdit_DILevel_1 = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -389,7 +389,7 @@ namespace BriteRa
             this.tabPane_Sampling.SuspendLayout();
             this.tabNavigationPage_ChannelSetting.SuspendLayout();
             this.tabNavigationPage_triggerSetting.SuspendLayout();
-            this.tabNavigationPage_AdvanceSetting.SuspendLayout();
+            this.tabNavigationPage_AxisSetting.SuspendLayout();
             this.stackPanel_ShowDriverStatus.SuspendLayout();
             this.ConnectPage.SuspendLayout();
             this.ParameterPage.SuspendLayout();
@@ -1227,7 +1227,7 @@ namespace BriteRa
             // tabPane_Sampling
             this.tabPane_Sampling.Name = "tabPane_Sampling";
             this.tabPane_Sampling.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabPane_Sampling.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_ChannelSetting, this.tabNavigationPage_triggerSetting, this.tabNavigationPage_AdvanceSetting});
+            this.tabPane_Sampling.Pages.AddRange(new DevExpress.XtraBars.Navigation.NavigationPageBase[] {this.tabNavigationPage_ChannelSetting, this.tabNavigationPage_triggerSetting, this.tabNavigationPage_AxisSetting});
             this.tabPane_Sampling.SelectedPage = this.tabNavigationPage_ChannelSetting;
             this.tabPane_Sampling.Click += new System.EventHandler(this.tabPane_Sampling_Click);
             // checkEdit_CH1
@@ -1477,30 +1477,30 @@ namespace BriteRa
             this.Y4AxisMaxSpinEdit.Location = new System.Drawing.Point(237, 194);
             this.Y4AxisMaxSpinEdit.Name = "Y4AxisMaxSpinEdit";
             this.Y4AxisMaxSpinEdit.Size = new System.Drawing.Size(85, 24);
-            // tabNavigationPage_AdvanceSetting
-            this.tabNavigationPage_AdvanceSetting.Name = "tabNavigationPage_AdvanceSetting";
-            this.tabNavigationPage_AdvanceSetting.Caption = "坐标设置";
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.FixedCheckEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl89);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.XAxisMinSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl90);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.XAxisMaxSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl91);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.YAxisMinSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl92);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.YAxisMaxSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl93);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.Y2AxisMinSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl94);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.Y2AxisMaxSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl95);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.Y3AxisMinSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl96);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.Y3AxisMaxSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl97);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.Y4AxisMinSpinEdit);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.labelControl98);
-            this.tabNavigationPage_AdvanceSetting.Controls.Add(this.Y4AxisMaxSpinEdit);
+            // tabNavigationPage_AxisSetting
+            this.tabNavigationPage_AxisSetting.Name = "tabNavigationPage_AxisSetting";
+            this.tabNavigationPage_AxisSetting.Caption = "坐标设置";
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.FixedCheckEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl89);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.XAxisMinSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl90);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.XAxisMaxSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl91);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.YAxisMinSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl92);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.YAxisMaxSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl93);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.Y2AxisMinSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl94);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.Y2AxisMaxSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl95);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.Y3AxisMinSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl96);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.Y3AxisMaxSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl97);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.Y4AxisMinSpinEdit);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.labelControl98);
+            this.tabNavigationPage_AxisSetting.Controls.Add(this.Y4AxisMaxSpinEdit);
             // label15
             this.label15.Location = new System.Drawing.Point(20, 24);
             this.label15.Name = "label15";
@@ -2561,7 +2561,7 @@ namespace BriteRa
             this.ParameterPage.ResumeLayout(false);
             this.ConnectPage.ResumeLayout(false);
             this.stackPanel_ShowDriverStatus.ResumeLayout(false);
-            this.tabNavigationPage_AdvanceSetting.ResumeLayout(false);
+            this.tabNavigationPage_AxisSetting.ResumeLayout(false);
             this.tabNavigationPage_triggerSetting.ResumeLayout(false);
             this.tabNavigationPage_ChannelSetting.ResumeLayout(false);
             this.tabPane_Sampling.ResumeLayout(false);
@@ -2586,34 +2586,34 @@ namespace BriteRa
             {
                 if (FN_Function.IOParameterResult.Count > 24)
                 {
-                    int channel;
+                    int functionCode;
                     #region 显示数据
                     ///==================XXIM DI电平配置正-负=====================================
                     #region DI1-12
-                    channel = int.Parse(FN_Function.IOParameterResult[0].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 1);
-                    channel = int.Parse(FN_Function.IOParameterResult[2].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 2);
-                    channel = int.Parse(FN_Function.IOParameterResult[4].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 3);
-                    channel = int.Parse(FN_Function.IOParameterResult[6].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 4);
-                    channel = int.Parse(FN_Function.IOParameterResult[8].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 5);
-                    channel = int.Parse(FN_Function.IOParameterResult[10].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 6);
-                    channel = int.Parse(FN_Function.IOParameterResult[12].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 7);
-                    channel = int.Parse(FN_Function.IOParameterResult[14].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 8);
-                    channel = int.Parse(FN_Function.IOParameterResult[16].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 9);
-                    channel = int.Parse(FN_Function.IOParameterResult[18].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 10);
-                    channel = int.Parse(FN_Function.IOParameterResult[20].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 11);
-                    channel = int.Parse(FN_Function.IOParameterResult[22].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    DisposeIOParameter(channel, 12); 
+                    functionCode = int.Parse(FN_Function.IOParameterResult[0].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 1);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[2].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 2);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[4].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 3);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[6].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 4);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[8].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 5);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[10].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 6);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[12].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 7);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[14].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 8);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[16].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 9);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[18].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 10);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[20].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 11);
+                    functionCode = int.Parse(FN_Function.IOParameterResult[22].ToString(), System.Globalization.NumberStyles.HexNumber);
+                    DisposeIOParameter(functionCode, 12); 
                     #endregion
                     ///===============DI1-DI12 电平=========================
                     #region DI1-DI12 电平

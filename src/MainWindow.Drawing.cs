@@ -288,21 +288,21 @@ namespace BriteRa
         {
             if (e.Column.FieldName == "Explains")
             {
-                object wert;
+                object explainNumber;
                 // Column 10 holds a one-based index into explainStrArray. Values 1 to 135 pick
                 // entries 0 to 134, and any other number keeps the default editor. Non-numeric
                 // text makes int.Parse throw.
-                wert = e.Node.GetValue(10);
-                if (wert != null)
+                explainNumber = e.Node.GetValue(10);
+                if (explainNumber != null)
                 {
                     string help;
                     string name;
-                    name = wert.ToString();
+                    name = explainNumber.ToString();
                     help = name;
 
                     for (int i = 1; i < 136; i++)
                     {
-                        if (int.Parse(wert.ToString()) == i)
+                        if (int.Parse(explainNumber.ToString()) == i)
                         {
                             e.RepositoryItem = (RepositoryItemComboBox)DataModel.explainStrArray[i - 1];
                         }

@@ -321,16 +321,16 @@ namespace BriteRa
                 gridView_compare.Columns.Clear();
 
                 //批量删除
-                bool bl = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
+                bool multiSelect = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
                 // DeleteSelectedRows removes only selected rows, so multi-select is switched on
                 // for SelectAll and restored to its saved state afterwards.
-                if (bl == false)
+                if (multiSelect == false)
                 {
                     gridView_compare.OptionsSelection.MultiSelect = true;
                 }
                 gridView_compare.SelectAll();
                 gridView_compare.DeleteSelectedRows();
-                gridView_compare.OptionsSelection.MultiSelect = bl;
+                gridView_compare.OptionsSelection.MultiSelect = multiSelect;
 
                 //自动生成列
                 //参数号
@@ -492,14 +492,14 @@ namespace BriteRa
                 gridView_compare.Columns.Clear();
 
                 //批量删除
-                bool bl = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
-                if (bl == false)
+                bool multiSelect = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
+                if (multiSelect == false)
                 {
                     gridView_compare.OptionsSelection.MultiSelect = true;
                 }
                 gridView_compare.SelectAll();
                 gridView_compare.DeleteSelectedRows();
-                gridView_compare.OptionsSelection.MultiSelect = bl;
+                gridView_compare.OptionsSelection.MultiSelect = multiSelect;
 
                 //自动生成列
                 //参数号
@@ -646,14 +646,14 @@ namespace BriteRa
                 gridView_compare.Columns.Clear();
 
                 //批量删除
-                bool bl = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
-                if (bl == false)
+                bool multiSelect = gridView_compare.OptionsSelection.MultiSelect;//保存多选状态
+                if (multiSelect == false)
                 {
                     gridView_compare.OptionsSelection.MultiSelect = true;
                 }
                 gridView_compare.SelectAll();
                 gridView_compare.DeleteSelectedRows();
-                gridView_compare.OptionsSelection.MultiSelect = bl;
+                gridView_compare.OptionsSelection.MultiSelect = multiSelect;
 
                 //自动生成列
                 //参数号

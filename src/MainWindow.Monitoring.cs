@@ -149,7 +149,7 @@ namespace BriteRa
             ReceivedOnlineFlags(sender, e);
             Invoke(new EventHandler((a, n) =>
             {
-                label_ShowDriverStatus.Text += (languageFlags == "1" ? " reconnection " : " 重连 ") + ReconnectionFlags;
+                label_ShowDriverStatus.Text += (languageFlags == "1" ? " reconnection " : " 重连 ") + ReconnectionCount;
             }));
         }
 
@@ -177,16 +177,16 @@ namespace BriteRa
         private void ReadCustomGroup()
         {
             // Read as XMLMethodSerialize writes them: <CustomGroup Name="..."> with one <Parameter> per member.
-            ArrayList[] teams = { CustomTeam1, CustomTeam2, CustomTeam3, CustomTeam4 };
+            ArrayList[] groups = { CustomGroup1, CustomGroup2, CustomGroup3, CustomGroup4 };
             NavBarItem[] items = { navBarItem_CustomPaGroup1, navBarItem_CustomPaGroup2, navBarItem_CustomPaGroup3, navBarItem_CustomPaGroup4 };
-            for (int i = 0; i < teams.Length; i++)
+            for (int i = 0; i < groups.Length; i++)
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(Path.Combine(Application.StartupPath, ("System\\Custom\\Custom" + (i + 1) + ".xml").Replace('\\', Path.DirectorySeparatorChar)));
-                teams[i].Clear();
+                groups[i].Clear();
                 foreach (XmlNode node in doc.DocumentElement.SelectNodes("Parameter"))
                 {
-                    teams[i].Add(node.InnerText);
+                    groups[i].Add(node.InnerText);
                 }
                 items[i].Caption = doc.DocumentElement.GetAttribute("Name");
             }

@@ -278,9 +278,9 @@ namespace BriteRa
                     double curMaximum = chartControl_graph.Series[i].Points[0].Values[0];
                     for (int j = 1; j < chartControl_graph.Series[i].Points.Count; j++)
                     {
-                        double pyzb = chartControl_graph.Series[i].Points[j].Values[0];
-                        if (pyzb < curMinimum) curMinimum = pyzb;
-                        if (pyzb > curMaximum) curMaximum = pyzb;
+                        double pointValue = chartControl_graph.Series[i].Points[j].Values[0];
+                        if (pointValue < curMinimum) curMinimum = pointValue;
+                        if (pointValue > curMaximum) curMaximum = pointValue;
                     }
                     //把此值赋予对象的范围实体
 

@@ -222,11 +222,11 @@ namespace BriteRa
                             }
                             else
                             {
-                                // The third byte gives a byte count and dataBit / 2 words are
+                                // The third byte gives a byte count and byteCount / 2 words are
                                 // taken from character 6 onward. A count of 04 gives two words,
                                 // characters 6 to 13. Integer division drops an odd last byte.
-                                int dataBit = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Data length from hex
-                                for (int i = 0; i < dataBit / 2; i++)
+                                int byteCount = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Data length from hex
+                                for (int i = 0; i < byteCount / 2; i++)
                                 {
                                     receiveResult.Add(readData.Substring(6 + i * 4, 4));
                                 }
@@ -248,8 +248,8 @@ namespace BriteRa
                         }
                         else
                         {
-                            int dataBit = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Parse data frame size from hex
-                            for (int i = 0; i < dataBit / 2; i++)
+                            int byteCount = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Parse data frame size from hex
+                            for (int i = 0; i < byteCount / 2; i++)
                             {
                                 // Add response receiveResults
                                 receiveResult.Add(readData.Substring(6 + i * 4, 4));
@@ -314,13 +314,13 @@ namespace BriteRa
                             }
                             else
                             {
-                                int dataBit = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Parse data frame size from hex
+                                int byteCount = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Parse data frame size from hex
                                 // If the count byte claims more words than the text holds,
                                 // Substring throws. The words already added are kept and the
                                 // completion flags below are still set.
                                 try
                                 {
-                                    for (int i = 0; i < dataBit / 2; i++)
+                                    for (int i = 0; i < byteCount / 2; i++)
                                     {
                                         receiveResult.Add(readData.Substring(6 + i * 4, 4));
                                     }
@@ -351,11 +351,11 @@ namespace BriteRa
                         }
                         else
                         {
-                            int dataBit = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Parse data frame size from hex
-                            for (int i = 0; i < dataBit / 2; i++)
+                            int byteCount = int.Parse(readData.Substring(4, 2), System.Globalization.NumberStyles.HexNumber); // Parse data frame size from hex
+                            for (int i = 0; i < byteCount / 2; i++)
                             {
                                 // Here the catch sits inside the loop, so each word that is out of
-                                // range is skipped on its own and the loop runs to dataBit / 2.
+                                // range is skipped on its own and the loop runs to byteCount / 2.
                                 try
                                 {
                                     receiveResult.Add(readData.Substring(6 + i * 4, 4));

@@ -114,7 +114,7 @@ namespace BriteRa
         /// <summary>
         /// 重连标志
         /// </summary>
-        public static int ReconnectionFlags = 0;
+        public static int ReconnectionCount = 0;
 
         #region 自动调谐
         public static string p0C_41 = "0000"; //保存0C41的值
@@ -133,13 +133,13 @@ namespace BriteRa
 
         #region  参数分组 
         //自定义组1
-        public static ArrayList CustomTeam1 = new ArrayList();
+        public static ArrayList CustomGroup1 = new ArrayList();
         //自定义组2
-        public static ArrayList CustomTeam2 = new ArrayList();
+        public static ArrayList CustomGroup2 = new ArrayList();
         //自定义组3
-        public static ArrayList CustomTeam3 = new ArrayList();
+        public static ArrayList CustomGroup3 = new ArrayList();
         //自定义组4
-        public static ArrayList CustomTeam4 = new ArrayList();
+        public static ArrayList CustomGroup4 = new ArrayList();
         //组中打钩<地址和用途标识>
         public static ArrayList CustomChecked = new ArrayList();  //存地址
         //自定义组名称数组下标

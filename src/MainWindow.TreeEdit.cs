@@ -282,7 +282,7 @@ namespace BriteRa
 								// The 4-character value is split into its digits, lowest first.
 								// Every digit is parsed as hex, so a character such as "G" throws
 								// and ends in the outer catch.
-								string level = obj.ToString().Substring(3, 1);      //从低到高分级
+								string unit = obj.ToString().Substring(3, 1);      //从低到高分级
 								string unitTen = obj.ToString().Substring(2, 1);
 								string hundred = obj.ToString().Substring(1, 1);
 								string thousand = obj.ToString().Substring(0, 1);
@@ -292,11 +292,11 @@ namespace BriteRa
 								string maxValue = e.Node.GetValue("PaMaxValue").ToString();  //获取设定上限
 								string minValue = e.Node.GetValue("PaMinValue").ToString();  //获取设定下限
 																							//每一级的值是否在上下限范围内
-							if (short.Parse(level, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(3, 1), NumberStyles.HexNumber) &&
+							if (short.Parse(unit, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(3, 1), NumberStyles.HexNumber) &&
 									short.Parse(unitTen, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(2, 1), NumberStyles.HexNumber) &&
 									short.Parse(hundred, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(1, 1), NumberStyles.HexNumber) &&
 									short.Parse(thousand, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(0, 1), NumberStyles.HexNumber) &&
-									short.Parse(level, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(3, 1), NumberStyles.HexNumber) &&
+									short.Parse(unit, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(3, 1), NumberStyles.HexNumber) &&
 									short.Parse(unitTen, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(2, 1), NumberStyles.HexNumber) &&
 									short.Parse(hundred, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(1, 1), NumberStyles.HexNumber) &&
 									short.Parse(thousand, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(0, 1), NumberStyles.HexNumber))
@@ -391,18 +391,18 @@ namespace BriteRa
 							}
 							else
 							{
-								string level = obj.ToString().Substring(3, 1);      //从低到高分级
+								string unit = obj.ToString().Substring(3, 1);      //从低到高分级
 								string unitTen = obj.ToString().Substring(2, 1);
 								string hundred = obj.ToString().Substring(1, 1);
 								string thousand = obj.ToString().Substring(0, 1);
 								string maxValue = e.Node.GetValue("PaMaxValue").ToString();  //获取设定上限
 								string minValue = e.Node.GetValue("PaMinValue").ToString();  //获取设定下限
 																							//每一级的值是否在上下限范围内
-								if (short.Parse(level, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(3, 1), NumberStyles.HexNumber) &&
+								if (short.Parse(unit, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(3, 1), NumberStyles.HexNumber) &&
 									short.Parse(unitTen, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(2, 1), NumberStyles.HexNumber) &&
 									short.Parse(hundred, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(1, 1), NumberStyles.HexNumber) &&
 									short.Parse(thousand, NumberStyles.HexNumber) <= short.Parse(maxValue.Substring(0, 1), NumberStyles.HexNumber) &&
-									short.Parse(level, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(3, 1), NumberStyles.HexNumber) &&
+									short.Parse(unit, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(3, 1), NumberStyles.HexNumber) &&
 									short.Parse(unitTen, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(2, 1), NumberStyles.HexNumber) &&
 									short.Parse(hundred, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(1, 1), NumberStyles.HexNumber) &&
 									short.Parse(thousand, NumberStyles.HexNumber) >= short.Parse(minValue.Substring(0, 1), NumberStyles.HexNumber))

@@ -88,7 +88,7 @@ namespace BriteRa
         private DevExpress.XtraBars.Navigation.TabPane tabPane_Sampling;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_ChannelSetting;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_triggerSetting;
-        private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_AdvanceSetting;
+        private DevExpress.XtraBars.Navigation.TabNavigationPage tabNavigationPage_AxisSetting;
         private DevExpress.XtraEditors.CheckEdit checkEdit_CH4;
         private DevExpress.XtraEditors.CheckEdit checkEdit_CH3;
         private DevExpress.XtraEditors.CheckEdit checkEdit_CH2;

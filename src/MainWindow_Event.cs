@@ -276,15 +276,15 @@ namespace BriteRa
         private void barButtonItem_OpenParameter_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string path;
-            OpenFileDialog saveFile = new OpenFileDialog();
-            saveFile.Filter = "file(*csv)|*csv";                                                                               //文件名字和内容过滤器
-            saveFile.FilterIndex = 1;                                                                                          //设置默认文件类型显示顺序
-            saveFile.RestoreDirectory = true;                                                                                  //保存对话框是否记忆上次打开的目录   
+            OpenFileDialog openFile = new OpenFileDialog();
+            openFile.Filter = "file(*csv)|*csv";                                                                               //文件名字和内容过滤器
+            openFile.FilterIndex = 1;                                                                                          //设置默认文件类型显示顺序
+            openFile.RestoreDirectory = true;                                                                                  //保存对话框是否记忆上次打开的目录   
             try
             {
-                if (saveFile.ShowDialog() == DialogResult.OK)
+                if (openFile.ShowDialog() == DialogResult.OK)
                 {
-                    path = saveFile.FileName;
+                    path = openFile.FileName;
                     // Closed when the block is left, an exception included.
                     using StreamReader sr = new StreamReader(path, Encoding.Default);
                     // CurRow starts at -3 so the three header lines written by the save handler

@@ -69,7 +69,7 @@ namespace BriteRa
                     case 0:
                         // A group that already has entries needs confirmation. An empty group is
                         // filled without asking.
-                        if (MainWindow.CustomTeam1.Count != 0)
+                        if (MainWindow.CustomGroup1.Count != 0)
                         {
                             if (MessageBox.Show("组1已经配置，是否覆盖？", "自定义配置", MessageBoxButtons.YesNo) == DialogResult.No)
                             {
@@ -82,24 +82,24 @@ namespace BriteRa
                                 // Clearing first makes the group an exact copy of the checked list
                                 // instead of appending to old entries. Items are stored as their
                                 // ToString text.
-                                MainWindow.CustomTeam1.Clear();
+                                MainWindow.CustomGroup1.Clear();
                                 for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                                 {
-                                    MainWindow.CustomTeam1.Add(MainWindow.CustomChecked[i].ToString());
+                                    MainWindow.CustomGroup1.Add(MainWindow.CustomChecked[i].ToString());
                                 }
                             }
                         }
                         else
                         {
-                            MainWindow.CustomTeam1.Clear();
+                            MainWindow.CustomGroup1.Clear();
                             for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                             {
-                                MainWindow.CustomTeam1.Add(MainWindow.CustomChecked[i].ToString());
+                                MainWindow.CustomGroup1.Add(MainWindow.CustomChecked[i].ToString());
                             }
                         }
                         break;
                     case 1:
-                        if (MainWindow.CustomTeam2.Count != 0)
+                        if (MainWindow.CustomGroup2.Count != 0)
                         {
                             if (MessageBox.Show("组2已经配置，是否覆盖？", "自定义配置", MessageBoxButtons.YesNo) == DialogResult.No)
                             {
@@ -107,24 +107,24 @@ namespace BriteRa
                             }
                             else
                             {
-                                MainWindow.CustomTeam2.Clear();
+                                MainWindow.CustomGroup2.Clear();
                                 for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                                 {
-                                    MainWindow.CustomTeam2.Add(MainWindow.CustomChecked[i].ToString());
+                                    MainWindow.CustomGroup2.Add(MainWindow.CustomChecked[i].ToString());
                                 }
                             }
                         }
                         else
                         {
-                            MainWindow.CustomTeam2.Clear();
+                            MainWindow.CustomGroup2.Clear();
                             for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                             {
-                                MainWindow.CustomTeam2.Add(MainWindow.CustomChecked[i].ToString());
+                                MainWindow.CustomGroup2.Add(MainWindow.CustomChecked[i].ToString());
                             }
                         }
                         break;
                     case 2:
-                        if (MainWindow.CustomTeam3.Count != 0)
+                        if (MainWindow.CustomGroup3.Count != 0)
                         {
                             if (MessageBox.Show("组3已经配置，是否覆盖？", "自定义配置", MessageBoxButtons.YesNo) == DialogResult.No)
                             {
@@ -132,24 +132,24 @@ namespace BriteRa
                             }
                             else
                             {
-                                MainWindow.CustomTeam3.Clear();
+                                MainWindow.CustomGroup3.Clear();
                                 for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                                 {
-                                    MainWindow.CustomTeam3.Add(MainWindow.CustomChecked[i].ToString());
+                                    MainWindow.CustomGroup3.Add(MainWindow.CustomChecked[i].ToString());
                                 }
                             }
                         }
                         else
                         {
-                            MainWindow.CustomTeam3.Clear();
+                            MainWindow.CustomGroup3.Clear();
                             for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                             {
-                                MainWindow.CustomTeam3.Add(MainWindow.CustomChecked[i].ToString());
+                                MainWindow.CustomGroup3.Add(MainWindow.CustomChecked[i].ToString());
                             }
                         }
                         break;
                     case 3:
-                        if (MainWindow.CustomTeam4.Count != 0)
+                        if (MainWindow.CustomGroup4.Count != 0)
                         {
                             if (MessageBox.Show("组4已经配置，是否覆盖？", "自定义配置", MessageBoxButtons.YesNo) == DialogResult.No)
                             {
@@ -157,19 +157,19 @@ namespace BriteRa
                             }
                             else
                             {
-                                MainWindow.CustomTeam4.Clear();
+                                MainWindow.CustomGroup4.Clear();
                                 for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                                 {
-                                    MainWindow.CustomTeam4.Add(MainWindow.CustomChecked[i].ToString());
+                                    MainWindow.CustomGroup4.Add(MainWindow.CustomChecked[i].ToString());
                                 }
                             }
                         }
                         else
                         {
-                            MainWindow.CustomTeam4.Clear();
+                            MainWindow.CustomGroup4.Clear();
                             for (int i = 0; i < MainWindow.CustomChecked.Count; i++)
                             {
-                                MainWindow.CustomTeam4.Add(MainWindow.CustomChecked[i].ToString());
+                                MainWindow.CustomGroup4.Add(MainWindow.CustomChecked[i].ToString());
                             }
                         }
                         break;

@@ -44,7 +44,7 @@ namespace BriteRa.Tests
             Ui.Run(ui =>
             {
                 Assert.Equal("点动", ui.Control<NavBarItem>("navBarItem_CustomPaGroup2").Caption);
-                Assert.Equal(new object[] { "P06-04" }, MainWindow.CustomTeam2.ToArray());
+                Assert.Equal(new object[] { "P06-04" }, MainWindow.CustomGroup2.ToArray());
             });
             Directory.Delete(Local("System"), true);
         }
