@@ -192,7 +192,7 @@ namespace BriteRa
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                filePath = sfd.FileName.ToString();
+                filePath = sfd.FileName;
 
                 try
                 {
@@ -204,10 +204,9 @@ namespace BriteRa
 
 
                     //传感器型号信息行
-                    string ruanjianType = "BriteRaV1.00" + "," + fileTime;
                     // The loader never reads rows 0 and 1, but they keep the row numbering it
                     // relies on.
-                    sw.WriteLine(ruanjianType);
+                    sw.WriteLine("BriteRaV1.00" + "," + fileTime);
                     sw.WriteLine(DriverModel);
 
                     // 保存级数间隔、变频触发方式、变频触发方式、变频触发时间、变频触发电平、变频触发源、采样优化方式信息。

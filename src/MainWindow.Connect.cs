@@ -225,8 +225,7 @@ namespace BriteRa
             dm.readExplainNumber("");
             dm.readFileFromResources("");
             // The tree comes from a new DataModel instance, not from dm.
-            List<TreeModelList> result = new DataModel().InitTreeList();
-            treeList1.DataSource = result;
+            treeList1.DataSource = new DataModel().InitTreeList();
         }
 
         private void MainWindow_Load(object sender, EventArgs e)
@@ -444,7 +443,7 @@ namespace BriteRa
 
 
             // -1 is SerialPort.InfiniteTimeout, so a read waits until data arrives.
-            sp.ReadTimeout = -1;   //设置超时读取时间
+            sp.ReadTimeout = SerialPort.InfiniteTimeout;   //设置超时读取时间
             sp.RtsEnable = true;
             sp.DtrEnable = true;
             //定义DataReceived事件，当串口收到数据后触发事件

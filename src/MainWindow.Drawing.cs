@@ -289,17 +289,12 @@ namespace BriteRa
             if (e.Column.FieldName == "Explains")
             {
                 object explainNumber;
-                // Column 10 holds a one-based index into explainStrArray. Values 1 to 135 pick
+                // PaExplainNum holds a one-based index into explainStrArray. Values 1 to 135 pick
                 // entries 0 to 134, and any other number keeps the default editor. Non-numeric
                 // text makes int.Parse throw.
-                explainNumber = e.Node.GetValue(10);
+                explainNumber = e.Node.GetValue(PaExplainNum);
                 if (explainNumber != null)
                 {
-                    string help;
-                    string name;
-                    name = explainNumber.ToString();
-                    help = name;
-
                     for (int i = 1; i < 136; i++)
                     {
                         if (int.Parse(explainNumber.ToString()) == i)
@@ -321,7 +316,6 @@ namespace BriteRa
             // disabled also refuses clicks.
             checkBoxOperation.DisabledCheckBox(e.Node, DisableNodeCheckBoxRule, e);
 
-            TreeList tree = (TreeList)sender;
             checkBoxOperation.HideCheckBox(e.Node, DisableNodeCheckBoxRule, e);
         }
         private void treeList1_BeforeCheckNode(object sender, CheckNodeEventArgs e)

@@ -238,27 +238,20 @@ namespace BriteRa
             IODataStrArray.Clear();
             // SelectedIndex is -1 when a combo box has no selection, and DisposeIO turns that into
             // code 0.
-            int a1 = comboBoxEdit_DIChoose_1.SelectedIndex; int b1 = comboBoxEdit_DOChoose_1.SelectedIndex;
-            DisposeIO(a1, b1);
+            DisposeIO(comboBoxEdit_DIChoose_1.SelectedIndex, comboBoxEdit_DOChoose_1.SelectedIndex);
    
-            int a2 = comboBoxEdit_DIChoose_2.SelectedIndex; int b2 = comboBoxEdit_DOChoose_2.SelectedIndex;
-            DisposeIO(a2, b2);
+            DisposeIO(comboBoxEdit_DIChoose_2.SelectedIndex, comboBoxEdit_DOChoose_2.SelectedIndex);
 
-            int a3 = comboBoxEdit_DIChoose_3.SelectedIndex; int b3 = comboBoxEdit_DOChoose_3.SelectedIndex;
-            DisposeIO(a3, b3);
+            DisposeIO(comboBoxEdit_DIChoose_3.SelectedIndex, comboBoxEdit_DOChoose_3.SelectedIndex);
             
 
-            int a4 = comboBoxEdit_DIChoose_4.SelectedIndex; int b4 = comboBoxEdit_DOChoose_4.SelectedIndex;
-            DisposeIO(a4, b4);
+            DisposeIO(comboBoxEdit_DIChoose_4.SelectedIndex, comboBoxEdit_DOChoose_4.SelectedIndex);
 
-            int a5 = comboBoxEdit_DIChoose_5.SelectedIndex; int b5 = comboBoxEdit_DOChoose_5.SelectedIndex;
-            DisposeIO(a5, b5);
+            DisposeIO(comboBoxEdit_DIChoose_5.SelectedIndex, comboBoxEdit_DOChoose_5.SelectedIndex);
 
-            int a6 = comboBoxEdit_DIChoose_6.SelectedIndex; int b6 = comboBoxEdit_DOChoose_1.SelectedIndex;
-            DisposeIO(a6, b6);
+            DisposeIO(comboBoxEdit_DIChoose_6.SelectedIndex, comboBoxEdit_DOChoose_1.SelectedIndex);
 
-            int a7 = comboBoxEdit_DIChoose_7.SelectedIndex; int b7 = comboBoxEdit_DOChoose_1.SelectedIndex;
-            DisposeIO(a7, b7);
+            DisposeIO(comboBoxEdit_DIChoose_7.SelectedIndex, comboBoxEdit_DOChoose_1.SelectedIndex);
 
             // Levels are rebuilt only when the stored list has exactly 12 entries, seven inputs
             // followed by five outputs, because getIOLevelStr indexes it directly up to 11.

@@ -294,20 +294,20 @@ namespace BriteRa
                                 // A margin of 10 each side keeps the line off the axis edges: data
                                 // from 100 to 250 gives a range of 90 to 260, and flat data still
                                 // gets a range 20 wide.
-                                xydiagram.AxisY.WholeRange.MinValue = (double)curMinimum - 10;
-                                xydiagram.AxisY.WholeRange.MaxValue = (double)curMaximum + 10;
+                                xydiagram.AxisY.WholeRange.MinValue = curMinimum - 10;
+                                xydiagram.AxisY.WholeRange.MaxValue = curMaximum + 10;
                                 break;
                             case 2:
-                                myAxisY2.WholeRange.MinValue = (double)curMinimum - 10;
-                                myAxisY2.WholeRange.MaxValue = (double)curMaximum + 10; 
+                                myAxisY2.WholeRange.MinValue = curMinimum - 10;
+                                myAxisY2.WholeRange.MaxValue = curMaximum + 10; 
                                 break;
                             case 3:
-                                myAxisY3.WholeRange.MinValue = (double)curMinimum - 10;
-                                myAxisY3.WholeRange.MaxValue = (double)curMaximum + 10;
+                                myAxisY3.WholeRange.MinValue = curMinimum - 10;
+                                myAxisY3.WholeRange.MaxValue = curMaximum + 10;
                                 break;
                             case 4:
-                                myAxisY4.WholeRange.MinValue = (double)curMinimum - 10;
-                                myAxisY4.WholeRange.MaxValue = (double)curMaximum + 10;
+                                myAxisY4.WholeRange.MinValue = curMinimum - 10;
+                                myAxisY4.WholeRange.MaxValue = curMaximum + 10;
                                 break;
 
                         }
@@ -333,14 +333,14 @@ namespace BriteRa
                     XAxisValue = comboBoxEdit_PicInterval.SelectedIndex * 2 + XAxisValue;//自加数值为采样间隔时间+缓冲间隔时间
                     // The hex text is read as a signed 16-bit value, so "FFFF" plots as -1 and
                     // "8000" as -32768.
-                    int ch1 = Int16.Parse(StaticPicture.PicDataCH1[i].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    series1.Points.Add(new SeriesPoint(XAxisValue, (double)ch1));
-                    int ch2 = Int16.Parse(StaticPicture.PicDataCH2[i].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    series2.Points.Add(new SeriesPoint(XAxisValue, (double)ch2));
-                    int ch3 = Int16.Parse(StaticPicture.PicDataCH3[i].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    series3.Points.Add(new SeriesPoint(XAxisValue, (double)ch3));
-                    int ch4 = Int16.Parse(StaticPicture.PicDataCH4[i].ToString(), System.Globalization.NumberStyles.HexNumber);
-                    series4.Points.Add(new SeriesPoint(XAxisValue, (double)ch4));
+                    int ch1 = Int16.Parse(StaticPicture.PicDataCH1[i], System.Globalization.NumberStyles.HexNumber);
+                    series1.Points.Add(new SeriesPoint(XAxisValue, ch1));
+                    int ch2 = Int16.Parse(StaticPicture.PicDataCH2[i], System.Globalization.NumberStyles.HexNumber);
+                    series2.Points.Add(new SeriesPoint(XAxisValue, ch2));
+                    int ch3 = Int16.Parse(StaticPicture.PicDataCH3[i], System.Globalization.NumberStyles.HexNumber);
+                    series3.Points.Add(new SeriesPoint(XAxisValue, ch3));
+                    int ch4 = Int16.Parse(StaticPicture.PicDataCH4[i], System.Globalization.NumberStyles.HexNumber);
+                    series4.Points.Add(new SeriesPoint(XAxisValue, ch4));
                 }
             }
             catch { }

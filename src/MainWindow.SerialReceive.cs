@@ -439,7 +439,7 @@ namespace BriteRa
         {
             this.Invoke(new EventHandler((a, n) =>
             {
-                SearchProgressBar.Position = (int)QueryHead.progressSearchValue;
+                SearchProgressBar.Position = QueryHead.progressSearchValue;
                 
                 /* Once a search has been conducted, we can stop updating the
                  * progress bar.*/
@@ -608,8 +608,8 @@ namespace BriteRa
                         {
                             // In this branch currentStr is parsed whole, with no Substring, for
                             // example "FFFFFFFF" gives -1.
-                            int currentInt16Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
+                            int currentInt32Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt32Value);
                         }
                         // DisposeFlag 1
                         else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "1")
@@ -653,8 +653,8 @@ namespace BriteRa
                         // DisposeFlag 50
                         else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "50")
                         {
-                            int currentInt16Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
+                            int currentInt32Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt32Value);
                         }
 
                     }
@@ -664,8 +664,8 @@ namespace BriteRa
                         // and handled in the same way.
                         if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "5" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "50")
                         {
-                            int currentInt16Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
-                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt16Value);
+                            int currentInt32Value = Int32.Parse(Parameter.currentStr, System.Globalization.NumberStyles.HexNumber);
+                            treeList1.Nodes[Parameter.checkedRowIndex].SetValue("PaValue", currentInt32Value);
                         }
                         // DisposeFlag 1
                         else if (treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "1" || treeList1.Nodes[Parameter.checkedRowIndex].GetValue("DisposeFlag").ToString() == "10")

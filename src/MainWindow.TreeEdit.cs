@@ -39,8 +39,7 @@ namespace BriteRa
 						// branches below, so a number added here must be added there too.
 						if (e.Node.GetValue("ExplainNumber").ToString() != "0" && e.Node.GetValue("ExplainNumber").ToString() != "18" && e.Node.GetValue("ExplainNumber").ToString() != "19" && e.Node.GetValue("ExplainNumber").ToString() != "20" && e.Node.GetValue("ExplainNumber").ToString() != "22" && e.Node.GetValue("ExplainNumber").ToString() != "23" && e.Node.GetValue("ExplainNumber").ToString() != "24" && e.Node.GetValue("ExplainNumber").ToString() != "26" && e.Node.GetValue("ExplainNumber").ToString() != "27" && e.Node.GetValue("ExplainNumber").ToString() != "28" && e.Node.GetValue("ExplainNumber").ToString() != "30" && e.Node.GetValue("ExplainNumber").ToString() != "31" && e.Node.GetValue("ExplainNumber").ToString() != "32" && e.Node.GetValue("ExplainNumber").ToString() != "34" && e.Node.GetValue("ExplainNumber").ToString() != "35" && e.Node.GetValue("ExplainNumber").ToString() != "36" && e.Node.GetValue("ExplainNumber").ToString() != "38" && e.Node.GetValue("ExplainNumber").ToString() != "39" && e.Node.GetValue("ExplainNumber").ToString() != "40" && e.Node.GetValue("ExplainNumber").ToString() != "42" && e.Node.GetValue("ExplainNumber").ToString() != "43" && e.Node.GetValue("ExplainNumber").ToString() != "40" && e.Node.GetValue("ExplainNumber").ToString() != "42" && e.Node.GetValue("ExplainNumber").ToString() != "43" && e.Node.GetValue("ExplainNumber").ToString() != "44" && e.Node.GetValue("ExplainNumber").ToString() != "46" && e.Node.GetValue("ExplainNumber").ToString() != "47" && e.Node.GetValue("ExplainNumber").ToString() != "48" && e.Node.GetValue("ExplainNumber").ToString() != "50" && e.Node.GetValue("ExplainNumber").ToString() != "51" && e.Node.GetValue("ExplainNumber").ToString() != "52" && e.Node.GetValue("ExplainNumber").ToString() != "54" && e.Node.GetValue("ExplainNumber").ToString() != "55" && e.Node.GetValue("ExplainNumber").ToString() != "56" && e.Node.GetValue("ExplainNumber").ToString() != "64" && e.Node.GetValue("ExplainNumber").ToString() != "65" && e.Node.GetValue("ExplainNumber").ToString() != "66" && e.Node.GetValue("ExplainNumber").ToString() != "67" && e.Node.GetValue("ExplainNumber").ToString() != "69" && e.Node.GetValue("ExplainNumber").ToString() != "70" && e.Node.GetValue("ExplainNumber").ToString() != "71" && e.Node.GetValue("ExplainNumber").ToString() != "72" && e.Node.GetValue("ExplainNumber").ToString() != "74" && e.Node.GetValue("ExplainNumber").ToString() != "75" && e.Node.GetValue("ExplainNumber").ToString() != "76" && e.Node.GetValue("ExplainNumber").ToString() != "77" && e.Node.GetValue("ExplainNumber").ToString() != "79" && e.Node.GetValue("ExplainNumber").ToString() != "80" && e.Node.GetValue("ExplainNumber").ToString() != "81" && e.Node.GetValue("ExplainNumber").ToString() != "82" && e.Node.GetValue("ExplainNumber").ToString() != "84" && e.Node.GetValue("ExplainNumber").ToString() != "85" && e.Node.GetValue("ExplainNumber").ToString() != "86" && e.Node.GetValue("ExplainNumber").ToString() != "87" && e.Node.GetValue("ExplainNumber").ToString() != "121" && e.Node.GetValue("ExplainNumber").ToString() != "122" && e.Node.GetValue("ExplainNumber").ToString() != "123" && e.Node.GetValue("ExplainNumber").ToString() != "124")  //判断该进程是否为下拉框类型
 						{
-							string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							int explainNumber = int.Parse(explanNumber);
+							int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							// ExplainNumber is 1-based into DataModel.explainStrArray, so number 1
 							// reads element 0. A number past the end of the array, or an element
 							// that is not a RepositoryItemComboBox, throws and ends in the outer
@@ -97,8 +96,7 @@ namespace BriteRa
 								}
 							}
 							#region 更新下拉框的值及对应颜色
-							string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							int explainNumber = int.Parse(explanNumber);
+							int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							// ExplainNumber 0 means the node has no dropdown, so there is nothing
 							// more to update.
 							if (explainNumber == 0)
@@ -150,8 +148,7 @@ namespace BriteRa
 								}
 							}
 							#region 更新下拉框的值及对应颜色
-							string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							int explainNumber = int.Parse(explanNumber);
+							int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							// ExplainNumber 0 means the node has no dropdown.
 							if (explainNumber == 0)
 							{
@@ -200,8 +197,7 @@ namespace BriteRa
 								}
 							}
 							#region 更新下拉框的值及对应颜色
-							string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							int explainNumber = int.Parse(explanNumber);
+							int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							// ExplainNumber 0 means the node has no dropdown.
 							if (explainNumber == 0)
 							{
@@ -250,8 +246,7 @@ namespace BriteRa
 								}
 							}
 							#region 更新下拉框的值及对应颜色
-							string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							int explainNumber = int.Parse(explanNumber);
+							int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							// ExplainNumber 0 means the node has no dropdown.
 							if (explainNumber == 0)
 							{
@@ -330,8 +325,7 @@ namespace BriteRa
 							// The first child with ExplainNumber 0 returns, so the children after
 							// it keep their old descriptions. This step reads Nodes[0] to Nodes[3]
 							// even when the count check above did not hold.
-							string explanNumber = e.Node.Nodes[0].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号 最低位数
-							int explainNumber = int.Parse(explanNumber);
+							int explainNumber = int.Parse(e.Node.Nodes[0].GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号 最低位数
 							if (explainNumber == 0)
 							{
 								return;
@@ -343,8 +337,7 @@ namespace BriteRa
 								// start with their one-digit value.
 								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(3, 1)) e.Node.Nodes[0].SetValue("Explains", explains.Items[i]);
 							}
-							explanNumber = e.Node.Nodes[1].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							explainNumber = int.Parse(explanNumber);
+							explainNumber = int.Parse(e.Node.Nodes[1].GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							if (explainNumber == 0)
 							{
 								return;
@@ -354,8 +347,7 @@ namespace BriteRa
 							{
 								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(2, 1)) e.Node.Nodes[1].SetValue("Explains", explains.Items[i]);
 							}
-							explanNumber = e.Node.Nodes[2].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-							explainNumber = int.Parse(explanNumber);
+							explainNumber = int.Parse(e.Node.Nodes[2].GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 							if (explainNumber == 0)
 							{
 								return;
@@ -366,8 +358,7 @@ namespace BriteRa
 								if (explains.Items[i].ToString().Substring(0, 1) == e.Node.GetValue("PaValue").ToString().Substring(1, 1)) e.Node.Nodes[2].SetValue("Explains", explains.Items[i]);
 							}
 							// Nodes[3] is the child that carries the highest digit.
-							explanNumber = e.Node.Nodes[3].GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号 最高位数
-							explainNumber = int.Parse(explanNumber);
+							explainNumber = int.Parse(e.Node.Nodes[3].GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号 最高位数
 							if (explainNumber == 0)
 							{
 								return;
@@ -530,8 +521,7 @@ namespace BriteRa
 								// originalValue, including a value just set above.
 								if ((e.Node.GetValue("PaNumber").ToString()).Substring(0, 3) == "bit")
 								{
-									string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-									int explainNumber = int.Parse(explanNumber);
+									int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 									// ExplainNumber 0 means the node has no dropdown, so nothing
 									// is applied.
 									if (explainNumber == 0)
@@ -552,8 +542,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(0, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// For example, parent "1234" with "9:..." chosen on
@@ -569,8 +559,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(1, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// For example, parent "1234" with "7:..." chosen on
@@ -585,8 +575,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(2, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// For example, parent "1234" with "7:..." chosen on
@@ -601,8 +591,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(3, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// For example, parent "1234" with "7:..." chosen on
@@ -652,8 +642,7 @@ namespace BriteRa
 								// into the catch below.
 								if ((e.Node.GetValue("PaNumber").ToString()).Substring(0, 3) == "bit")
 								{
-									string explanNumber = e.Node.GetValue("ExplainNumber").ToString();    //获取下拉框的内存序号
-									int explainNumber = int.Parse(explanNumber);
+									int explainNumber = int.Parse(e.Node.GetValue("ExplainNumber").ToString());    //获取下拉框的内存序号
 									if (explainNumber == 0)
 									{
 										return;
@@ -669,8 +658,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(0, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											e.Node.ParentNode.SetValue("PaValue", obj.ToString().Substring(0, 1) + e.Node.ParentNode.GetValue("PaValue").ToString().Substring(1, 3));  //刷新父级进程值
@@ -684,8 +673,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(1, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// The parent's second character is replaced. The first
@@ -700,8 +689,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(2, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// The parent's third character is replaced. The first
@@ -716,8 +705,8 @@ namespace BriteRa
 										string minValue = e.Node.ParentNode.GetValue("PaMinValue").ToString().Substring(3, 1);  //获取设定下限
 																																//设定的值转10进制后是否在上下限范围内
 																																//是则刷新父级参数值
-										if (short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
-											short.Parse(obj.ToString().Substring(0, 1).ToString(), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
+										if (short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) <= short.Parse(maxValue, NumberStyles.HexNumber) &&
+											short.Parse(obj.ToString().Substring(0, 1), NumberStyles.HexNumber) >= short.Parse(minValue, NumberStyles.HexNumber))
 										{
 											e.Node.SetValue("PaValue", obj.ToString().Substring(0, 1));                             //刷新bit位的值
 											// The parent's last character is replaced. The first

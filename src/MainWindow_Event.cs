@@ -227,7 +227,7 @@ namespace BriteRa
             saveFile.RestoreDirectory = true;
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
-                path = saveFile.FileName.ToString();
+                path = saveFile.FileName;
                 try
                 {
                     // The stream and the writer are closed when the block is left, an exception
@@ -239,8 +239,7 @@ namespace BriteRa
                     using StreamWriter writer = new StreamWriter(files, Encoding.Default);
                     // The loader skips exactly three lines before the data, so the output must
                     // keep three lines ahead of the first parameter row.
-                    string charr = "BriteRa_V1.00," + DateTimes;
-                    writer.WriteLine(charr);
+                    writer.WriteLine("BriteRa_V1.00," + DateTimes);
                     writer.WriteLine(DriverModel);
                     if (languageFlags == "0")
                     {
@@ -259,8 +258,7 @@ namespace BriteRa
                         // Fields are joined with a bare comma and not quoted. The loader splits on
                         // commas and uses only the first two fields, so a value must not contain a
                         // comma.
-                        string chars = values1 + "," + values2;
-                        writer.WriteLine(chars);
+                        writer.WriteLine(values1 + "," + values2);
                     }
                     writer.Flush();     //清除缓冲区，写入基础文件
                     writer.Close();
@@ -290,7 +288,7 @@ namespace BriteRa
                     // CurRow starts at -3 so the three header lines written by the save handler
                     // (tool and time, DriverModel, column titles) are read but not applied. The
                     // fourth line of the file becomes row 0.
-                    int CurRow = (int)(0 - 3);
+                    int CurRow = -3;
                     while (!sr.EndOfStream)
                     {
                         //读取的一行字符
