@@ -181,10 +181,8 @@ namespace BriteRa
             // The argument is ignored. Each call appends to list without clearing it, so a second
             // call duplicates every row.
             readFileFromResources("ssss");
-            List<TreeModelList> _list = new List<TreeModelList>();
             // This returns the field's own list, not a copy.
-            _list = this.list;
-            return _list;
+            return this.list;
         }
         #endregion
 

@@ -667,8 +667,7 @@ namespace BriteRa
                             // Eight hex digits parse into an int even above 0x7FFFFFFF; the result
                             // is negative but keeps all 32 bits for DataIOStatus. A non-hex reply
                             // throws FormatException.
-                            int valueInt = Int32.Parse(valueString, System.Globalization.NumberStyles.HexNumber);
-                            IOParameterResult.Add((DataIOStatus(valueInt)));
+                            IOParameterResult.Add(DataIOStatus(Int32.Parse(valueString, System.Globalization.NumberStyles.HexNumber)));
                         }
                         break;
                     }
@@ -1335,8 +1334,7 @@ namespace BriteRa
                                     // Two words are joined high word first, as in the IO read, and
                                     // parsed as unsigned. For example, "FFFF" + "FFFF" gives
                                     // 4294967295.
-                                    uint valueUint = uint.Parse(valueString, System.Globalization.NumberStyles.HexNumber);
-                                    ErrorGroupReadResult.Add(valueUint);
+                                    ErrorGroupReadResult.Add(uint.Parse(valueString, System.Globalization.NumberStyles.HexNumber));
                                 }
                             }
                             else if (statusString == "1")
@@ -1365,8 +1363,7 @@ namespace BriteRa
                                 {
                                     // Status "3" uses the same 16-bit parse and then casts to
                                     // unsigned, so "FFFF" gives 65535.
-                                    ushort valueUShort = (ushort)Int16.Parse((ReceiveAFData[0]).ToString(), System.Globalization.NumberStyles.HexNumber);
-                                    ErrorGroupReadResult.Add(valueUShort);
+                                    ErrorGroupReadResult.Add((ushort)Int16.Parse((ReceiveAFData[0]).ToString(), System.Globalization.NumberStyles.HexNumber));
                                 }
 
                             }

@@ -121,15 +121,13 @@ namespace BriteRa
                             ReceiveParameterData = MainWindow.receiveResult;
                             string lowWord = null;
                             string highWord = null;
-                            string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
                                 // The second received word goes in front, so it forms the high
                                 // half of the combined string.
                                 lowWord = ReceiveParameterData[0].ToString();
                                 highWord = ReceiveParameterData[1].ToString();
-                                outType2 = highWord + lowWord;
-                                currentStr = outType2;
+                                currentStr = highWord + lowWord;
                             }
                             else
                             {
@@ -263,9 +261,7 @@ namespace BriteRa
 
                     // addrList entries are sent as stored, only upper-cased, unlike the converted
                     // addrChecked entries.
-                    addrStr = MainWindow.addrList[i].ToString();
-                    string addresult = addrStr;
-                    addrStr = addresult.ToUpper();
+                    addrStr = MainWindow.addrList[i].ToString().ToUpper();
 
                     // In this branch only status 5 is read as two words; status 50 reads one.
                     if (MainWindow.addrStatus[i].ToString() == "5")
@@ -288,13 +284,11 @@ namespace BriteRa
                             ReceiveParameterData = MainWindow.receiveResult;
                             string lowWord = null;
                             string highWord = null;
-                            string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5")
                             {
                                 lowWord = ReceiveParameterData[0].ToString();
                                 highWord = ReceiveParameterData[1].ToString();
-                                outType2 = highWord + lowWord;
-                                currentStr = outType2;
+                                currentStr = highWord + lowWord;
                             }
                             else
                             {
@@ -342,7 +336,6 @@ namespace BriteRa
                 FunctionTimerUsed.QueryDriverStatusTimer.Stop();
                 errorCount = 0;
                 string addrStr;//地址
-                string addr1;//地址
                 string dataStr;//数据
                 //写入法兰西标志位
                 addrStr = "0229";
@@ -367,9 +360,7 @@ namespace BriteRa
                         break;
                     }
 
-                    addrStr = MainWindow.addrList[i].ToString();
-                    addr1 = addrStr;
-                    addrStr = addr1.ToUpper();
+                    addrStr = MainWindow.addrList[i].ToString().ToUpper();
 
                     if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                     {
@@ -400,13 +391,11 @@ namespace BriteRa
                             ReceiveParameterData = MainWindow.receiveResult;
                             string lowWord = null;
                             string highWord = null;
-                            string outType2 = null;
                             if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                             {
                                 lowWord = ReceiveParameterData[0].ToString();
                                 highWord = ReceiveParameterData[1].ToString();
-                                outType2 = highWord + lowWord;
-                                currentStr = outType2;
+                                currentStr = highWord + lowWord;
                             }
                             else
                             {
@@ -550,10 +539,8 @@ namespace BriteRa
                         string strhex2 = intbig2.ToString("x8").ToUpper();
                         string str2 = strhex2.Substring(4, 4);
                         string str3 = strhex2.Substring(0, 4);
-                        string abcd = str2 + str3;
-                        strhex2 = addrStr + "000204";
-                        addrStr = strhex2.ToUpper();
-                        dataStr = abcd;
+                        addrStr = (addrStr + "000204").ToUpper();
+                        dataStr = str2 + str3;
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
                         port.WriteFromSerialFor10(addrStr, dataStr);
@@ -571,8 +558,7 @@ namespace BriteRa
                     {
                         // Status 1 and 2 values are sent exactly as stored in NumValue, with no
                         // conversion.
-                        string numValue = MainWindow.NumValue[i].ToString();
-                        dataStr = numValue;
+                        dataStr = MainWindow.NumValue[i].ToString();
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
                         port.WriteFromSerial(addrStr, dataStr);
@@ -599,8 +585,7 @@ namespace BriteRa
                         // trimmed to "12C" and padded to "012C"; -1000 gives "FC18"; zero trims to ""
                         // and pads to "0000".
                         int intbig = int.Parse(MainWindow.NumValue[i].ToString()) & 0xFFFF;
-                        string strhex = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
-                        dataStr = strhex;
+                        dataStr = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
                         port.WriteFromSerial(addrStr, dataStr);
@@ -670,13 +655,11 @@ namespace BriteRa
                                 ReceiveParameterData = MainWindow.receiveResult;
                                 string lowWord = null;
                                 string highWord = null;
-                                string outType2 = null;
                                 if (MainWindow.addrStatus[i].ToString() == "5" || MainWindow.addrStatus[i].ToString() == "50")
                                 {
                                     lowWord = ReceiveParameterData[0].ToString();
                                     highWord = ReceiveParameterData[1].ToString();
-                                    outType2 = highWord + lowWord;
-                                    currentStr = outType2;
+                                    currentStr = highWord + lowWord;
                                 }
                                 else
                                 {
@@ -794,10 +777,7 @@ namespace BriteRa
                     {
                         break;
                     }
-                    addrStr = MainWindow.addrList[i].ToString();
-                    string addresult = null;
-                    addresult = addrStr;
-                    addrStr = addresult.ToUpper();
+                    addrStr = MainWindow.addrList[i].ToString().ToUpper();
 
                     // Same low-word-first layout as the selected send. The first wait is 100 polls
                     // instead of 50, followed by up to two resends of 50 polls each.
@@ -807,10 +787,8 @@ namespace BriteRa
                         string strhex2 = intbig2.ToString("x8").ToUpper();
                         string str2 = strhex2.Substring(4, 4);
                         string str3 = strhex2.Substring(0, 4);
-                        string abcd = str2 + str3;
-                        strhex2 = addrStr + "000204";
-                        addrStr = strhex2.ToUpper();
-                        dataStr = abcd;
+                        addrStr = (addrStr + "000204").ToUpper();
+                        dataStr = str2 + str3;
                         // A new SerialPortInit is made for each item; the writes after the loop
                         // use the last one.
                         port = new SerialPortInit();
@@ -856,8 +834,7 @@ namespace BriteRa
                     }
                     else if (MainWindow.addrStatus[i].ToString() == "1" || MainWindow.addrStatus[i].ToString() == "2")
                     {
-                        string numValue = MainWindow.NumValue[i].ToString();
-                        dataStr = numValue;
+                        dataStr = MainWindow.NumValue[i].ToString();
                         port = new SerialPortInit();
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;
@@ -897,8 +874,7 @@ namespace BriteRa
                     else
                     {
                         int intbig = int.Parse(MainWindow.NumValue[i].ToString()) & 0xFFFF;
-                        string strhex = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
-                        dataStr = strhex;
+                        dataStr = intbig.ToString("x8").ToUpper().TrimStart('0').PadLeft(4, '0');
                         port = new SerialPortInit();
                         MainWindow.receiveResult.Clear();
                         endParameterData = false;

@@ -64,8 +64,7 @@ namespace BriteRa
             // GetBytes puts the low byte at index 0 on a little-endian machine. "x8" pads each
             // byte to eight digits, and only the last two are kept.
             string LL = bytes2[0].ToString("x8"); string HH = bytes2[1].ToString("x8");
-            CRC_STR = LL.Substring(LL.Length - 2, 2).ToUpper() + HH.Substring(HH.Length - 2, 2).ToUpper();
-            return CRC_STR;
+            return LL.Substring(LL.Length - 2, 2).ToUpper() + HH.Substring(HH.Length - 2, 2).ToUpper();
         }
         /// <summary>
         /// Same CRC as RtuCheck but high byte first, so "010300000001" gives "0A84".
@@ -104,8 +103,7 @@ namespace BriteRa
             Byte[] bytes2;
             bytes2 = BitConverter.GetBytes(Order);
             string LL = bytes2[0].ToString("x8"); string HH = bytes2[1].ToString("x8");
-            CRC_STR = HH.Substring(LL.Length - 2, 2).ToUpper() + LL.Substring(HH.Length - 2, 2).ToUpper() ;
-            return CRC_STR;
+            return HH.Substring(LL.Length - 2, 2).ToUpper() + LL.Substring(HH.Length - 2, 2).ToUpper() ;
         }
         /// <summary>
         /// C#字符串转换成16进制Byte[]
@@ -118,7 +116,7 @@ namespace BriteRa
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
             {
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             }
             return buffer;
         }
