@@ -278,7 +278,6 @@ namespace DevExpress.XtraTreeList
         internal string FieldOf(object column)
         {
             if (column is TreeListColumn c) return c.FieldName;
-            if (column is int i) return i >= 0 && i < Columns.Count ? Columns[i].FieldName : null;
             return column as string;
         }
 
