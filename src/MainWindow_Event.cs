@@ -327,6 +327,9 @@ namespace BriteRa
                             {
                                 // The value goes into the tree as the raw text from the file. It
                                 // is not converted or range-checked here.
+                                // treeList1_CellValueChanged puts back originalValue, the row's own
+                                // value, when its range check refuses the file's value.
+                                originalValue = treeList1.GetRowCellValue(treeList1.Nodes[CurRow], treeList1.Columns["PaValue"]);
                                 treeList1.SetRowCellValue(treeList1.Nodes[CurRow], "PaValue", values[1]);
                             }
                             else
@@ -339,6 +342,7 @@ namespace BriteRa
                                     string Para_In_Tree = treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaNumber"]).ToString();
                                     if (values[0].Trim() == Para_In_Tree)
                                     {
+                                        originalValue = treeList1.GetRowCellValue(treeList1.Nodes[i], treeList1.Columns["PaValue"]);
                                         treeList1.SetRowCellValue(treeList1.Nodes[i], "PaValue", values[1]);  //修改文件内容
                                         break;
                                     }

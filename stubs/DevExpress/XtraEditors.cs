@@ -193,6 +193,13 @@ namespace DevExpress.XtraEditors
                 base.Text = value;
             }
         }
+
+        /// <summary>Left with an empty text, the box shows its value again, as a spin editor does.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            if (base.Text.Length == 0) base.Text = Value.ToString();
+            base.OnLeave(e);
+        }
     }
 
     public class CheckEdit : CheckBox

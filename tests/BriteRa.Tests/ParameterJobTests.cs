@@ -285,9 +285,12 @@ namespace BriteRa.Tests
                     Assert.Equal(tree.Nodes.Select(n => n.GetValue("PaNumber") + "," + n.GetValue("PaValue")), lines.Skip(3));
 
                     Edit(tree, Node(tree, "P06-04"), "PaValue", c => c.Text = "300");
+                    // P03-00 past its limit of 20000 is refused and keeps its own value, not P06-04's before the edit.
+                    File.WriteAllLines(csv, lines.Select(l => l.StartsWith("P03-00,") ? "P03-00,30000" : l), Encoding.Default);
                     ui.FileNames.Enqueue(csv);
                     ui.Click("barButtonItem_OpenParameter");
                     Assert.Equal("100", ConnectTests.Value(tree, "P06-04"));
+                    Assert.Equal("250", ConnectTests.Value(tree, "P03-00"));
 
                     File.WriteAllLines(csv, new[] { "BriteRa_V1.00,0", "", "参数号,参数值", "P00-00,1", "P00-01" }, Encoding.Default);
                     ui.FileNames.Enqueue(csv);

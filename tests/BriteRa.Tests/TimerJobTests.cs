@@ -73,9 +73,21 @@ namespace BriteRa.Tests
                     Ui.Until(() => speed.Text == "200", 5000, "the JOG speed read");
                     Assert.Equal(200, speed.Value);
 
-                    speed.Text = "300";
-                    ui.Click("Btn_SetJOGSpeed");
+                    // Typed into the focused box, then the button takes the focus and is clicked, as a user does.
+                    Action<string> typeAndSet = text =>
+                    {
+                        speed.Focus();
+                        ((Control)Ui.Get(speed, "txtView")).Text = text;
+                        ui.Control<Control>("Btn_SetJOGSpeed").Focus();
+                        ui.Click("Btn_SetJOGSpeed");
+                    };
+                    typeAndSet("300");
                     Ui.Until(() => Writes(log, "0604").LastOrDefault() == "012C", 5000, "the JOG speed write");
+                    // Emptied and left, the box shows its speed again, and that speed is sent.
+                    typeAndSet("");
+                    Ui.Until(() => Writes(log, "0604").Count == 2, 5000, "the shown speed's write");
+                    Assert.Equal("300", speed.Text);
+                    Assert.Equal("012C", Writes(log, "0604").Last());
                     ui.Click("toggleSwitch_JOGServo");
                     Ui.Until(() => Writes(log, "0D02").LastOrDefault() == "0001", 5000, "servo on");
 
